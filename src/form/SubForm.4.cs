@@ -1,0 +1,136 @@
+namespace form
+{
+	public partial class SubForm : MyFormBase
+	{
+		public void  MainProcess()
+		{
+			int cnt;
+			int T1;
+			int L1;
+			int cflag;
+			int j;
+
+			if (GameForm.ModeForm == 14 || GameForm.ModeForm == 25 || GameForm.ModeForm == 27 || GameForm.ModeForm == 43 || (GameForm.ModeForm == 47 && GameForm.FormPageNow == 1) || GameForm.ModeForm == 49 || GameForm.ModeForm == 7)
+			{
+			}
+			else
+			{
+				if (GameForm.ModeForm > 0 || GameForm.ModeMenu == 1)
+				{
+					if (pad_.CheckTouch(6) || pad_.CheckTouch(7) || pad_.CheckTouch(9) || pad_.CheckTouch(8))
+					{
+						if (GameForm.KeyFlag == 1 || GameForm.KeyFlag == 2 || GameForm.KeyFlag == 3 || GameForm.KeyFlag == 4)
+						{
+							if (_patCheckCounter == -1)
+							{
+								_patCheckCounter = loopCounter_;
+							}
+							if (loopCounter_ % 2 != _patCheckCounter % 2)
+							{
+								return ;
+							}
+						}
+						else
+						{
+							_patCheckCounter = -1;
+						}
+					}
+					else
+					{
+						_patCheckCounter = -1;
+					}
+				}
+			}
+
+			if (GameForm.KeyFlag > 0 && GameForm.KeyFlag != 107 && GameForm.PanelMode == 0)
+			{
+				GameForm.KeyTime++;
+				L1 = 0;
+				cnt = 0;
+				if (GameForm.KeyTime == 1 || (GameForm.KeyTime >= 10 && GameForm.KeyFlag != 5 && GameForm.KeyFlag != 6 && GameForm.KeyFlag != 7))
+				{
+					cnt = 1;
+				}
+				if (cnt == 1)
+				{
+					GameForm.KeyRunOK++;
+					SubKeyEvent();
+				}
+				if (GameForm.KeyPress <= 0 && GameForm.KeyRunOK > 0)
+				{
+					GameForm.KeyFlag = 0;
+					GameForm.KeyTime = 0;
+				}
+			}
+
+			apdat_.frmGame_.DoEvent();
+
+			// Sort business list
+			j = 0;
+			for (cflag = 0; cflag < GameForm.TGameUpDown_.Length; cflag++)
+			{
+				GameForm.TGameUpDown_[cflag] = 0;
+			}
+
+			for (cflag = 0; cflag < GameForm.HanbaiGame.Length; cflag++)
+			{
+				if (GameForm.HanbaiGame[cflag] >= 0 && GameForm.HanbaiGame[cflag] != 999)
+				{
+					GameForm.TGameUpDown_[j] = (short) cflag;
+					j++;
+				}
+			}
+
+			for (cflag = 0; cflag < j; cflag++)
+			{
+				for (cnt = cflag; cnt > 0; cnt--)
+				{
+					if (GameForm.GameDay[GameForm.HanbaiGame[GameForm.TGameUpDown_[cnt]]] > GameForm.GameDay[GameForm.HanbaiGame[GameForm.TGameUpDown_[(cnt) - 1]]])
+					{
+						T1 = GameForm.TGameUpDown_[(cnt) - 1];
+						GameForm.TGameUpDown_[(cnt) - 1] = GameForm.TGameUpDown_[cnt];
+						GameForm.TGameUpDown_[cnt] = (short) T1;
+					}
+					else
+					{
+						break;
+					}
+				}
+			}
+
+			// Build page data
+			GameForm.InfoMax = 0;
+			GameForm.InfoMode[GameForm.InfoMax] = 2;
+			GameForm.InfoList[GameForm.InfoMax] = 0;
+			GameForm.InfoMax++;
+			if (GameForm.KikakuSigotoNow > 0)
+			{
+				GameForm.InfoMode[GameForm.InfoMax] = 0;
+				GameForm.InfoList[GameForm.InfoMax] = 0;
+				GameForm.InfoMax++;
+			}
+			for (cflag = 0; cflag < j; cflag++)
+			{
+				GameForm.InfoMode[GameForm.InfoMax] = 1;
+				GameForm.InfoList[GameForm.InfoMax] = (GameForm.TGameUpDown_[cflag]);
+				GameForm.InfoMax++;
+			}
+			if (GameForm.MyHardEnabled >= 1)
+			{
+				GameForm.InfoMode[GameForm.InfoMax] = 3;
+				GameForm.InfoMax++;
+			}
+
+			if (GameForm.KaishaNinki < 0)
+			{
+				GameForm.KaishaNinki = 0;
+			}
+			if (GameForm.KaishaNinki > 100)
+			{
+				GameForm.KaishaNinki = 100;
+			}
+
+			apdat_.frmGame_.SoftKeyChange();
+		}
+	}
+}
