@@ -8,8 +8,8 @@
  */
 using System;
 using System.Threading;
-using bririlin.unity.ui;
-using bririlin.unity.util;
+using kairo.unity.ui;
+using kairo.unity.util;
 
 namespace form 
 {

@@ -12,7 +12,7 @@
 using System;
 
 using UnityEngine;
-using bririlin.unity.util;
+using kairo.unity.util;
 using java.lang;
 
 using cfg;

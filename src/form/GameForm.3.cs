@@ -1,6 +1,6 @@
 using System;
 
-using bririlin.unity.surface;
+using kairo.unity.surface;
 
 namespace form
 {
@@ -150,7 +150,7 @@ namespace form
 	    }
 	    
 	    panel.MainPanel panel = new panel.MainPanel(description, initText, maxLines);
-    	panel.Show(bririlin.unity.ui.Canvas.GetInstance(), (string result) => 
+    	panel.Show(kairo.unity.ui.Canvas.GetInstance(), (string result) => 
     	{
     		if (result != null)
      		{
@@ -160,7 +160,7 @@ namespace form
     			{
 					ModeFormZenkai = -1;
 					PanelMode = 0;
-    				bririlin.unity.ui.Dialog dialog = new bririlin.unity.ui.Dialog(0, "重试");
+    				kairo.unity.ui.Dialog dialog = new kairo.unity.ui.Dialog(0, "重试");
 		    		dialog.SetText("不可使用禁用词，请重试");
 		    		dialog.Show();
     			}
@@ -196,7 +196,7 @@ namespace form
 						}
 						catch (Exception e)
 						{
-							bririlin.unity.util.Log.Info(e);
+							kairo.unity.util.Log.Info(e);
 						}
 				    break;
 				    

@@ -8,7 +8,7 @@
  * release them.
  */
 using System;
-using Bririlin;
+using kairo;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

@@ -9,10 +9,10 @@
  * under its own lock.
  */
 using cfg;
-using bririlin.unity;
-using bririlin.unity.io;
-using bririlin.unity.ui;
-using bririlin.unity.util;
+using kairo.unity;
+using kairo.unity.io;
+using kairo.unity.ui;
+using kairo.unity.util;
 using java.io;
 using java.lang;
 using java.util;

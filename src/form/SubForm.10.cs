@@ -1,8 +1,8 @@
 using UnityEngine;
-using bririlin.unity.ui;
-using bririlin.unity.surface;
-using bririlin.unity.form;
-using bririlin.unity.util;
+using kairo.unity.ui;
+using kairo.unity.surface;
+using kairo.unity.form;
+using kairo.unity.util;
 using java.io;
 using system.form;
 using AssemblyCSharp;

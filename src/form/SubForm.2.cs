@@ -6,9 +6,9 @@
  * trigger SubKeyEvent. DrawEvent advances static animation counters on GameForm on every call, so
  * its timing depends on being called once per frame.
  */
-using bririlin.unity.util;
-using bririlin.unity.io;
-using bririlin.unity.ui;
+using kairo.unity.util;
+using kairo.unity.io;
+using kairo.unity.ui;
 
 namespace form
 {

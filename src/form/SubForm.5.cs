@@ -1,8 +1,8 @@
 using java.lang;
-using bririlin.common.cfg;
-using bririlin.unity.surface;
-using bririlin.unity.ui;
-using bririlin.unity.util;
+using kairo.common.cfg;
+using kairo.unity.surface;
+using kairo.unity.ui;
+using kairo.unity.util;
 
 namespace form
 {

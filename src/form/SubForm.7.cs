@@ -10,9 +10,9 @@
  * draws.
  */
 using System;
-using bririlin.unity.ui;
-using bririlin.unity.util;
-using bririlin.unity.surface;
+using kairo.unity.ui;
+using kairo.unity.util;
+using kairo.unity.surface;
 
 namespace form
 {
@@ -219,7 +219,7 @@ public partial class SubForm : MyFormBase
                     apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 124, 98 + 16 * (1 + i) - 14, 54 + 15 * i, 95, 14, 14);
 
                     //★フォントサイズ
-                    bririlin.unity.ui.Font fontML = new bririlin.unity.ui.Font();
+                    kairo.unity.ui.Font fontML = new kairo.unity.ui.Font();
                     // A fresh Font is set to size 10 for the label and set back to its own
                     // starting size afterwards. This happens on every pass of the loop, so the
                     // stat values drawn after the loop use the restored font.
@@ -562,7 +562,7 @@ public partial class SubForm : MyFormBase
                     // In English a fresh Font is set to size 8 and text moves 2 px down (X).
                     // fontSize keeps the fresh Font's starting size, and a second fresh Font is
                     // set back to it after the tags.
-                    bririlin.unity.ui.Font fontML = new bririlin.unity.ui.Font();
+                    kairo.unity.ui.Font fontML = new kairo.unity.ui.Font();
                     fontSize = fontML.GetSize();
                     fontML.SetSize(8, true);
                     g.SetFont(fontML);
@@ -571,28 +571,28 @@ public partial class SubForm : MyFormBase
                 }
                 if (GameForm.KikakuDevSyain[1][GameForm.FormPageNow - 5] == GameForm.SyainIndex)
                 {
-                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
+                    g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
                     apdat_.frmGame_.FillRect(g, xx - 4 - 36, yy - 12 - 1, 32, 14);
-                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(30, 30, 255));
+                    g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 255));
                     apdat_.frmGame_.DrawString(g, MyFormBase.LT("前回"), xx - 36 + 12, yy + X, -1);
                 }
                 if (GameForm.SyainSyurui[GameForm.SyainIndex] == 0)
                 {
-                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
+                    g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
                     apdat_.frmGame_.FillRect(g, xx - 4, yy - 12 - 1, 32, 14);
-                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(30, 30, 255));
+                    g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 255));
                     apdat_.frmGame_.DrawString(g, MyFormBase.LT("自社"), xx + 12, yy + X, -1);
                 }
                 else
                 {
-                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 30, 30));
+                    g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 30, 30));
                     apdat_.frmGame_.FillRect(g, xx - 4, yy - 12 - 1, 32, 14);
-                    g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
+                    g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
                     apdat_.frmGame_.DrawString(g, MyFormBase.LT("外注"), xx + 12, yy + X, -1);
                 }
                 if (MyFormBase.En())
                 {
-                    bririlin.unity.ui.Font fontML = new bririlin.unity.ui.Font();
+                    kairo.unity.ui.Font fontML = new kairo.unity.ui.Font();
                     fontML.SetSize(fontSize, true);
                     g.SetFont(fontML);
                     fontML.Dispose();
@@ -1682,7 +1682,7 @@ public partial class SubForm : MyFormBase
                         apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 100, 98 + 16 * (1 + j) - 14, 54 + 15 * j, 95, 14, 14);
 
                         //★フォントサイズ
-                        bririlin.unity.ui.Font fontML = new bririlin.unity.ui.Font();
+                        kairo.unity.ui.Font fontML = new kairo.unity.ui.Font();
                         int fontST = fontML.GetSize();
                         fontML.SetSize(10, true);
                         g.SetFont(fontML);
@@ -1875,7 +1875,7 @@ public partial class SubForm : MyFormBase
                     {
                         apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 110, 179 + 17 * detPosi, 132 + 18 * j, 111, 18, 18);
 
-                        bririlin.unity.ui.Font fontML = new bririlin.unity.ui.Font();
+                        kairo.unity.ui.Font fontML = new kairo.unity.ui.Font();
                         int fontST = fontML.GetSize();
                         fontML.SetSize(10, true);
                         g.SetFont(fontML);

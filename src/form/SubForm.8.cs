@@ -9,10 +9,10 @@
  * play sounds or count FormTime2 down, so the method must run exactly once per frame for those
  * sequences to keep their pace.
  */
-using bririlin;
-using bririlin.unity;
-using bririlin.unity.ui;
-using bririlin.unity.util;
+using kairo;
+using kairo.unity;
+using kairo.unity.ui;
+using kairo.unity.util;
 using java.lang;
 
 namespace form
@@ -248,8 +248,8 @@ namespace form
 				this.DrawBox(g, 18, 85, 219, 195);
 				// Bobbing page arrows on both sides of the title, registered as tap regions with a
 				// 35, 35, 30, 30 margin option.
-				surface.GameView.AddTouch(g, 23, 30 - GameForm.KeyAnimeT / 2 % 3, 50, 4, 8, 16, new bririlin.unity.surface.TouchOption().Margin(35, 35, 30, 30));
-				surface.GameView.AddTouch(g, 1, 206 + GameForm.KeyAnimeT / 2 % 3, 50, 4, 8, 18, new bririlin.unity.surface.TouchOption().Margin(35, 35, 30, 30));
+				surface.GameView.AddTouch(g, 23, 30 - GameForm.KeyAnimeT / 2 % 3, 50, 4, 8, 16, new kairo.unity.surface.TouchOption().Margin(35, 35, 30, 30));
+				surface.GameView.AddTouch(g, 1, 206 + GameForm.KeyAnimeT / 2 % 3, 50, 4, 8, 18, new kairo.unity.surface.TouchOption().Margin(35, 35, 30, 30));
 				// Builds an index list ordered by KaishaBestHonsu from highest to lowest with an
 				// insertion sort. The <= test stops on ties, so equal values keep their original
 				// order. Example: values 5, 9, 7 give the order 1, 2, 0. Only array[0], the index
@@ -310,7 +310,7 @@ namespace form
 					g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
 					// Japanese text uses DrawString at x 32. Other languages use DrawStringS and
 					// start 10 px further left at x 22.
-					if (bririlin.unity.util.Language.Japanese())
+					if (kairo.unity.util.Language.Japanese())
 					{
 						this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("ｹﾞｰﾑﾃﾞｯｸｽ記録"), 32, 210);
 					}
@@ -319,7 +319,7 @@ namespace form
 						this.apdat_.frmGame_.DrawStringS(g, MyFormBase.LT("ｹﾞｰﾑﾃﾞｯｸｽ記録"), 22, 210);
 					}
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-					if (bririlin.unity.util.Language.Japanese())
+					if (kairo.unity.util.Language.Japanese())
 					{
 						this.apdat_.frmGame_.DrawString(g, MyFormBase.YEN(GameForm.GameDexSaiko, "人"), 208, 210, 1);
 					}
@@ -334,7 +334,7 @@ namespace form
 					this.apdat_.frmGame_.DrawString(g, GameForm.KaishaNinki.ToString() + string.Empty, 120, 108, 1);
 					// In Japanese the game and hall-of-fame counts get a unit suffix through the
 					// LT template. Other languages show the bare number.
-					if (bririlin.unity.util.Language.Japanese())
+					if (kairo.unity.util.Language.Japanese())
 					{
 						this.apdat_.frmGame_.DrawString(g, StringUtil.Replace(MyFormBase.LT("<0>本"), JString.ValueOf(GameForm.GameMax)), 120, 127, 1);
 						this.apdat_.frmGame_.DrawString(g, StringUtil.Replace(MyFormBase.LT("<0>本"), JString.ValueOf(GameForm.KaishaDendou)), 120, 146, 1);
@@ -357,7 +357,7 @@ namespace form
 					// (best sales) and StatusY 1 puts it at 171 (profit). The Japanese bar is
 					// wider and starts further left.
 					g.SetColor(Graphics.GetColorOfRGB(180, 200, 255));
-					if (bririlin.unity.util.Language.Japanese())
+					if (kairo.unity.util.Language.Japanese())
 					{
 						this.apdat_.frmGame_.FillRect(g, 104, 108 + 19 * (3 + GameForm.StatusY) - 12 - 1, 106, 14);
 					}
@@ -391,7 +391,7 @@ namespace form
 					string sourceStr = GameForm.KaishaName + "\t" + MyFormBase.UNI(string.Empty, GameForm.KaishaFanMax);
 					this.apdat_.frmGame_.DrawString(g, StringUtil.Replace(MyFormBase.LT("<0>のファン 合計 <1>"), sourceStr), 120, 82, -1);
 					this.DrawFan(g);
-					if (bririlin.unity.util.Language.Japanese())
+					if (kairo.unity.util.Language.Japanese())
 					{
 						this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("昨年からの全体の伸び率"), 30, 210);
 					}
@@ -413,7 +413,7 @@ namespace form
 					if (num2 > 0 && GameForm.GameKakoZinko > 0)
 					{
 						g.SetColor(Graphics.GetColorOfRGB(30, 30, 255));
-						if (bririlin.unity.util.Language.Japanese())
+						if (kairo.unity.util.Language.Japanese())
 						{
 							this.apdat_.frmGame_.DrawString(g, "+ " + (GameForm.KaishaFanMax * 100 / GameForm.GameKakoZinko - 100).ToString() + "%", 204, 210, 1);
 						}
@@ -425,7 +425,7 @@ namespace form
 					else if (num2 < 0 && GameForm.GameKakoZinko > 0)
 					{
 						g.SetColor(Graphics.GetColorOfRGB(255, 30, 30));
-						if (bririlin.unity.util.Language.Japanese())
+						if (kairo.unity.util.Language.Japanese())
 						{
 							// Negative growth is negated so the sign is printed separately.
 							// Example: -17 is shown as "- 17%".
@@ -441,7 +441,7 @@ namespace form
 						g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 						if (GameForm.GameKakoZinko == 0)
 						{
-							if (bririlin.unity.util.Language.Japanese())
+							if (kairo.unity.util.Language.Japanese())
 							{
 								this.apdat_.frmGame_.DrawString(g, "+ " + GameForm.KaishaFanMax, 210, 210, 1);
 							}
@@ -450,7 +450,7 @@ namespace form
 								this.apdat_.frmGame_.DrawStringS(g, "+ " + GameForm.KaishaFanMax, 210, 210, 1);
 							}
 						}
-						else if (bririlin.unity.util.Language.Japanese())
+						else if (kairo.unity.util.Language.Japanese())
 						{
 							this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("同じ"), 210, 210, 1);
 						}
@@ -502,7 +502,7 @@ namespace form
 				{
 					// Narrow 3 by 108 strip at the box's right edge, registered with the hardware
 					// list length and the 6 visible rows as its options.
-					surface.GameView.AddTouch(g, 12, 219, 86, 3, 108, 1048576, bririlin.unity.surface.TouchOption.Create(new int[]
+					surface.GameView.AddTouch(g, 12, 219, 86, 3, 108, 1048576, kairo.unity.surface.TouchOption.Create(new int[]
 					{
 						GameForm.HardListMax,
 						6
@@ -568,7 +568,7 @@ namespace form
 						}
 						// Tap code for each row is the base value OR the row index 0 to 5. The
 						// base has those low bits clear, so every row gets a distinct code.
-						surface.GameView.AddTouch(g, 11, 25, 106 + 16 * num18 - 13, 187, 14, 917504 | num18, (GameForm.FormY + num18 >= GameForm.HardListMax) ? null : bririlin.unity.surface.TouchOption.Create(16).Margin(25, 0, 3, 2));
+						surface.GameView.AddTouch(g, 11, 25, 106 + 16 * num18 - 13, 187, 14, 917504 | num18, (GameForm.FormY + num18 >= GameForm.HardListMax) ? null : kairo.unity.surface.TouchOption.Create(16).Margin(25, 0, 3, 2));
 					}
 					// Past development count for the highlighted machine, list entry FormY +
 					// StatusY. It is drawn only when that entry exists.
@@ -753,7 +753,7 @@ namespace form
 				// (80, 60).
 				g.SetOrigin((base.view_.GetGameWidth() - 240) / 2, base.view_.GetGameHeight() - 240);
 				this.apdat_.frmGame_.DrawImage(g, GameForm.imgInterface, 0, 199, 0, 22, 240, 41);
-				if (bririlin.unity.util.Language.Japanese())
+				if (kairo.unity.util.Language.Japanese())
 				{
 					this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 180, 208, 189, 0, 27, 21);
 				}
@@ -821,10 +821,10 @@ namespace form
 					this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain2, 31, 61, 0, 193, 178, 25);
 					this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain2, 178, 60, 168, 137, 29, 23);
 				}
-				surface.GameView.AddTouch(g, 23, 34 - GameForm.KeyAnimeT / 2 % 3, 44, 4, 8, 16, new bririlin.unity.surface.TouchOption().Margin(35, 35, 30, 30));
-				surface.GameView.AddTouch(g, 1, 202 + GameForm.KeyAnimeT / 2 % 3, 44, 4, 8, 18, new bririlin.unity.surface.TouchOption().Margin(35, 35, 30, 30));
+				surface.GameView.AddTouch(g, 23, 34 - GameForm.KeyAnimeT / 2 % 3, 44, 4, 8, 16, new kairo.unity.surface.TouchOption().Margin(35, 35, 30, 30));
+				surface.GameView.AddTouch(g, 1, 202 + GameForm.KeyAnimeT / 2 % 3, 44, 4, 8, 18, new kairo.unity.surface.TouchOption().Margin(35, 35, 30, 30));
 				g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
-				if (bririlin.unity.util.Language.Japanese())
+				if (kairo.unity.util.Language.Japanese())
 				{
 					this.apdat_.frmGame_.DrawString(g, GameForm.NewsTitle, 108, 80, -1);
 				}
@@ -834,7 +834,7 @@ namespace form
 				}
 				this.DrawBox(g, 31, 90, 209, 216);
 				g.SetColor(Graphics.GetColorOfRGB(0, 0, 60));
-				if (bririlin.unity.util.Language.Japanese())
+				if (kairo.unity.util.Language.Japanese())
 				{
 					for (int num26 = 0; num26 < 6; num26++)
 					{
@@ -903,7 +903,7 @@ namespace form
 				for (int num31 = 0; num31 < 3; num31++)
 				{
 					g.SetColor(Graphics.GetColorOfRGB(220, 240, 255));
-					if (bririlin.unity.util.Language.Japanese())
+					if (kairo.unity.util.Language.Japanese())
 					{
 						this.apdat_.frmGame_.DrawString(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 3 + num31], 120, num30 + 16 * num31 + 1, -1);
 						g.SetColor(Graphics.GetColorOfRGB(30, 70, 170));
@@ -932,8 +932,8 @@ namespace form
 				g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 				this.apdat_.frmGame_.DrawString(g, GameForm.ItemName[GameForm.List[GameForm.StatusX]], 120, 98, -1);
 				this.DrawBox(g, 23, 101, 215, 179);
-				surface.GameView.AddTouch(g, 23, 30 - GameForm.KeyAnimeT / 2 % 3 + 5, 66, 4, 8, 16, new bririlin.unity.surface.TouchOption().Margin(35, 35, 30, 30));
-				surface.GameView.AddTouch(g, 1, 206 + GameForm.KeyAnimeT / 2 % 3 - 5, 66, 4, 8, 18, new bririlin.unity.surface.TouchOption().Margin(35, 35, 30, 30));
+				surface.GameView.AddTouch(g, 23, 30 - GameForm.KeyAnimeT / 2 % 3 + 5, 66, 4, 8, 16, new kairo.unity.surface.TouchOption().Margin(35, 35, 30, 30));
+				surface.GameView.AddTouch(g, 1, 206 + GameForm.KeyAnimeT / 2 % 3 - 5, 66, 4, 8, 18, new kairo.unity.surface.TouchOption().Margin(35, 35, 30, 30));
 				g.SetColor(Graphics.GetColorOfRGB(241, 248, 240));
 				// Item art comes from a 5-column sheet of 46 by 40 cells. Example: item 7 is
 				// column 2, row 1, source (92, 136).
@@ -977,7 +977,7 @@ namespace form
 				// clears flag.
 				if (GameForm.ItemHave[GameForm.List[GameForm.StatusX]] == 0)
 				{
-					if (bririlin.unity.util.Language.Japanese())
+					if (kairo.unity.util.Language.Japanese())
 					{
 						this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("なし"), 83, 170, 1);
 					}
@@ -992,7 +992,7 @@ namespace form
 				}
 				else
 				{
-					if (bririlin.unity.util.Language.Japanese())
+					if (kairo.unity.util.Language.Japanese())
 					{
 						this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("済み"), 83, 170, 1);
 					}
@@ -1005,7 +1005,7 @@ namespace form
 				g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
 				// With flag cleared, non-Japanese layouts skip the holdings label, because the
 				// done label is drawn centred at x 59 where it would otherwise sit.
-				if (bririlin.unity.util.Language.Japanese())
+				if (kairo.unity.util.Language.Japanese())
 				{
 					this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("所有"), 35, 170);
 				}
@@ -1052,7 +1052,7 @@ namespace form
 					// Every row registers a tap code of the base value OR the row index. Rows past
 					// ListMax get a null option and draw no text. Example: FormX 1, row 2 reads
 					// List[7].
-					surface.GameView.AddTouch(g, 10, 27, 93 + 16 * num33, 184, 14, 917504 | num33, (GameForm.FormX * 5 + num33 >= GameForm.ListMax) ? null : bririlin.unity.surface.TouchOption.Create(16));
+					surface.GameView.AddTouch(g, 10, 27, 93 + 16 * num33, 184, 14, 917504 | num33, (GameForm.FormX * 5 + num33 >= GameForm.ListMax) ? null : kairo.unity.surface.TouchOption.Create(16));
 					int num34 = 0;
 					if (GameForm.FormX * 5 + num33 < GameForm.ListMax)
 					{
@@ -1078,13 +1078,13 @@ namespace form
 			{
 				this.DrawWindow(g, 218, 170, 11, MyFormBase.LT("受注開発-詳細 ") + (GameForm.StatusX + 1) + "/" + GameForm.ListMax);
 				this.DrawBox(g, 18, 88, 220, 152);
-				surface.GameView.AddTouch(g, 23, 30 - GameForm.KeyAnimeT / 2 % 3, 50, 4, 8, 16, new bririlin.unity.surface.TouchOption().Margin(35, 35, 30, 30));
-				surface.GameView.AddTouch(g, 1, 206 + GameForm.KeyAnimeT / 2 % 3, 50, 4, 8, 18, new bririlin.unity.surface.TouchOption().Margin(35, 35, 30, 30));
+				surface.GameView.AddTouch(g, 23, 30 - GameForm.KeyAnimeT / 2 % 3, 50, 4, 8, 16, new kairo.unity.surface.TouchOption().Margin(35, 35, 30, 30));
+				surface.GameView.AddTouch(g, 1, 206 + GameForm.KeyAnimeT / 2 % 3, 50, 4, 8, 18, new kairo.unity.surface.TouchOption().Margin(35, 35, 30, 30));
 				g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 				this.apdat_.frmGame_.DrawString(g, GameForm.AnkenName[GameForm.ZyuchuAnken[GameForm.List[GameForm.StatusX]]], 120, 83, -1);
 				// The memo is wrapped into three lines. Japanese passes 15 and other languages 13
 				// to AddKaiwa.
-				if (bririlin.unity.util.Language.Japanese())
+				if (kairo.unity.util.Language.Japanese())
 				{
 					this.apdat_.frmGame_.AddKaiwa(GameForm.AnkenMemo[GameForm.ZyuchuAnken[GameForm.List[GameForm.StatusX]]], 0, 0, 15, 3);
 				}
@@ -1486,7 +1486,7 @@ namespace form
 				else if (GameForm.FormPageNow == 1 && GameForm.FormTime == 0)
 				{
 					g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
-					if (bririlin.unity.util.Language.Japanese())
+					if (kairo.unity.util.Language.Japanese())
 					{
 						this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("使う研究ﾃﾞｰﾀ"), 130, 160);
 						this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("成功率"), 130, 112);
@@ -1516,8 +1516,8 @@ namespace form
 					// end, because num38 stays -1 on this page while FormTime is 0.
 					num4 = 166;
 					num5 = 136;
-					surface.GameView.AddTouch(g, 23, num4 - 38 - GameForm.KeyAnimeT / 6 % 2, num5 + 2 - 12, 10, 13, 16, new bririlin.unity.surface.TouchOption().Margin(50, 15, 50, 25));
-					surface.GameView.AddTouch(g, 1, num4 + 38 + GameForm.KeyAnimeT / 6 % 2, num5 + 2 - 12, 10, 13, 18, new bririlin.unity.surface.TouchOption().Margin(15, 50, 50, 25));
+					surface.GameView.AddTouch(g, 23, num4 - 38 - GameForm.KeyAnimeT / 6 % 2, num5 + 2 - 12, 10, 13, 16, new kairo.unity.surface.TouchOption().Margin(50, 15, 50, 25));
+					surface.GameView.AddTouch(g, 1, num4 + 38 + GameForm.KeyAnimeT / 6 % 2, num5 + 2 - 12, 10, 13, 18, new kairo.unity.surface.TouchOption().Margin(15, 50, 50, 25));
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 					// Up to three digits at x 166, 174 and 182. The hundreds digit shows when
 					// ChosenData / 100 % 100 is non-zero and the tens digit when ChosenData / 10 %
@@ -1666,7 +1666,7 @@ namespace form
 					{
 						this.apdat_.frmGame_.DrawString(g, MyFormBase.YEN("万", GameForm.DexHiyou[num53]), 210, 106 + 16 * num53, 1);
 					}
-					surface.GameView.AddTouch(g, 10, 27, 106 + 16 * num53 - 13, 184, 14, 917504 | num53, (GameForm.FormY * num53 >= 5) ? null : bririlin.unity.surface.TouchOption.Create(16));
+					surface.GameView.AddTouch(g, 10, 27, 106 + 16 * num53 - 13, 184, 14, 917504 | num53, (GameForm.FormY * num53 >= 5) ? null : kairo.unity.surface.TouchOption.Create(16));
 				}
 				// Booth preview for the chosen option. Every option from 1 up adds the base image
 				// at x 170. Option 2 adds two characters (face 40, body 23), option 3 two side

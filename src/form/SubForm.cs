@@ -11,18 +11,18 @@ using System;
 using form;
 using java.lang;
 using java.util;
-using bririlin.common.cfg;
-using bririlin.unity;
-using bririlin.unity.form;
-using bririlin.unity.util;
-using bririlin.unity.ui;
-using bririlin.unity.surface;
+using kairo.common.cfg;
+using kairo.unity;
+using kairo.unity.form;
+using kairo.unity.util;
+using kairo.unity.ui;
+using kairo.unity.surface;
 using cfg;
 using main;
 using surface;
-using Config = bririlin.common.cfg.Config;
-using Graphics = bririlin.unity.ui.Graphics;
-using KeyEvent = bririlin.unity.surface.KeyEvent;
+using Config = kairo.common.cfg.Config;
+using Graphics = kairo.unity.ui.Graphics;
+using KeyEvent = kairo.unity.surface.KeyEvent;
 using JSystem = java.lang.JSystem;
 
 namespace form
@@ -382,7 +382,7 @@ namespace form
 				if(text_ == apdat_.capText){
 					DrawWindow(g, 200, 125, 0, "メッセージ");
 					DrawBox(g, 26, 83, 213, 156);
-					if(bririlin.unity.util.Language.Japanese()){
+					if(kairo.unity.util.Language.Japanese()){
 						TextLayout.Draw(g, text_, 26, 90, 187, 58, Graphics.GetColorOfRGB(37, 35, 54), 6, 34);
 					}else{
 						TextLayout.Draw(g, text_, 20, 90, 187, 58, Graphics.GetColorOfRGB(37, 35, 54), 6, 34);

@@ -1,8 +1,8 @@
-using bririlin.common.app.def;
-using bririlin.unity.form;
-using bririlin.unity.resource;
-using bririlin.unity.surface;
-using bririlin.unity.ui;
+using kairo.common.app.def;
+using kairo.unity.form;
+using kairo.unity.resource;
+using kairo.unity.surface;
+using kairo.unity.ui;
 using main;
 using surface;
 using system.form;
@@ -22,13 +22,13 @@ using ThirdPartyAPI_Gamenext;
 #endif
 
 using UnityEngine;
-using bririlin.unity.util;
+using kairo.unity.util;
 #if IAPActivity_KC_3
 using AssemblyCSharp;
 #endif
-using Graphics = bririlin.unity.ui.Graphics;
-using Font = bririlin.unity.ui.Font;
-using Canvas = bririlin.unity.ui.Canvas;
+using Graphics = kairo.unity.ui.Graphics;
+using Font = kairo.unity.ui.Font;
+using Canvas = kairo.unity.ui.Canvas;
 
 namespace form
 {
@@ -54,7 +54,7 @@ namespace form
 
         private const int MENU_END = 2;
 
-        private bririlin.unity.ui.ResourceManager resTitle_;
+        private kairo.unity.ui.ResourceManager resTitle_;
 
         private int state_;
 
@@ -64,7 +64,7 @@ namespace form
 
         private SubForm dialog_;
 
-        private string[] title = new string[] { "スタート", bririlin.common.cfg.Config.TRIAL_VERSION ? "正式版へ" : "ハイスコア" };
+        private string[] title = new string[] { "スタート", kairo.common.cfg.Config.TRIAL_VERSION ? "正式版へ" : "ハイスコア" };
 
         private int titleY_;
 
@@ -372,7 +372,7 @@ namespace form
                     "付费去广告"
                 };
 
-                if (bririlin.common.cfg.Config.TRIAL_VERSION)
+                if (kairo.common.cfg.Config.TRIAL_VERSION)
                 {
                     if (i == 2)
                         apdat_.frmGame_.DrawString(g, LT("正式版へ"), 120, 148 + 28 * i + 17, -1); // タイトル
@@ -396,7 +396,7 @@ namespace form
                 }
             }
 
-            if (bririlin.common.cfg.Config.TRIAL_VERSION)
+            if (kairo.common.cfg.Config.TRIAL_VERSION)
             {
                 g.SetColor(Graphics.GetColorOfRGB(0, 0, 0));
                 g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
@@ -914,7 +914,7 @@ namespace form
                 }
                 else if (GameForm.StatusY == 2)
                 {
-                    if (bririlin.common.cfg.Config.TRIAL_VERSION)
+                    if (kairo.common.cfg.Config.TRIAL_VERSION)
                     {
                         GameForm.YesNoX = 0;
                         GameForm.Isyoku_Go_Store();
