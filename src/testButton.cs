@@ -1,8 +1,5 @@
 using UnityEngine;
-using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using kairo.unity.util;
-using kairo.unity.hook;
 using kairo.unity.ui;
 using form;
 using main;

@@ -1,5 +1,3 @@
-using kairo.unity.analytics;
-
 namespace analytics {
   public class AnalyticsTracker {
     private const string PROPERTY_ID = "UA-00000000-0"; // This value should be specified by method arguments.

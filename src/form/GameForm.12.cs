@@ -9,17 +9,10 @@
  * animation.
  */
 #pragma warning disable 162
-using System;
-
-using UnityEngine;
 using kairo.unity.util;
 using java.lang;
 
 using cfg;
-using img;
-using font;
-using snd;
-using mail;
 
 namespace form {
 public partial class GameForm : MyFormBase {

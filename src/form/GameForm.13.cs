@@ -3,7 +3,7 @@ using java.util;
 using kairo.unity.ui;
 using kairo.unity.io;
 using kairo.unity.util;
-using kairo.unity.form;
+using snd;
 
 namespace form{
 	public partial class GameForm : MyFormBase{

@@ -1,4 +1,3 @@
-using System;
 using KeyPad = surface.GameView;
 using kairo.unity.ui;
 using cfg;
@@ -19,62 +18,62 @@ namespace form {
 				g.SetClip(0f, 0f, (float)this.DisplayX, (float)this.DisplayY);
 				g.ClearClip();
 				g.SetOrigin((this.view_.GetGameWidth() - 240) / 2, (this.view_.GetGameHeight() - 240) / 2);
-				if (this.MainMode == 3) {
+				if (MainMode == 3) {
 					// ********** ハードウェア発表会
 					g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(0, 0, 0));
 					FillRect(g, 0, 0, 240, 240);
-					DrawImage(g, this.imgEvent, 0, 35, 0, 0, 240, 170);
+					DrawImage(g, imgEvent, 0, 35, 0, 0, 240, 170);
 					g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
-					if (this.DexIndex == 0) {
-						DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0> 新ハード発表会"), MakerName(this.HardMaker[this.HardIndex])), 120, 24, -1);
+					if (DexIndex == 0) {
+						DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0> 新ハード発表会"), MakerName(HardMaker[HardIndex])), 120, 24, -1);
 					} else {
-						DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("第 <0>回 日本ゲーム発展大賞"), java.lang.JString.ValueOf(this.TimeDay / DebugFaceMax + 1)), 120, 24, -1);
+						DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("第 <0>回 日本ゲーム発展大賞"), java.lang.JString.ValueOf(TimeDay / DebugFaceMax + 1)), 120, 24, -1);
 					}
-					this.FormTime++;
+					FormTime++;
 					int fade = 0;
 					g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
 					string[] awardNames;
 					int corpIndex;
-					if (this.DexPanelMode >= 1) {
+					if (DexPanelMode >= 1) {
 						awardNames = new string[]{"ﾃﾞｻﾞｲﾝ賞", "音楽賞", "ｸｿｹﾞｰﾑ賞", "準ｸﾞﾗﾝﾌﾟﾘ", "ｸﾞﾗﾝﾌﾟﾘ"};
 						int iconIndex = 1;
-						if (this.DexTaisyoMode == 4) {
+						if (DexTaisyoMode == 4) {
 							iconIndex = 0;
-						} else if (this.DexTaisyoMode == 2) {
+						} else if (DexTaisyoMode == 2) {
 							iconIndex = 2;
 						}
-						DrawImage(g, this.imgMain2, 120 - font.StringWidth(MyFormBase.LT(awardNames[this.DexTaisyoMode])) / 2 - VIEW_Y, 58, 16 * iconIndex + 0, 176, 16, 17);
-						DrawImage(g, this.imgMain2, 120 + font.StringWidth(MyFormBase.LT(awardNames[this.DexTaisyoMode])) / 2 + 6, 58, 16 * iconIndex + 0, 176, 16, 17);
-						DrawString(g, MyFormBase.LT(awardNames[this.DexTaisyoMode]), 120, 74, -1);
+						DrawImage(g, imgMain2, 120 - font.StringWidth(MyFormBase.LT(awardNames[DexTaisyoMode])) / 2 - VIEW_Y, 58, 16 * iconIndex + 0, 176, 16, 17);
+						DrawImage(g, imgMain2, 120 + font.StringWidth(MyFormBase.LT(awardNames[DexTaisyoMode])) / 2 + 6, 58, 16 * iconIndex + 0, 176, 16, 17);
+						DrawString(g, MyFormBase.LT(awardNames[DexTaisyoMode]), 120, 74, -1);
 					}
-					if (this.DexPanelMode == 2) {
-						if (this.FormTime % 4 == 0) {
-							this.DexRndIndex = Rndm(TaisyoCorpMax);
+					if (DexPanelMode == 2) {
+						if (FormTime % 4 == 0) {
+							DexRndIndex = Rndm(TaisyoCorpMax);
 						}
-						DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("『<0>』"), this.TaisyoCorpName[this.DexRndIndex]), 120, 94, -1);
+						DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("『<0>』"), TaisyoCorpName[DexRndIndex]), 120, 94, -1);
 					}
-					if (this.DexPanelMode >= 3) {
-						this.DexPanelTime++;
-						fade = this.DexPanelTime * 20;
+					if (DexPanelMode >= 3) {
+						DexPanelTime++;
+						fade = DexPanelTime * 20;
 						if (fade > 255) {
 							fade = 255;
 						}
 						g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(fade, fade, fade));
-						if (this.DexZyusyoGame[this.DexTaisyoMode] >= 0) {
-							DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("『<0>』"), this.GameTitle[this.DexZyusyoGame[this.DexTaisyoMode]]), 120, 94, -1);
-							DrawString(g, this.KaishaName, 120, 114, -1);
+						if (DexZyusyoGame[DexTaisyoMode] >= 0) {
+							DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("『<0>』"), GameTitle[DexZyusyoGame[DexTaisyoMode]]), 120, 94, -1);
+							DrawString(g, KaishaName, 120, 114, -1);
 						} else {
-							corpIndex = -this.DexZyusyoGame[this.DexTaisyoMode] - 1;
-							DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("『<0>』"), this.TaisyoCorpName[corpIndex]), 120, 94, -1);
-							DrawString(g, this.TaisyoCorpMaker[corpIndex], 120, 114, -1);
+							corpIndex = -DexZyusyoGame[DexTaisyoMode] - 1;
+							DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("『<0>』"), TaisyoCorpName[corpIndex]), 120, 94, -1);
+							DrawString(g, TaisyoCorpMaker[corpIndex], 120, 114, -1);
 						}
 					}
-					fade = this.FormTime * MAINMENU_SIZE_H;
+					fade = FormTime * MAINMENU_SIZE_H;
 					if (fade > 255) {
 						fade = 255;
 					}
 					g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(fade, fade, fade));
-					string[] memoLines = kairo.unity.util.StringUtil.Split(this.HardHappyouMemo, "<br>");
+					string[] memoLines = kairo.unity.util.StringUtil.Split(HardHappyouMemo, "<br>");
 					int savedFontSize = 0;
 					kairo.unity.ui.Font smallFont = new kairo.unity.ui.Font();
 					if (!Jp()) {
@@ -83,7 +82,7 @@ namespace form {
 						g.SetFont(smallFont);
 					}
 					if (memoLines.Length == 1) {
-						DrawString(g, this.HardHappyouMemo, 120, 228, -1);
+						DrawString(g, HardHappyouMemo, 120, 228, -1);
 					} else {
 						for (int line = 0; line < memoLines.Length; line++) {
 							DrawString(g, memoLines[line], 120, 221 + line * 15, -1);
@@ -93,72 +92,72 @@ namespace form {
 						smallFont.SetSize(savedFontSize, true);
 						g.SetFont(smallFont);
 					}
-					if (this.HardHappyouOpen > 0) {
-						this.HardHappyouOpen++;
-						int openStep = this.HardHappyouOpen;
+					if (HardHappyouOpen > 0) {
+						HardHappyouOpen++;
+						int openStep = HardHappyouOpen;
 						if (openStep > 14) {
 							openStep = 14;
 						}
 						g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30 + 225 * openStep / 14, 30 + 216 * openStep / 14, 30 + 211 * openStep / 14));
 						FillRect(g, 53, 44, 133, 86);
-						if (this.HardHappyouOpen > 11) {
-							SetImage_Hardware(this.imgHard[this.HardGraph[this.HardIndex]], this.HardGraph[this.HardIndex]);
-							DrawImage(g, this.imgHard[this.HardGraph[this.HardIndex]], 79, 55, 0, 0, 80, 64);
+						if (HardHappyouOpen > 11) {
+							SetImage_Hardware(imgHard[HardGraph[HardIndex]], HardGraph[HardIndex]);
+							DrawImage(g, imgHard[HardGraph[HardIndex]], 79, 55, 0, 0, 80, 64);
 						}
 					}
-					if (this.HardHappyouOpen == 6) {
-						this.HardHappyouHand = 1;
+					if (HardHappyouOpen == 6) {
+						HardHappyouHand = 1;
 					}
-					if (this.HardHappyouHand == 1) {
-						DrawImage(g, this.imgEvent, 158, 112, 17, 170, MAINMENU_SIZE_H, 24);
+					if (HardHappyouHand == 1) {
+						DrawImage(g, imgEvent, 158, 112, 17, 170, MAINMENU_SIZE_H, 24);
 					} else {
-						DrawImage(g, this.imgEvent, 167, 112, 0, 170, 17, 24);
+						DrawImage(g, imgEvent, 167, 112, 0, 170, 17, 24);
 					}
-					if (this.FormTime >= 7 && (this.FormTime - 7) / 8 % 2 == 0) {
-						DrawImage(g, this.imgMain, 224, 230, 60, 4, 6, 3);
+					if (FormTime >= 7 && (FormTime - 7) / 8 % 2 == 0) {
+						DrawImage(g, imgMain, 224, 230, 60, 4, 6, 3);
 					}
 					g.SetOrigin(0, 0);
 					surface.GameView.AddTouch(g, 4, 0, 0, 240, view_.GetGameHeight());
 				}
-				if (this.MainMode == 4) {
+				if (MainMode == 4) {
 					// ********** ゲームデックス
 					g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(0, 0, 0));
 					FillRect(g, 0, 0, 240, 240);
-					DrawImage(g, this.imgEvent, 0, 35, 0, 0, 240, 170);
+					DrawImage(g, imgEvent, 0, 35, 0, 0, 240, 170);
 					g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
-					DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("第<0>回 ゲームデックス"), java.lang.JString.ValueOf(this.TimeDay / DebugFaceMax + 1)), 120, 24, -1);
-					if (this.DexSaikoTime > 0 && this.DexSaikoTime <= 60) {
-						this.DexSaikoTime++;
-						if (this.DexSaikoTime / 10 % 2 == 0) {
+					DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("第<0>回 ゲームデックス"), java.lang.JString.ValueOf(TimeDay / DebugFaceMax + 1)), 120, 24, -1);
+					if (DexSaikoTime > 0 && DexSaikoTime <= 60) {
+						DexSaikoTime++;
+						if (DexSaikoTime / 10 % 2 == 0) {
 							DrawString(g, MyFormBase.LT("最高来場者更新!!"), 16, 228);
 						}
 					} else {
-						DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>ブース前"), this.KaishaName), 16, 228);
+						DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>ブース前"), KaishaName), 16, 228);
 					}
 					DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>人"), MyFormBase.UNI(string.Empty, (long)GameDexHuman)), 224, 228, 1);
-					if (this.DexIndex >= 1) {
-						DrawImage(g, this.imgEvent, 112, 136, 148, 196, 16, 31);
+					if (DexIndex >= 1) {
+						DrawImage(g, imgEvent, 112, 136, 148, 196, 16, 31);
 					}
-					if (this.DexIndex == 2) {
-						DrawHuman(g, 82, 136, PINCH_SACLE_PADDING, 23, 4 + this.KeyAnimeT / 6 % 2);
-						DrawHuman(g, 142, 136, PINCH_SACLE_PADDING, 23, 8 + this.KeyAnimeT / 6 % 2);
+					if (DexIndex == 2) {
+						DrawHuman(g, 82, 136, PINCH_SACLE_PADDING, 23, 4 + KeyAnimeT / 6 % 2);
+						DrawHuman(g, 142, 136, PINCH_SACLE_PADDING, 23, 8 + KeyAnimeT / 6 % 2);
 					}
-					if (this.DexIndex == 3) {
-						DrawImage(g, this.imgEvent, 82, 137, 132, 196, 16, 31);
-						DrawImage(g, this.imgEvent, 142, 137, 164, 196, 16, 31);
+					if (DexIndex == 3) {
+						DrawImage(g, imgEvent, 82, 137, 132, 196, 16, 31);
+						DrawImage(g, imgEvent, 142, 137, 164, 196, 16, 31);
 					}
-					if (this.DexIndex == 4) {
-						DrawHuman(g, 76, 136, PINCH_SACLE_PADDING, 23, 4 + this.KeyAnimeT / 6 % 2);
-						DrawImage(g, this.imgEvent, 94, 137, 132, 196, 16, 31);
-						DrawImage(g, this.imgEvent, 130, 137, 164, 196, 16, 31);
-						DrawHuman(g, 148, 136, this.CrossDendo, 20, 8 + this.KeyAnimeT / 6 % 2);
+					if (DexIndex == 4) {
+						DrawHuman(g, 76, 136, PINCH_SACLE_PADDING, 23, 4 + KeyAnimeT / 6 % 2);
+						DrawImage(g, imgEvent, 94, 137, 132, 196, 16, 31);
+						DrawImage(g, imgEvent, 130, 137, 164, 196, 16, 31);
+						DrawHuman(g, 148, 136, CrossDendo, 20, 8 + KeyAnimeT / 6 % 2);
 					}
-					if (this.GameDexTime >= 20) {
-						DrawImage(g, this.imgEvent, 15, 143, 189 + this.GameDexTime / 20 % 3 * 15, 170, 15, 12);
-						DrawImage(g, this.imgEvent, 45, 143, 189 + this.GameDexTime / 20 % 3 * 15, 170, 15, 12);
-						DrawImage(g, this.imgEvent, 176, 143, 189 + this.GameDexTime / 20 % 3 * 15, 170, 15, 12);
-						DrawImage(g, this.imgEvent, 206, 143, 189 + this.GameDexTime / 20 % 3 * 15, 170, 15, 12);
-						DrawImage(g, this.imgEvent, 236, 143, 189 + this.GameDexTime / 20 % 3 * 15, 170, 15, 12);
+					if (GameDexTime >= 20) {
+						DrawImage(g, imgEvent, 15, 143, 189 + GameDexTime / 20 % 3 * 15, 170, 15, 12);
+						DrawImage(g, imgEvent, 45, 143, 189 + GameDexTime / 20 % 3 * 15, 170, 15, 12);
+						DrawImage(g, imgEvent, 176, 143, 189 + GameDexTime / 20 % 3 * 15, 170, 15, 12);
+						DrawImage(g, imgEvent, 206, 143, 189 + GameDexTime / 20 % 3 * 15, 170, 15, 12);
+						DrawImage(g, imgEvent, 236, 143, 189 + GameDexTime / 20 % 3 * 15, 170, 15, 12);
 					}
 					int[] drawOrder = new int[HumanDexX.Length];
 					int human = 0;
@@ -191,18 +190,18 @@ namespace form {
 							DrawFukidashi(g, humanX + 10 - 2, humanY - 1 - 21 + 16 - HumanDexSpot[drawOrder[human]] % 2 * 15, fukiIndex, 0, 0);
 						}
 					}
-					DrawImage(g, this.imgEvent, 0, 189, 0, 196, 68, 16);
-					DrawImage(g, this.imgEvent, 172, 189, 0, 196, 68, 16);
-					int bannerX = 210 - this.GameDexTime * 3;
+					DrawImage(g, imgEvent, 0, 189, 0, 196, 68, 16);
+					DrawImage(g, imgEvent, 172, 189, 0, 196, 68, 16);
+					int bannerX = 210 - GameDexTime * 3;
 					if (bannerX < 30) {
 						bannerX = 30;
 					}
-					DrawImage(g, this.imgEvent, bannerX, 69, 0, 170, 188, MAINMENU_SIZE_H);
+					DrawImage(g, imgEvent, bannerX, 69, 0, 170, 188, MAINMENU_SIZE_H);
 					g.SetOrigin(0, 0);
 					surface.GameView.AddTouch(g, 4, 0, 0, 240, view_.GetGameHeight());
-				} else if (this.MainMode == 0) {
+				} else if (MainMode == 0) {
 					// ********** ゲーム画面
-					if (this.MainMode == 0 && this.ModeForm == 0 && this.ModeMenu == 0 && (object)FormManager.GetInstance().GetTopForm() == (object)this) {
+					if (MainMode == 0 && ModeForm == 0 && ModeMenu == 0 && (object)FormManager.GetInstance().GetTopForm() == (object)this) {
 						surface.GameView.AddTouch(g, 4, 0, -50, 240, view_.GetGameHeight(), VIEW_Y);
 					}
 					g.SetOrigin((this.view_.GetGameWidth() - 240) / 2, (this.GetGameHeight() - 240) / 2 - VIEW_Y);
@@ -218,16 +217,16 @@ namespace form {
 					if (GetGameHeight() >= 280 && surface.GamePad.GetInstance().GetMode() == 0) {
 						g.SetOrigin((this.view_.GetGameWidth() - 240) / 2, (this.view_.GetGameHeight() - 240) / 2 - 56 + 11);
 					}
-					if (this.MainModeZenkai != this.MainMode) {
-						this.ModeFormZenkai = -1;
+					if (MainModeZenkai != MainMode) {
+						ModeFormZenkai = -1;
 					}
 
-					if(this.EventCall[3] > 0) {
+					if(EventCall[3] > 0) {
 						g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 						FillRect(g, 0, -30, 240, view_.GetGameHeight() + DLGID_TESTLIMIT);
 					} else if (!MyConfig.DEBUG || !MyConfig.debugFlag_[3]) {
 						g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 0, 0));
-						DrawImage(g, this.imgFloorMain, 0, this.view_.GetGameWidth() - 41 - 240, 0, 0, 240, this.imgFloorMain.GetHeight());
+						DrawImage(g, imgFloorMain, 0, this.view_.GetGameWidth() - 41 - 240, 0, 0, 240, imgFloorMain.GetHeight());
 					}
 
 					g.DrawScaledImage(offGameScreen_.Image, 0f, 70f, VIEW_W, VIEW_H, 0, 0, GetGameWidth(), GetGameHeight());
@@ -235,7 +234,7 @@ namespace form {
 					g.SetOrigin((this.view_.GetGameWidth() - 240) / 2, 0);
 
 					if (!MyConfig.DEBUG || !MyConfig.debugFlag_[4]) {
-						int levelOffset = font.StringWidth(this.KaishaData + string.Empty) / 6 * 9;
+						int levelOffset = font.StringWidth(KaishaData + string.Empty) / 6 * 9;
 						if (main.Anim.TJump_1 == null) {
 							main.Anim.TJump_1 = new int[]{2, 3, 3, 3, 2, 1, 0, 0, 0};
 						}
@@ -255,57 +254,57 @@ namespace form {
 						} else {
 							main.Anim.Init(main.Anim.TPururu_1);
 						}
-						if (this.ModeForm == 0 && this.ModeMenu == 0) {
+						if (ModeForm == 0 && ModeMenu == 0) {
 							int para = 0;
 							for(; para < 7; para++) {
 								main.Anim.TTop_1[para][0] = 0;
 								main.Anim.TTop_1[para][1] = 0;
-								if (this.ParaTime[para][0] > 0) {
-									main.Anim.TTop_1[para][0] = -main.Anim.TJump_1[this.ParaTime[para][0] - 1];
-									this.ParaTime[para][0]++;
-									if (this.ParaTime[para][0] == 3) {
-										this.ParaTime[para][1] = 1;
+								if (ParaTime[para][0] > 0) {
+									main.Anim.TTop_1[para][0] = -main.Anim.TJump_1[ParaTime[para][0] - 1];
+									ParaTime[para][0]++;
+									if (ParaTime[para][0] == 3) {
+										ParaTime[para][1] = 1;
 									}
-									if (this.ParaTime[para][0] > 9) {
-										this.ParaTime[para][0] = 0;
-									}
-								}
-								if (this.ParaTime[para][1] > 0) {
-									main.Anim.TTop_1[para][1] = -main.Anim.TJump_1[this.ParaTime[para][1] - 1];
-									this.ParaTime[para][1]++;
-									if (this.ParaTime[para][1] > 9) {
-										this.ParaTime[para][1] = 0;
+									if (ParaTime[para][0] > 9) {
+										ParaTime[para][0] = 0;
 									}
 								}
-								if (this.ParaHonou[para] == 1) {
-									if (this.KeyAnimeT % 5 == 0) {
+								if (ParaTime[para][1] > 0) {
+									main.Anim.TTop_1[para][1] = -main.Anim.TJump_1[ParaTime[para][1] - 1];
+									ParaTime[para][1]++;
+									if (ParaTime[para][1] > 9) {
+										ParaTime[para][1] = 0;
+									}
+								}
+								if (ParaHonou[para] == 1) {
+									if (KeyAnimeT % 5 == 0) {
 										main.Anim.TPururu_1[para] = -1;
 									}
-									if (this.KeyAnimeT % 5 == 1) {
+									if (KeyAnimeT % 5 == 1) {
 										main.Anim.TPururu_1[para] = -2;
 									}
-									if (this.KeyAnimeT % 5 == 2) {
+									if (KeyAnimeT % 5 == 2) {
 										main.Anim.TPururu_1[para] = -2;
 									}
-									if (this.KeyAnimeT % 5 == 3) {
+									if (KeyAnimeT % 5 == 3) {
 										main.Anim.TPururu_1[para] = -1;
 									}
-									if (this.KeyAnimeT % 5 == 4) {
+									if (KeyAnimeT % 5 == 4) {
 										main.Anim.TPururu_1[para] = 0;
 									}
 								}
 							}
 						}
-						DrawImage(g, this.imgMain, 2, 24 + main.Anim.TPururu_1[6], 132, 129, 18, 18);
+						DrawImage(g, imgMain, 2, 24 + main.Anim.TPururu_1[6], 132, 129, 18, 18);
 						DebugDrawMax++;
-						DrawImage(g, this.imgMain, 15 + levelOffset, 28 + main.Anim.TTop_1[6][0], (this.KaishaData % 10) * 10, 139, 10, 11);
+						DrawImage(g, imgMain, 15 + levelOffset, 28 + main.Anim.TTop_1[6][0], (KaishaData % 10) * 10, 139, 10, 11);
 						DebugDrawMax++;
-						if (this.KaishaData >= 10) {
-							DrawImage(g, this.imgMain, 6 + levelOffset, 28 + main.Anim.TTop_1[6][1], this.KaishaData / 10 % 10 * 10, 139, 10, 11);
+						if (KaishaData >= 10) {
+							DrawImage(g, imgMain, 6 + levelOffset, 28 + main.Anim.TTop_1[6][1], KaishaData / 10 % 10 * 10, 139, 10, 11);
 							DebugDrawMax++;
 						}
-						if (this.KaishaData >= DLGID_TESTLIMIT) {
-							DrawImage(g, this.imgMain, -3 + levelOffset, 28, this.KaishaData / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
+						if (KaishaData >= DLGID_TESTLIMIT) {
+							DrawImage(g, imgMain, -3 + levelOffset, 28, KaishaData / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
 							DebugDrawMax++;
 						}
 					}
@@ -313,38 +312,38 @@ namespace form {
 					int messageTop = 38;
 					int msg = 0;
 					int iconWidth;
-					for(; msg < this.MessageTime.Length; msg++) {
-						if (this.MessageTime[msg] > 0 && this.MessageMaxTime[msg] - this.MessageTime[msg] > 0) {
-							if (msg == 0 && this.MessageTime[msg] < 16) {
-								messageTop = 38 - (16 - this.MessageTime[msg]);
+					for(; msg < MessageTime.Length; msg++) {
+						if (MessageTime[msg] > 0 && MessageMaxTime[msg] - MessageTime[msg] > 0) {
+							if (msg == 0 && MessageTime[msg] < 16) {
+								messageTop = 38 - (16 - MessageTime[msg]);
 							}
 							iconWidth = 0;
-							if (this.MessageGraph[msg] >= 0) {
+							if (MessageGraph[msg] >= 0) {
 								iconWidth = 18;
 							}
-							if (this.ModeNoAlpha == 0) {
+							if (ModeNoAlpha == 0) {
 								int alpha = 180;
 								g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(241, 238, 230));
 								g.SetRenderMode(1, alpha, 255 - alpha);
-								g.FillRect(236 - (font.StringWidth(this.MessageText[msg]) + iconWidth + 8), messageTop + 17 * msg - 14, font.StringWidth(this.MessageText[msg]) + iconWidth + 8, 16);
+								g.FillRect(236 - (font.StringWidth(MessageText[msg]) + iconWidth + 8), messageTop + 17 * msg - 14, font.StringWidth(MessageText[msg]) + iconWidth + 8, 16);
 								g.SetRenderMode(0, 255, 0);
 							} else {
 								g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
-								FillRect(g, 236 - (font.StringWidth(this.MessageText[msg]) + iconWidth + 8), messageTop + 17 * msg - 14, font.StringWidth(this.MessageText[msg]) + iconWidth + 8, 16);
+								FillRect(g, 236 - (font.StringWidth(MessageText[msg]) + iconWidth + 8), messageTop + 17 * msg - 14, font.StringWidth(MessageText[msg]) + iconWidth + 8, 16);
 							}
 							g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
-							DrawString(g, this.MessageText[msg], 240 + iconWidth - (font.StringWidth(this.MessageText[msg]) + iconWidth + 8), messageTop + 17 * msg);
-							if (this.MessageGraph[msg] == 1 || this.MessageGraph[msg] == 2) {
-								DrawImage(g, this.imgMain, 240 - (font.StringWidth(this.MessageText[msg]) + iconWidth + 8), messageTop + 17 * msg - 12, 70 + 14 * (this.MessageGraph[msg] - 1), 69, 14, 14);
+							DrawString(g, MessageText[msg], 240 + iconWidth - (font.StringWidth(MessageText[msg]) + iconWidth + 8), messageTop + 17 * msg);
+							if (MessageGraph[msg] == 1 || MessageGraph[msg] == 2) {
+								DrawImage(g, imgMain, 240 - (font.StringWidth(MessageText[msg]) + iconWidth + 8), messageTop + 17 * msg - 12, 70 + 14 * (MessageGraph[msg] - 1), 69, 14, 14);
 							}
 						} else {
 							break;
 						}
 					}
 					g.SetClip(0f, 0f, this.GetGameWidth(), this.view_.GetGameHeight());
-					if (this.ModeFormZenkai != this.ModeForm) {
+					if (ModeFormZenkai != ModeForm) {
 						for (int ev = 0; ev < 8; ev++) {
-							this.RefreshEvent[ev] = -1;
+							RefreshEvent[ev] = -1;
 						}
 					}
 					if (!MyConfig.DEBUG || !MyConfig.debugFlag_[5]) {
@@ -353,20 +352,20 @@ namespace form {
 						int headerShift = 0;
 						g.ClearClip();
 
-						string dateParts = this.TimeDay / DebugFaceMax + 1 + "\t" + (this.TimeDay / 4 - this.TimeDay / DebugFaceMax * 12 + 1) + "\t" + (this.TimeDay % 4 + 1);
+						string dateParts = TimeDay / DebugFaceMax + 1 + "\t" + (TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1) + "\t" + (TimeDay % 4 + 1);
 						string text = kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>年 <1>月 <2>週"), dateParts);
-						DrawImage(g, this.imgInterface, 0, 0 - headerShift, 0, 0, 120, VIEW_Y);
+						DrawImage(g, imgInterface, 0, 0 - headerShift, 0, 0, 120, VIEW_Y);
 						DrawString(g, text, 8, 17 - headerShift);
-						this.RefreshEvent[3] = this.TimeDay;
+						RefreshEvent[3] = TimeDay;
 
-						DrawImage(g, this.imgInterface, font.StringWidth(text) + 12, 0 - headerShift, font.StringWidth(text) + 12, 0, 2, VIEW_Y);
-						FillRect(g, font.StringWidth(text) + 12, 6 + this.TimeHour / (this.TimeDayWidth / 10) - headerShift, 2, 2);
-						this.RefreshEvent[2] = this.TimeHour / (this.TimeDayWidth / 10);
+						DrawImage(g, imgInterface, font.StringWidth(text) + 12, 0 - headerShift, font.StringWidth(text) + 12, 0, 2, VIEW_Y);
+						FillRect(g, font.StringWidth(text) + 12, 6 + TimeHour / (TimeDayWidth / 10) - headerShift, 2, 2);
+						RefreshEvent[2] = TimeHour / (TimeDayWidth / 10);
 
 						g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(51, MAINMENU_SIZE_H, 89));
-						this.RefreshEvent[0] = this.Shikin;
-						text = MyFormBase.YEN("万円", (long)this.Shikin);
-						DrawImage(g, this.imgInterface, 120, 0 - headerShift, 120, 0, 120, VIEW_Y);
+						RefreshEvent[0] = Shikin;
+						text = MyFormBase.YEN("万円", (long)Shikin);
+						DrawImage(g, imgInterface, 120, 0 - headerShift, 120, 0, 120, VIEW_Y);
 						DrawString(g, text, 240 - 8, 17, 1);
 					} else {
 						g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
@@ -379,64 +378,64 @@ namespace form {
 						g.SetOrigin((view_.GetGameWidth() - 240) / 2, view_.GetGameHeight() - 240);
 						g.ClearClip();
 						KeyPad.AddTouch(g, 14, 0, 199, 240, 41, 0, kairo.unity.surface.TouchOption.Drag(0, 10, 4));
-						DrawImage(g, this.imgInterface, 0, 199, 0, VIEW_Y, 240, 42);
+						DrawImage(g, imgInterface, 0, 199, 0, VIEW_Y, 240, 42);
 						g.SetClip(0f, 202f, 238f, 36f);
-						if (this.InfoMax > 0) {
-							int infoRow = this.InfoIndex;
-							int scrollTime = this.InfoTime;
-							if (this.InfoLock == 1) {
-								if (this.KikakuSigotoNow > 0) {
+						if (InfoMax > 0) {
+							int infoRow = InfoIndex;
+							int scrollTime = InfoTime;
+							if (InfoLock == 1) {
+								if (KikakuSigotoNow > 0) {
 									infoRow = 1;
 									scrollTime = 0;
 								} else {
-									this.InfoLock = 0;
+									InfoLock = 0;
 								}
 							} else {
-								scrollTime = this.InfoTime;
+								scrollTime = InfoTime;
 							}
 							int scrollOffset = 0;
 							if (scrollTime > 0) {
-								int[] slideTable = new int[]{0, 1, 3, 8, 18, 24, this.CrossDendo};
+								int[] slideTable = new int[]{0, 1, 3, 8, 18, 24, CrossDendo};
 								scrollOffset = slideTable[scrollTime];
 							}
 							if (this.touchPanel_.CheckFirstTouch(14) && !this.bottomBarScrollMode_) {
-								DrawImage(g, this.imgInterface, 0, 199, 0, 63, 240, 41);
+								DrawImage(g, imgInterface, 0, 199, 0, 63, 240, 41);
 							} else {
-								DrawImage(g, this.imgInterface, 233, 199, 233, VIEW_Y, 7, 41);
+								DrawImage(g, imgInterface, 233, 199, 233, VIEW_Y, 7, 41);
 							}
-							DrawScrollBarY(g, 233, 207, MAINMENU_SIZE_H, 1, infoRow, this.InfoMax, this.touchPanel_.CheckFirstTouch(14) && this.bottomBarScrollMode_);
-							DrawImage(g, this.imgMain, 233, 203, 54, 0, 6, 3);
-							DrawImage(g, this.imgMain, 233, 234, 60, 0, 6, 3);
-							this.RefreshEvent[4] = infoRow + this.InfoMax;
+							DrawScrollBarY(g, 233, 207, MAINMENU_SIZE_H, 1, infoRow, InfoMax, this.touchPanel_.CheckFirstTouch(14) && this.bottomBarScrollMode_);
+							DrawImage(g, imgMain, 233, 203, 54, 0, 6, 3);
+							DrawImage(g, imgMain, 233, 234, 60, 0, 6, 3);
+							RefreshEvent[4] = infoRow + InfoMax;
 							int slot = 0;
 							int rowY, item;
 							for(; slot < 2; slot++) {
 								if (slot == 0 || slot > 0 && scrollTime > 0) {
 									if (scrollTime > 0) {
-										if (this.InfoKeyFlag == 1) {
-											infoRow = (this.InfoIndex + 1 - slot + this.InfoMax) % this.InfoMax;
-										} else if (this.InfoKeyFlag == 3) {
-											infoRow = (this.InfoIndex - 1 + slot + this.InfoMax) % this.InfoMax;
+										if (InfoKeyFlag == 1) {
+											infoRow = (InfoIndex + 1 - slot + InfoMax) % InfoMax;
+										} else if (InfoKeyFlag == 3) {
+											infoRow = (InfoIndex - 1 + slot + InfoMax) % InfoMax;
 										}
 									}
-									if (infoRow >= this.InfoMax) {
-										this.InfoIndex = 0;
+									if (infoRow >= InfoMax) {
+										InfoIndex = 0;
 										infoRow = 0;
 									}
 									rowY = 0;
 									if (scrollTime == 0) {
 										rowY = 205;
-									} else if (this.InfoKeyFlag == 1) {
+									} else if (InfoKeyFlag == 1) {
 										rowY = 241 - slot * 36 - scrollOffset;
-									} else if (this.InfoKeyFlag == 3) {
+									} else if (InfoKeyFlag == 3) {
 										rowY = 169 + slot * 36 + scrollOffset;
 									}
-									if (this.InfoMode[infoRow] == 2) {
+									if (InfoMode[infoRow] == 2) {
 										int yearProfit = 0;
 										item = 0;
-										for(; item < this.SyusiList.Length; item++) {
-											yearProfit += this.SyusiList[item][0][0];
-											yearProfit -= this.SyusiList[item][1][0];
+										for(; item < SyusiList.Length; item++) {
+											yearProfit += SyusiList[item][0][0];
+											yearProfit -= SyusiList[item][1][0];
 										}
 										g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
 										DrawString(g, MyFormBase.LT("年間販売"), 8, rowY + 12 + barOffset);
@@ -449,20 +448,20 @@ namespace form {
 										DrawString(g, MyFormBase.YEN("万", (long)yearProfit), 134, rowY + 12 + 17 + barOffset, 1);
 										g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 										if (kairo.unity.util.Language.Japanese()) {
-											DrawString(g, MyFormBase.UNI("本", (long)this.SyukkaList[0]), 134, rowY + 12 + barOffset, 1);
+											DrawString(g, MyFormBase.UNI("本", (long)SyukkaList[0]), 134, rowY + 12 + barOffset, 1);
 										} else {
-											DrawString(g, MyFormBase.UNI("本", (long)this.SyukkaList[0]), 134, rowY + 12 + barOffset, 1);
+											DrawString(g, MyFormBase.UNI("本", (long)SyukkaList[0]), 134, rowY + 12 + barOffset, 1);
 										}
 										g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(191, 203, 218));
 										FillRect(g, 140, rowY, 1, 31);
-										if (this.KikakuSigotoNow == 0) {
+										if (KikakuSigotoNow == 0) {
 											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 											DrawString(g, MyFormBase.LT("新規開発なし"), 148 + 4, rowY + 12 + 8 + barOffset);
 										}
-										if (this.KikakuSigotoNow > 0) {
-											if (this.KikakuMode <= 2) {
+										if (KikakuSigotoNow > 0) {
+											if (KikakuMode <= 2) {
 												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
-												if (this.KikakuSeries == -1) {
+												if (KikakuSeries == -1) {
 													int labelShift = 0;
 													if (!kairo.unity.util.Language.Japanese()) {
 														labelShift = -5;
@@ -475,8 +474,8 @@ namespace form {
 													}
 													DrawString(g, MyFormBase.LT("続編開発中"), 146 + labelShift, rowY + 12 + barOffset);
 												}
-												if (this.KikakuMode == 0) {
-													int progress = this.KikakuSigotoNow * DLGID_TESTLIMIT / this.KikakuSigotoMax;
+												if (KikakuMode == 0) {
+													int progress = KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax;
 													g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 													if (kairo.unity.util.Language.Japanese()) {
 														DrawString(g, progress + "%", 230, rowY + 12 + barOffset, 1);
@@ -484,14 +483,14 @@ namespace form {
 														DrawString(g, progress + "%", 234, rowY + 12 + barOffset, 1);
 													}
 													int barWidth = 52;
-													DrawImage(g, this.imgMain, 149, rowY + 17 + 3, 134, 148, 52, 8);
-													DrawImage(g, this.imgMain, 150, rowY + 17 + 3, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
+													DrawImage(g, imgMain, 149, rowY + 17 + 3, 134, 148, 52, 8);
+													DrawImage(g, imgMain, 150, rowY + 17 + 3, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
 												} else {
 													g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 30, 30));
 													DrawString(g, MyFormBase.LT("残ﾊﾞｸﾞ"), 173, rowY + 12 + 17 + barOffset);
-													DrawString(g, string.Empty + this.KikakuPara[4], 227, rowY + 12 + 17, 1 + barOffset);
+													DrawString(g, string.Empty + KikakuPara[4], 227, rowY + 12 + 17, 1 + barOffset);
 												}
-											} else if (this.KikakuMode == 5) {
+											} else if (KikakuMode == 5) {
 												int labelShift = 0;
 												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
 												if (!kairo.unity.util.Language.Japanese()) {
@@ -504,25 +503,25 @@ namespace form {
 												} else {
 													labelShift = 3;
 												}
-												DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("納期 <0>週"), java.lang.JString.ValueOf(this.ZyuchuSimekiri[this.KikakuZyuchu])), 230 + labelShift, rowY + 12, 1 + barOffset);
+												DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("納期 <0>週"), java.lang.JString.ValueOf(ZyuchuSimekiri[KikakuZyuchu])), 230 + labelShift, rowY + 12, 1 + barOffset);
 												int requiredTotal = 0;
 												int currentTotal = 0;
 												item = 0;
 												for(; item < 4; item++) {
-													if (this.ZyuchuPara[this.KikakuZyuchu][item] > 0) {
-														requiredTotal += this.ZyuchuPara[this.KikakuZyuchu][item];
-														currentTotal += this.KikakuPara[item];
+													if (ZyuchuPara[KikakuZyuchu][item] > 0) {
+														requiredTotal += ZyuchuPara[KikakuZyuchu][item];
+														currentTotal += KikakuPara[item];
 													}
 												}
 												int progress = currentTotal * DLGID_TESTLIMIT / requiredTotal;
 												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 												DrawString(g, progress + "%", 158, rowY + 12 + 17, -1 + barOffset);
 												int barWidth = 52;
-												DrawImage(g, this.imgMain, 178, rowY + 17 + 2, 134, 148, 52, 8);
-												DrawImage(g, this.imgMain, 179, rowY + 17 + 2, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
-											} else if (this.KikakuMode == 7 || this.KikakuMode == 8) {
+												DrawImage(g, imgMain, 178, rowY + 17 + 2, 134, 148, 52, 8);
+												DrawImage(g, imgMain, 179, rowY + 17 + 2, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
+											} else if (KikakuMode == 7 || KikakuMode == 8) {
 												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
-												if (this.KikakuMode == 7) {
+												if (KikakuMode == 7) {
 													DrawString(g, MyFormBase.LT("ﾊｰﾄﾞ 前半工程"), 146, rowY + 12 + barOffset);
 												} else {
 													DrawString(g, MyFormBase.LT("ﾊｰﾄﾞ 後半工程"), 146, rowY + 12 + barOffset);
@@ -531,38 +530,38 @@ namespace form {
 												int currentTotal = 0;
 												item = 0;
 												for(; item < 4; item++) {
-													if (this.KikakuNewHardPara[item] > 0) {
-														requiredTotal += this.KikakuNewHardPara[item];
-														currentTotal += this.KikakuPara[item];
+													if (KikakuNewHardPara[item] > 0) {
+														requiredTotal += KikakuNewHardPara[item];
+														currentTotal += KikakuPara[item];
 													}
 												}
 												int progress = currentTotal * DLGID_TESTLIMIT / requiredTotal;
 												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 												DrawString(g, progress + "%", 158, rowY + 12 + 17 + barOffset, -1);
 												int barWidth = 52;
-												DrawImage(g, this.imgMain, 178, rowY + 17 + 2, 134, 148, 52, 8);
-												DrawImage(g, this.imgMain, 179, rowY + 17 + 2, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
+												DrawImage(g, imgMain, 178, rowY + 17 + 2, 134, 148, 52, 8);
+												DrawImage(g, imgMain, 179, rowY + 17 + 2, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
 											}
 										}
-									} else if (this.InfoMode[infoRow] == 0) {
-										if (this.KikakuMode <= 2) {
-											if (this.KikakuMode == 1) {
+									} else if (InfoMode[infoRow] == 0) {
+										if (KikakuMode <= 2) {
+											if (KikakuMode == 1) {
 												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 30, 30));
-												DrawImage(g, this.imgMain, 4, rowY + 12 + 6, PINCH_SACLE_PADDING, 180, 41, 11);
+												DrawImage(g, imgMain, 4, rowY + 12 + 6, PINCH_SACLE_PADDING, 180, 41, 11);
 											} else {
-												int progress = this.KikakuSigotoNow * DLGID_TESTLIMIT / this.KikakuSigotoMax;
+												int progress = KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax;
 												if (progress >= DLGID_TESTLIMIT) {
-													DrawImage(g, this.imgMain, 8, rowY + 17 + 1, 112, 139, 20, 11);
+													DrawImage(g, imgMain, 8, rowY + 17 + 1, 112, 139, 20, 11);
 												} else {
-													DrawImage(g, this.imgMain, 18, rowY + 17 + 1, 0 + 10 * (progress % 10), 139, 10, 11);
+													DrawImage(g, imgMain, 18, rowY + 17 + 1, 0 + 10 * (progress % 10), 139, 10, 11);
 													if (progress >= 10) {
-														DrawImage(g, this.imgMain, 8, rowY + 17 + 1, 0 + 10 * (progress / 10 % 10), 139, 10, 11);
+														DrawImage(g, imgMain, 8, rowY + 17 + 1, 0 + 10 * (progress / 10 % 10), 139, 10, 11);
 													}
 												}
-												DrawImage(g, this.imgMain, 28, rowY + 17 + 1, 101, 139, 11, 11);
+												DrawImage(g, imgMain, 28, rowY + 17 + 1, 101, 139, 11, 11);
 											}
 											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
-											if (this.KikakuSeries == -1) {
+											if (KikakuSeries == -1) {
 												DrawString(g, MyFormBase.LT("新作"), 11, rowY + 12 + 1 + barOffset);
 											} else {
 												if (kairo.unity.util.Language.Japanese()) {
@@ -576,72 +575,72 @@ namespace form {
 											DrawString(g, MyFormBase.LT("知名度"), 118, rowY + 12 + 17 + barOffset);
 
 											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
-											DrawString(g, this.KikakuPara[5] + string.Empty, 106, rowY + 12 + 17 + barOffset, 1);
-											DrawString(g, this.KikakuPara[6] + string.Empty, 172, rowY + 12 + 17 + barOffset, 1);
+											DrawString(g, KikakuPara[5] + string.Empty, 106, rowY + 12 + 17 + barOffset, 1);
+											DrawString(g, KikakuPara[6] + string.Empty, 172, rowY + 12 + 17 + barOffset, 1);
 											item = 0;
 											for(; item < 4; item++) {
-												DrawImage(g, this.imgMain, DebugFaceMax + 47 * item, rowY - 2 + main.Anim.TPururu_1[item], 132 + 18 * item, 111, 18, 18);
-												DrawImage(g, this.imgMain, 52 + 46 * item + 30, rowY + 3 + main.Anim.TTop_1[item][0], (this.KikakuPara[item] % 10) * 10, 139, 10, 11);
-												if (this.KikakuPara[item] >= 10) {
-													DrawImage(g, this.imgMain, 52 + 46 * item + 30 - 9, rowY + 3 + main.Anim.TTop_1[item][1], this.KikakuPara[item] / 10 % 10 * 10, 139, 10, 11);
+												DrawImage(g, imgMain, DebugFaceMax + 47 * item, rowY - 2 + main.Anim.TPururu_1[item], 132 + 18 * item, 111, 18, 18);
+												DrawImage(g, imgMain, 52 + 46 * item + 30, rowY + 3 + main.Anim.TTop_1[item][0], (KikakuPara[item] % 10) * 10, 139, 10, 11);
+												if (KikakuPara[item] >= 10) {
+													DrawImage(g, imgMain, 52 + 46 * item + 30 - 9, rowY + 3 + main.Anim.TTop_1[item][1], KikakuPara[item] / 10 % 10 * 10, 139, 10, 11);
 												}
-												if (this.KikakuPara[item] >= DLGID_TESTLIMIT) {
-													DrawImage(g, this.imgMain, 52 + 46 * item + 30 - 18, rowY + 3, this.KikakuPara[item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
+												if (KikakuPara[item] >= DLGID_TESTLIMIT) {
+													DrawImage(g, imgMain, 52 + 46 * item + 30 - 18, rowY + 3, KikakuPara[item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
 												}
 											}
 											item = 4;
-											DrawImage(g, this.imgMain, 190, rowY - 2 + 17 + main.Anim.TPururu_1[item], 132 + 18 * item, 111, 18, 18);
-											DrawImage(g, this.imgMain, 220, rowY + 3 + 17 - 1 + main.Anim.TTop_1[item][0], (this.KikakuPara[item] % 10) * 10, 150, 10, 11);
-											if (this.KikakuPara[item] >= 10) {
-												DrawImage(g, this.imgMain, 211, rowY + 3 + 17 - 1 + main.Anim.TTop_1[item][1], this.KikakuPara[item] / 10 % 10 * 10, 150, 10, 11);
+											DrawImage(g, imgMain, 190, rowY - 2 + 17 + main.Anim.TPururu_1[item], 132 + 18 * item, 111, 18, 18);
+											DrawImage(g, imgMain, 220, rowY + 3 + 17 - 1 + main.Anim.TTop_1[item][0], (KikakuPara[item] % 10) * 10, 150, 10, 11);
+											if (KikakuPara[item] >= 10) {
+												DrawImage(g, imgMain, 211, rowY + 3 + 17 - 1 + main.Anim.TTop_1[item][1], KikakuPara[item] / 10 % 10 * 10, 150, 10, 11);
 											}
-											if (this.KikakuPara[item] >= DLGID_TESTLIMIT) {
-												DrawImage(g, this.imgMain, 202, rowY + 3 + 17 - 1, this.KikakuPara[item] / DLGID_TESTLIMIT % 10 * 10, 150, 10, 11);
+											if (KikakuPara[item] >= DLGID_TESTLIMIT) {
+												DrawImage(g, imgMain, 202, rowY + 3 + 17 - 1, KikakuPara[item] / DLGID_TESTLIMIT % 10 * 10, 150, 10, 11);
 											}
-										} else if (this.KikakuMode == 5) {
+										} else if (KikakuMode == 5) {
 											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
 											DrawString(g, MyFormBase.LT("受注開発"), 8, rowY + 12);
 											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 											if (kairo.unity.util.Language.Japanese()) {
 												DrawString(g, MyFormBase.LT("納期"), 8, rowY + 12 + 17);
-												DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>週"), java.lang.JString.ValueOf(this.ZyuchuSimekiri[this.KikakuZyuchu])), 56, rowY + 12 + 17 + barOffset, 1);
+												DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>週"), java.lang.JString.ValueOf(ZyuchuSimekiri[KikakuZyuchu])), 56, rowY + 12 + 17 + barOffset, 1);
 											} else {
 												DrawString(g, MyFormBase.LT("納期"), 4, rowY + 12 + 17);
-												DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>週"), java.lang.JString.ValueOf(this.ZyuchuSimekiri[this.KikakuZyuchu])), 68, rowY + 12 + 17 + barOffset, 1);
+												DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>週"), java.lang.JString.ValueOf(ZyuchuSimekiri[KikakuZyuchu])), 68, rowY + 12 + 17 + barOffset, 1);
 											}
 											int line = 0;
 											item = 0;
 											for(; item < 4; item++) {
-												if (this.ZyuchuPara[this.KikakuZyuchu][item] > 0) {
+												if (ZyuchuPara[KikakuZyuchu][item] > 0) {
 													int numberX = 116;
-													DrawImage(g, this.imgMain, numberX, rowY + 2 + 17 * line, 109, 116, 11, 11);
-													DrawImage(g, this.imgMain, numberX - 10, rowY + 2 + 17 * line + main.Anim.TTop_1[item][0], (this.KikakuPara[item] % 10) * 10, 139, 10, 11);
-													if (this.KikakuPara[item] >= 10) {
-														DrawImage(g, this.imgMain, numberX - 10 - 9, rowY + 2 + 17 * line + main.Anim.TTop_1[item][1], this.KikakuPara[item] / 10 % 10 * 10, 139, 10, 11);
+													DrawImage(g, imgMain, numberX, rowY + 2 + 17 * line, 109, 116, 11, 11);
+													DrawImage(g, imgMain, numberX - 10, rowY + 2 + 17 * line + main.Anim.TTop_1[item][0], (KikakuPara[item] % 10) * 10, 139, 10, 11);
+													if (KikakuPara[item] >= 10) {
+														DrawImage(g, imgMain, numberX - 10 - 9, rowY + 2 + 17 * line + main.Anim.TTop_1[item][1], KikakuPara[item] / 10 % 10 * 10, 139, 10, 11);
 													}
-													if (this.KikakuPara[item] >= DLGID_TESTLIMIT) {
-														DrawImage(g, this.imgMain, numberX - 10 - 18, rowY + 2 + 17 * line, this.KikakuPara[item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
+													if (KikakuPara[item] >= DLGID_TESTLIMIT) {
+														DrawImage(g, imgMain, numberX - 10 - 18, rowY + 2 + 17 * line, KikakuPara[item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
 													}
-													int digits = java.lang.StringEx.Length(this.ZyuchuPara[this.KikakuZyuchu][item] + string.Empty);
-													DrawImage(g, this.imgMain, numberX + 29 - 27 + 9 * digits, rowY + 2 + 17 * line, this.ZyuchuPara[this.KikakuZyuchu][item] % 10 * 10, 139, 10, 11);
-													if (this.ZyuchuPara[this.KikakuZyuchu][item] >= 10) {
-														DrawImage(g, this.imgMain, numberX + 29 - 27 + 9 * digits - 9, rowY + 2 + 17 * line, this.ZyuchuPara[this.KikakuZyuchu][item] / 10 % 10 * 10, 139, 10, 11);
+													int digits = java.lang.StringEx.Length(ZyuchuPara[KikakuZyuchu][item] + string.Empty);
+													DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits, rowY + 2 + 17 * line, ZyuchuPara[KikakuZyuchu][item] % 10 * 10, 139, 10, 11);
+													if (ZyuchuPara[KikakuZyuchu][item] >= 10) {
+														DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits - 9, rowY + 2 + 17 * line, ZyuchuPara[KikakuZyuchu][item] / 10 % 10 * 10, 139, 10, 11);
 													}
-													if (this.ZyuchuPara[this.KikakuZyuchu][item] >= DLGID_TESTLIMIT) {
-														DrawImage(g, this.imgMain, numberX + 29 - 27 + 9 * digits - 18, rowY + 2 + 17 * line, this.ZyuchuPara[this.KikakuZyuchu][item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
+													if (ZyuchuPara[KikakuZyuchu][item] >= DLGID_TESTLIMIT) {
+														DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits - 18, rowY + 2 + 17 * line, ZyuchuPara[KikakuZyuchu][item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
 													}
-													DrawImage(g, this.imgMain, 66, rowY - 3 + 17 * line + main.Anim.TPururu_1[item], 132 + 18 * item, 111, 18, 18);
-													int progress = this.KikakuPara[item] * DLGID_TESTLIMIT / this.ZyuchuPara[this.KikakuZyuchu][item];
+													DrawImage(g, imgMain, 66, rowY - 3 + 17 * line + main.Anim.TPururu_1[item], 132 + 18 * item, 111, 18, 18);
+													int progress = KikakuPara[item] * DLGID_TESTLIMIT / ZyuchuPara[KikakuZyuchu][item];
 													int barWidth = 52;
-													DrawImage(g, this.imgMain, 166, rowY + 17 * line + 3, 134, 148, 52, 8);
-													DrawImage(g, this.imgMain, 167, rowY + 17 * line + 3, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
+													DrawImage(g, imgMain, 166, rowY + 17 * line + 3, 134, 148, 52, 8);
+													DrawImage(g, imgMain, 167, rowY + 17 * line + 3, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
 													line++;
 												}
 											}
-										} else if (this.KikakuMode == 7 || this.KikakuMode == 8) {
+										} else if (KikakuMode == 7 || KikakuMode == 8) {
 											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
 											DrawString(g, MyFormBase.LT("ﾊｰﾄﾞ開発"), 8, rowY + 12 + barOffset);
-											if (this.KikakuMode == 7) {
+											if (KikakuMode == 7) {
 												DrawString(g, MyFormBase.LT("前半工程"), 8, rowY + 12 + 17 + barOffset);
 											} else {
 												DrawString(g, MyFormBase.LT("後半工程"), 8, rowY + 12 + 17 + barOffset);
@@ -649,50 +648,50 @@ namespace form {
 											int line = 0;
 											item = 0;
 											for(; item < 4; item++) {
-												if (this.KikakuNewHardPara[item] > 0) {
+												if (KikakuNewHardPara[item] > 0) {
 													int numberX = 116;
-													DrawImage(g, this.imgMain, numberX, rowY + 2 + 17 * line, 109, 116, 11, 11);
-													DrawImage(g, this.imgMain, numberX - 10, rowY + 2 + 17 * line + main.Anim.TTop_1[item][0], (this.KikakuPara[item] % 10) * 10, 139, 10, 11);
-													if (this.KikakuPara[item] >= 10) {
-														DrawImage(g, this.imgMain, numberX - 10 - 9, rowY + 2 + 17 * line + main.Anim.TTop_1[item][1], this.KikakuPara[item] / 10 % 10 * 10, 139, 10, 11);
+													DrawImage(g, imgMain, numberX, rowY + 2 + 17 * line, 109, 116, 11, 11);
+													DrawImage(g, imgMain, numberX - 10, rowY + 2 + 17 * line + main.Anim.TTop_1[item][0], (KikakuPara[item] % 10) * 10, 139, 10, 11);
+													if (KikakuPara[item] >= 10) {
+														DrawImage(g, imgMain, numberX - 10 - 9, rowY + 2 + 17 * line + main.Anim.TTop_1[item][1], KikakuPara[item] / 10 % 10 * 10, 139, 10, 11);
 													}
-													if (this.KikakuPara[item] >= DLGID_TESTLIMIT) {
-														DrawImage(g, this.imgMain, numberX - 10 - 18, rowY + 2 + 17 * line, this.KikakuPara[item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
+													if (KikakuPara[item] >= DLGID_TESTLIMIT) {
+														DrawImage(g, imgMain, numberX - 10 - 18, rowY + 2 + 17 * line, KikakuPara[item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
 													}
-													int digits = java.lang.StringEx.Length(this.KikakuNewHardPara[item] + string.Empty);
-													DrawImage(g, this.imgMain, numberX + 29 - 27 + 9 * digits, rowY + 2 + 17 * line, this.KikakuNewHardPara[item] % 10 * 10, 139, 10, 11);
-													if (this.KikakuNewHardPara[item] >= 10) {
-														DrawImage(g, this.imgMain, numberX + 29 - 27 + 9 * digits - 9, rowY + 2 + 17 * line, this.KikakuNewHardPara[item] / 10 % 10 * 10, 139, 10, 11);
+													int digits = java.lang.StringEx.Length(KikakuNewHardPara[item] + string.Empty);
+													DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits, rowY + 2 + 17 * line, KikakuNewHardPara[item] % 10 * 10, 139, 10, 11);
+													if (KikakuNewHardPara[item] >= 10) {
+														DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits - 9, rowY + 2 + 17 * line, KikakuNewHardPara[item] / 10 % 10 * 10, 139, 10, 11);
 													}
-													if (this.KikakuNewHardPara[item] >= DLGID_TESTLIMIT) {
-														DrawImage(g, this.imgMain, numberX + 29 - 27 + 9 * digits - 18, rowY + 2 + 17 * line, this.KikakuNewHardPara[item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
+													if (KikakuNewHardPara[item] >= DLGID_TESTLIMIT) {
+														DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits - 18, rowY + 2 + 17 * line, KikakuNewHardPara[item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
 													}
-													DrawImage(g, this.imgMain, 66, rowY - 3 + 17 * line + main.Anim.TPururu_1[item], 132 + 18 * item, 111, 18, 18);
-													int progress = this.KikakuPara[item] * DLGID_TESTLIMIT / this.KikakuNewHardPara[item];
+													DrawImage(g, imgMain, 66, rowY - 3 + 17 * line + main.Anim.TPururu_1[item], 132 + 18 * item, 111, 18, 18);
+													int progress = KikakuPara[item] * DLGID_TESTLIMIT / KikakuNewHardPara[item];
 													int barWidth = 52;
-													DrawImage(g, this.imgMain, 166, rowY + 17 * line + 3, 134, 148, 52, 8);
-													DrawImage(g, this.imgMain, 167, rowY + 17 * line + 3, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
+													DrawImage(g, imgMain, 166, rowY + 17 * line + 3, 134, 148, 52, 8);
+													DrawImage(g, imgMain, 167, rowY + 17 * line + 3, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
 													line++;
 												}
 											}
 										}
-									} else if (this.InfoMode[infoRow] == 1) {
+									} else if (InfoMode[infoRow] == 1) {
 										g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 										int iconOffset = 18;
-										DrawImage(g, this.imgMain, 6, rowY - 1, 0, 69, 14, 14);
+										DrawImage(g, imgMain, 6, rowY - 1, 0, 69, 14, 14);
 										if (kairo.unity.util.Language.Japanese()) {
-											DrawString(g, MyFormBase.UNI("本", (long)this.GameSyukka[this.HanbaiGame[this.InfoList[infoRow]]]), 8 + iconOffset + 84, rowY + 12 + 17, 1);
+											DrawString(g, MyFormBase.UNI("本", (long)GameSyukka[HanbaiGame[InfoList[infoRow]]]), 8 + iconOffset + 84, rowY + 12 + 17, 1);
 										} else {
-											DrawString(g, JG_hon(this.GameSyukka[this.HanbaiGame[this.InfoList[infoRow]]]), 8 + iconOffset + 84, rowY + 12 + 17, 1);
+											DrawString(g, JG_hon(GameSyukka[HanbaiGame[InfoList[infoRow]]]), 8 + iconOffset + 84, rowY + 12 + 17, 1);
 										}
 										g.SetClip(0f, 202f, 114f, 36f);
 										if (kairo.unity.util.Language.Japanese()) {
 											g.PushFont(10);
 										}
 										if (kairo.unity.util.Language.Japanese()) {
-											DrawString(g, this.GameTitle[this.HanbaiGame[this.InfoList[infoRow]]], 6 + iconOffset, rowY + 13 + barOffset);
+											DrawString(g, GameTitle[HanbaiGame[InfoList[infoRow]]], 6 + iconOffset, rowY + 13 + barOffset);
 										} else {
-											DrawString(g, this.GameTitle[this.HanbaiGame[this.InfoList[infoRow]]], 8 + iconOffset, rowY + 12 + barOffset);
+											DrawString(g, GameTitle[HanbaiGame[InfoList[infoRow]]], 8 + iconOffset, rowY + 12 + barOffset);
 										}
 										if (kairo.unity.util.Language.Japanese()) {
 											g.PushFont(12);
@@ -700,13 +699,13 @@ namespace form {
 										g.SetClip(1f, 202f, 238f, 36f);
 										g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(191, 203, 218));
 										FillRect(g, 8 + iconOffset + 84 + 6, rowY, 1, 31);
-										if (this.GameEnabled[this.HanbaiGame[this.InfoList[infoRow]]] <= 3) {
-											int salesIndex = this.GameHanbai[this.HanbaiGame[this.InfoList[infoRow]]];
+										if (GameEnabled[HanbaiGame[InfoList[infoRow]]] <= 3) {
+											int salesIndex = GameHanbai[HanbaiGame[InfoList[infoRow]]];
 											int chartMax = 0;
 											item = 0;
 											for(; item < 12; item++) {
-												if (chartMax < this.HanbaiWeekly[salesIndex][item]) {
-													chartMax = this.HanbaiWeekly[salesIndex][item];
+												if (chartMax < HanbaiWeekly[salesIndex][item]) {
+													chartMax = HanbaiWeekly[salesIndex][item];
 												}
 											}
 											if (chartMax < 1000) {
@@ -731,52 +730,52 @@ namespace form {
 											int barHeight, rankY, prevRankY;
 											item = 0;
 											for(; item < 12; item++) {
-												barHeight = this.HanbaiWeekly[salesIndex][item] * 31 / chartMax;
-												DrawImage(g, this.imgMain, 221 - 9 * item, rowY + 31 - barHeight, 84, 183, 6, barHeight);
-												rankY = 31 - this.HanbaiChart[salesIndex][item];
-												if (this.HanbaiChart[salesIndex][item] > 0 && item - 1 >= 0 && this.HanbaiChart[salesIndex][item - 1] > 0) {
-													prevRankY = 31 - this.HanbaiChart[salesIndex][item - 1];
+												barHeight = HanbaiWeekly[salesIndex][item] * 31 / chartMax;
+												DrawImage(g, imgMain, 221 - 9 * item, rowY + 31 - barHeight, 84, 183, 6, barHeight);
+												rankY = 31 - HanbaiChart[salesIndex][item];
+												if (HanbaiChart[salesIndex][item] > 0 && item - 1 >= 0 && HanbaiChart[salesIndex][item - 1] > 0) {
+													prevRankY = 31 - HanbaiChart[salesIndex][item - 1];
 													g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(5, 255, 5));
 													g.DrawLine((float)(221 - 9 * item + 2 - 1 + 1 + 1), (float)(rowY + 30 - rankY - 1 + 1), (float)(221 - 9 * item + 2 - 1 + 1 + 9 + 1), (float)(rowY + 30 - prevRankY - 1 + 1), 1f);
 												}
 											}
 											item = 0;
 											for(; item < 12; item++) {
-												rankY = 31 - this.HanbaiChart[salesIndex][item];
-												if (this.HanbaiChart[salesIndex][item] > 0) {
+												rankY = 31 - HanbaiChart[salesIndex][item];
+												if (HanbaiChart[salesIndex][item] > 0) {
 													g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(PINCH_SACLE_PADDING, 185, PINCH_SACLE_PADDING));
 													FillRect(g, 221 - 9 * item + 2 - 1, rowY + 30 - rankY - 1, 4, 3);
 													g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
 													FillRect(g, 221 - 9 * item + 2 - 1 + 1, rowY + 30 - rankY - 1 + 1, 2, 1);
 												}
 											}
-											if (this.GameEnabled[this.HanbaiGame[this.InfoList[infoRow]]] <= 2) {
+											if (GameEnabled[HanbaiGame[InfoList[infoRow]]] <= 2) {
 												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
-												if (this.HanbaiChart[salesIndex][1] == 0 || this.EventCall[0] == 0 && this.TimeDay - this.GameDay[this.HanbaiGame[this.InfoList[infoRow]]] <= 1) {
+												if (HanbaiChart[salesIndex][1] == 0 || EventCall[0] == 0 && TimeDay - GameDay[HanbaiGame[InfoList[infoRow]]] <= 1) {
 													DrawString(g, MyFormBase.LT("ﾁｬｰﾄ --位"), 122, rowY + 12 + barOffset);
-												} else if (this.HanbaiChart[salesIndex][1] > 30) {
+												} else if (HanbaiChart[salesIndex][1] > 30) {
 													DrawString(g, MyFormBase.LT("ﾁｬｰﾄ 圏外"), 122, rowY + 12 + barOffset);
 												} else {
-													DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("ﾁｬｰﾄ <0>位"), java.lang.JString.ValueOf(this.HanbaiChart[salesIndex][1])), 122, rowY + 12 + barOffset);
+													DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("ﾁｬｰﾄ <0>位"), java.lang.JString.ValueOf(HanbaiChart[salesIndex][1])), 122, rowY + 12 + barOffset);
 												}
 											} else {
 												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
 												DrawString(g, MyFormBase.LT("販売終了"), 122, rowY + 12 + barOffset);
 											}
 										}
-									} else if (this.InfoMode[infoRow] == 3) {
+									} else if (InfoMode[infoRow] == 3) {
 										g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 										int iconOffset = 18;
-										DrawImage(g, this.imgMain, 6, rowY - 1, 98, 69, 14, 14);
-										DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>台"), MyFormBase.UNI(string.Empty, (long)this.HardSyukka[this.HardPointIndex[this.MyHardPoint]])), 8 + iconOffset + 84, rowY + 12 + 17 + barOffset, 1);
-										DrawString(g, this.HardName[this.HardPointIndex[this.MyHardPoint]], 8 + iconOffset, rowY + 12 + barOffset);
+										DrawImage(g, imgMain, 6, rowY - 1, 98, 69, 14, 14);
+										DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>台"), MyFormBase.UNI(string.Empty, (long)HardSyukka[HardPointIndex[MyHardPoint]])), 8 + iconOffset + 84, rowY + 12 + 17 + barOffset, 1);
+										DrawString(g, HardName[HardPointIndex[MyHardPoint]], 8 + iconOffset, rowY + 12 + barOffset);
 										g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(191, 203, 218));
 										FillRect(g, 8 + iconOffset + 84 + 6, rowY, 1, 31);
 										int chartMax = 0;
 										item = 0;
 										for(; item < 12; item++) {
-											if (chartMax < this.HanbaiWeekly[this.MyHardHanbai][item]) {
-												chartMax = this.HanbaiWeekly[this.MyHardHanbai][item];
+											if (chartMax < HanbaiWeekly[MyHardHanbai][item]) {
+												chartMax = HanbaiWeekly[MyHardHanbai][item];
 											}
 										}
 										if (chartMax < 1000) {
@@ -801,11 +800,11 @@ namespace form {
 										int barHeight;
 										item = 0;
 										for(; item < 12; item++) {
-											barHeight = this.HanbaiWeekly[this.MyHardHanbai][item] * 31 / chartMax;
-											if (this.HanbaiWeekly[this.MyHardHanbai][item] > 0 && barHeight == 0) {
+											barHeight = HanbaiWeekly[MyHardHanbai][item] * 31 / chartMax;
+											if (HanbaiWeekly[MyHardHanbai][item] > 0 && barHeight == 0) {
 												barHeight = 1;
 											}
-											DrawImage(g, this.imgMain, 221 - 9 * item, rowY + 31 - barHeight, 84, 183, 6, barHeight);
+											DrawImage(g, imgMain, 221 - 9 * item, rowY + 31 - barHeight, 84, 183, 6, barHeight);
 										}
 									}
 								}

@@ -7,11 +7,6 @@
  * per-desk code. CallSyain uses AddObjec to give a staff member a Human slot and a sprite, or to
  * release them.
  */
-using System;
-using kairo;
-using UnityEngine;
-using Random = UnityEngine.Random;
-
 namespace form
 {
   public partial class GameForm: MyFormBase

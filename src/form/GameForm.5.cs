@@ -9,9 +9,7 @@
  * under its own lock.
  */
 using cfg;
-using kairo.unity;
 using kairo.unity.io;
-using kairo.unity.ui;
 using kairo.unity.util;
 using java.io;
 using java.lang;

@@ -1,12 +1,6 @@
-using Assets.PhoneUnit;
-using Assets.Scripts;
 using Assets.Scripts.data;
-using Assets.Scripts.main;
 using java.io;
 using java.lang;
-using java.util;
-using kairo.vector;
-using UnityEngine;
 
 namespace form {
   public partial class GameForm : MyFormBase {

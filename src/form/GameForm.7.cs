@@ -5,12 +5,7 @@ using java.lang;
 using java.util;
 using java.io;
 
-using kairowork;
-using kairo;
-
-using Assets.Scripts.ads;
 using Assets.Scripts.data;
-using Assets.Scripts.util;
 
 namespace form
 {

@@ -1,14 +1,4 @@
-using System;
-using System.Collections.Generic;
-using UnityEngine;
-using m2d;
-using nn.hid;
-using kairo;
 using kairo.unity.util;
-using kairo.unity;
-using com.nintendo.znpx;
-using com.nintendo.nx;
-using com.syradex.data;
 
 namespace form
 {

@@ -1,9 +1,5 @@
-using System;
 using java.lang;
 using kairo.unity.ui;
-using form;
-using system;
-using stamp;
 using kairo.unity.util;
 using surface;
 

@@ -1,5 +1,5 @@
 /*
- * Draws framed, titled windows centred on a 240×240 screen, plays the event banner animation, and
+ * Plays the event banner animation and
  * turns polled key states into press and release events. UpdateKey compares this call's 32 key
  * bits with oldKey_ from the previous call and calls ProcessEvent once per changed bit: type 3 for
  * a press, type 2 for a release. ProcessEvent writes the static key fields on GameForm and can
@@ -7,49 +7,12 @@
  * its timing depends on being called once per frame.
  */
 using kairo.unity.util;
-using kairo.unity.io;
 using kairo.unity.ui;
 
 namespace form
 {
-	/// <summary>ウィンドウを持つフォーム類の基底クラス</summary>
 	public partial class SubForm : MyFormBase
 	{
-		/// <summary>ウィンドウを描画する処理を、まとめました</summary>
-		public void DrawWindow( Graphics g , int GWidth , int GHeight , int GTop , string T_S )
-		{
-			// Halving these centres the window; for example, GWidth 100 puts the left edge at
-			// 120-50=70.
-			int X = 240;
-			int Y = 240;
-			
-			g.SetColor( 70 , 84 , 79 );
-			// Three nested fills form the border: the outer one starts 2 pixels out, the middle
-			// one 1 pixel out, then the body; each height is one less than the matching width
-			// growth.
-			g.FillRect( X / 2 - GWidth / 2 - 2 , Y / 2 - GHeight / 2 - 2 + GTop , GWidth + 5 , GHeight + 5 - 1 );
-			g.SetColor( 160 , 177 , 240 );
-			g.FillRect( X / 2 - GWidth / 2 - 1 , Y / 2 - GHeight / 2 - 1 + GTop , GWidth + 2 , GHeight + 2 - 1 );
-			g.SetColor( 240 , 242 , 250 );
-			g.FillRect( X / 2 - GWidth / 2 , Y / 2 - GHeight / 2 + GTop , GWidth , GHeight - 1 );
-			g.SetColor( 146 , 173 , 213 );
-			// A one-pixel separator 16 pixels below the top closes off the title bar.
-			g.FillRect( X / 2 - GWidth / 2 , Y / 2 - GHeight / 2 + GTop + 16 , GWidth + 1 , 1 );
-			
-			apdat_.frmGame_.DrawImage( g , GameForm.imgMain , X / 2 - GWidth / 2 , Y / 2 - GHeight / 2 + GTop , 0 , 52 , GWidth - 2 , 16 );
-			// For widths of 121 or more, a second copy of the title strip starts 120 pixels in and
-			// covers the remaining width.
-			if( GWidth - 1 >= 120 ){
-				apdat_.frmGame_.DrawImage( g , GameForm.imgMain , X / 2 - GWidth / 2 + 120 , Y / 2 - GHeight / 2 + GTop , 0 , 52 , GWidth - 120 , 16 );
-			}
-			g.SetColor( 0 , 0 , 100 );
-			// The title sits at the horizontal centre, 4 pixels below the window top (-1+15-10).
-			g.DrawString( T_S , X / 2 , Y / 2 - GHeight / 2 - 1 + GTop + 15 - 10 , 2 );
-			// Resetting to black keeps the title colour out of later drawing.
-			g.SetColor( 0 , 0 , 0 );
-		}
-		
-		
 		/// <summary>イベント発生時の演出を行う処理をまとめました</summary>
 		public void DrawEvent( Graphics g , int x , int y , int TGraph ){
 			apdat_.frmGame_.DrawImage( g , GameForm.imgEvent , x , y , 0 , 0 , 200 , 80 );

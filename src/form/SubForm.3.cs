@@ -12,6 +12,7 @@ using java.lang;
 using kairo.common.cfg;
 using kairo.unity.ui;
 using kairo.unity.util;
+using snd;
 using surface;
 using System;
 
@@ -6257,18 +6258,18 @@ namespace form
 					{
 						if (GameForm.KeyFlag == 2)
 						{
-							this.fukiDebugId++;
-							if (this.fukiDebugId > 44)
+							fukiDebugId++;
+							if (fukiDebugId > 44)
 							{
-								this.fukiDebugId = 0;
+								fukiDebugId = 0;
 							}
 						}
 						if (GameForm.KeyFlag == 4)
 						{
-							this.fukiDebugId--;
-							if (this.fukiDebugId < 0)
+							fukiDebugId--;
+							if (fukiDebugId < 0)
 							{
-								this.fukiDebugId = 44;
+								fukiDebugId = 44;
 							}
 						}
 					}

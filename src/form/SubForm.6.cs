@@ -7,11 +7,9 @@
  * with GameView.AddTouch during the same call that draws the matching buttons, so regions and
  * pictures always agree for that frame.
  */
-using System;
-using kairo;
-using kairo.unity;
 using kairo.unity.surface;
 using kairo.unity.ui;
+using surface;
 using kairo.unity.util;
 
 namespace form

@@ -9,7 +9,6 @@
  * expect one call per frame. Each branch registers its touch areas with GameView.AddTouch while it
  * draws.
  */
-using System;
 using kairo.unity.ui;
 using kairo.unity.util;
 using kairo.unity.surface;

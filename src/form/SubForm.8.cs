@@ -9,8 +9,6 @@
  * play sounds or count FormTime2 down, so the method must run exactly once per frame for those
  * sequences to keep their pace.
  */
-using kairo;
-using kairo.unity;
 using kairo.unity.ui;
 using kairo.unity.util;
 using java.lang;

@@ -1,4 +1,5 @@
 using kairo.unity.ui;
+using surface;
 using kairo.unity.util;
 using kairo.unity.surface;
 using java.lang;

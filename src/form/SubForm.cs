@@ -7,12 +7,8 @@
  * the high 16 bits and an index in the low bits. GetTouchValue and SetTouchValue map each category
  * onto shared GameForm statics, sound volume, smoothing and orientation.
  */
-using System;
-using form;
 using java.lang;
 using java.util;
-using kairo.common.cfg;
-using kairo.unity;
 using kairo.unity.form;
 using kairo.unity.util;
 using kairo.unity.ui;
@@ -20,9 +16,9 @@ using kairo.unity.surface;
 using cfg;
 using main;
 using surface;
+using snd;
 using Config = kairo.common.cfg.Config;
 using Graphics = kairo.unity.ui.Graphics;
-using KeyEvent = kairo.unity.surface.KeyEvent;
 using JSystem = java.lang.JSystem;
 
 namespace form
@@ -917,92 +913,6 @@ namespace form
 			return true;
 		}
 
-		public bool CheckHitPointRect(int x, int y, int rcx, int  rcy, int rcw, int rch){
-			// The bounds are exclusive, so a point exactly on an edge (x == rcx) is a miss.
-			if((rcx < x) &&  (x < rcx + rcw) && (rcy < y) && ( y <  rcy+rch)){
-				return true;
-			}
-			return false;
-		}
-		
-		
-		
-		//	メニューフォームを表示
-		public void DrawMenu(Graphics g, string[] T_Menu, int tx, int ty, int TStatusY, int width)
-		{
-			int mx=5;
-			int my=25;
-			 
-			// カーソルをあっちこっち移動させた際に開く/閉じるモーションに入ることを防止
-			if (GameForm.ModeForm == 5 
-				|| GameForm.ModeForm == 18
-				|| GameForm.ModeForm == 6 
-				|| GameForm.ModeForm == 8 
-				|| GameForm.ModeForm == 29) {
-				for (var k = 0; k < 5; k++) {
-					// Row hit boxes are 25 px apart and scale with the MenuTime[0]/3 open state.
-					// Left repeating over one of the first five rows skips the whole draw this
-					// frame.
-					if (CheckHitPointRect(view_.lastTouchX, view_.lastTouchY, mx + 1, my + 1 + 25 * k, 76 * GameForm.MenuTime[0] / 3, 26 * GameForm.MenuTime[0] / 3)) {
-						if (canvas_.CheckKeyRepeat(Canvas.KEY_LEFT)) {
-							return;
-						}
-						break;
-					}
-				}
-			}
-
-			// MenuSubTime climbs to 3 and then holds there. Heights below scale by 1/3, 2/3 and
-			// then full over three frames.
-			GameForm.MenuSubTime++;
-			if (GameForm.MenuSubTime > 3)
-				GameForm.MenuSubTime = 3;
-			
-			// 項目数から見合った枠の高さを求める
-			int boxH = 3 + T_Menu.Length * 25;
-			// 枠を表示する
-			g.ClearClip();
-			g.SetColor(72, 76, 79);
-			// The frame height is 3 + 25 px per item, so four items give 103 px at full size.
-			g.DrawRect(tx, ty, width * GameForm.MenuTime[0] / 3 - 1, boxH * GameForm.MenuSubTime / 3 - 1);
-			g.SetColor(135, 147, 156);
-			g.DrawRect(tx+1, ty+1, (width-2) * GameForm.MenuTime[0] / 3 - 1, (boxH-2) * GameForm.MenuSubTime / 3 - 1);
-			
-			int e;
-			for (e = 0; e < T_Menu.Length; e++) {
-				apdat_.frmGame_.DrawImage(g, GameForm.imgMain, tx+1, ty+1 + e * 25, (width-2) * GameForm.MenuSubTime / 3, 26 * GameForm.MenuSubTime / 3, 58, 10, 73 * GameForm.MenuSubTime / 3, 20 * GameForm.MenuSubTime / 3);
-				g.ClearClip();
-				// Each row is a touch area of category 917504 | e, which SetTouchValue writes to
-				// StatusY, so a tap moves the cursor to that row.
-				GameView.AddTouch(g, 9, tx+1, ty+1 + e * 25, (width-2) * GameForm.MenuSubTime / 3, 26 * GameForm.MenuSubTime / 3, 917504 | e, TouchOption.Create(8));
-			}
-			//	カーソルを書く
-			g.SetColor(159, 189, 255); //指示側
-			// The highlight is drawn at full size for row TStatusY, whatever the open stage of the
-			// menu.
-			apdat_.frmGame_.DrawImage(g, GameForm.imgMain, tx+1, ty+1 + 25*TStatusY, width-2, 26, 58, 30, 73, 20);
-			g.SetColor(23, 40, 91); //指示側
-			// メニュー項目を書く
-			
-			//	文字列を書く
-			for (e = 0; e < T_Menu.Length; e++) {
-				if (Language.Japanese()) {
-					apdat_.frmGame_.DrawString(g, T_Menu[e], tx+10, ty+20-19+3 + 25 * e+12+4);
-				} else {
-					// In non-Japanese text, these three labels are drawn with DrawStringS instead
-					// of DrawString.
-					if (T_Menu[e] == LT("宣伝広告") || T_Menu[e] == LT("ｱｲﾃﾑ使用") || T_Menu[e] == LT("席替え")) {
-						apdat_.frmGame_.DrawStringS(g, T_Menu[e], tx+39-2, ty+20-19+3 + 25 * e+12+4, -1);
-
-					} else {
-						apdat_.frmGame_.DrawString(g, T_Menu[e], tx+39-2, ty+20-19+3 + 25 * e+12+4, -1);
-					}
-				}
-			}
-			// The arrow shifts 1 px every 9 KeyAnimeT ticks, which makes it bob.
-			apdat_.frmGame_.DrawImage(g, GameForm.imgMain, tx-52+120 + (GameForm.KeyAnimeT / 9 % 2)+width-75, ty+1 + TStatusY * 25+4,66,0,16,10);
-		}
-
 		public void DrawFan(Graphics g)
 		{
 			DrawBox(g, 18, 85, 220, 195);
@@ -1022,28 +932,6 @@ namespace form
 			apdat_.frmGame_.DrawString(g, LT("大学生"), 32, 153);
 			apdat_.frmGame_.DrawString(g, LT("社会人"), 32, 170);
 			apdat_.frmGame_.DrawString(g, LT("熟年層"), 32, 187);
-		}
-
-		//	要素が四カクイ白枠を描画する
-		//	BoxX1, BoxY1	四角形の左上座標
-		//	BoxX2, BoxY2	四角形の右下座標
-		public void DrawBox(Graphics g, int BoxX1, int BoxY1, int BoxX2, int BoxY2)
-		{
-			g.SetColor(255,255,255);
-			// Fills white, then draws an inner outline inset 1 px, then covers each corner with a
-			// 4×4 square and a 4×4 corner piece from imgMain.
-			g.FillRect(BoxX1, BoxY1, BoxX2 - BoxX1, BoxY2 - BoxY1);
-			g.SetColor(202,212,244);
-			g.DrawRect(BoxX1 + 1, BoxY1 + 1, BoxX2 - BoxX1 - 3, BoxY2 - BoxY1 - 3);
-			g.SetColor(240,242,250);
-			g.FillRect(BoxX1, BoxY1, 4, 4);
-			g.FillRect(BoxX2-4, BoxY1, 4, 4);
-			g.FillRect(BoxX2-4, BoxY2-4, 4, 4);
-			g.FillRect(BoxX1, BoxY2-4, 4, 4);
-			apdat_.frmGame_.DrawImage(g,GameForm.imgMain, BoxX1, BoxY1,		8, 0,	4, 4);
-			apdat_.frmGame_.DrawImage(g,GameForm.imgMain, BoxX2-4, BoxY1,		12, 0,	4, 4);
-			apdat_.frmGame_.DrawImage(g,GameForm.imgMain, BoxX2-4, BoxY2-4,	12, 4,	4, 4);
-			apdat_.frmGame_.DrawImage(g,GameForm.imgMain, BoxX1, BoxY2-4,		8, 4,	4, 4);
 		}
 	}
 

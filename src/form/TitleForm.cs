@@ -1,12 +1,7 @@
-using kairo.common.app.def;
-using kairo.unity.form;
-using kairo.unity.resource;
 using kairo.unity.surface;
 using kairo.unity.ui;
 using main;
 using surface;
-using system.form;
-using System;
 using Assets.MonkeyScript;
 using java.util;
 using Assets.MonkeyScript.CS_Script;

@@ -1,0 +1,28 @@
+// Stand-in for java.io.ByteArrayInputStream.
+namespace java.io {
+	public class ByteArrayInputStream : InputStream {
+		private readonly byte[] buf_;
+		private int pos_;
+
+		public ByteArrayInputStream(byte[] buf) {
+			buf_ = buf;
+		}
+
+		public override int Read() {
+			return pos_ < buf_.Length ? buf_[pos_++] : -1;
+		}
+
+		public override int Read(byte[] b, int off, int len) {
+			if (len == 0) {
+				return 0;
+			}
+			int n = System.Math.Min(len, buf_.Length - pos_);
+			if (n <= 0) {
+				return -1;
+			}
+			System.Array.Copy(buf_, pos_, b, off, n);
+			pos_ += n;
+			return n;
+		}
+	}
+}

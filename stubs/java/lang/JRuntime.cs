@@ -1,0 +1,13 @@
+// Stand-in for java.lang.Runtime: the callers only fetch the instance.
+namespace java.lang {
+	public class JRuntime {
+		private static readonly JRuntime runtime_ = new JRuntime();
+
+		private JRuntime() {
+		}
+
+		public static JRuntime GetRuntime() {
+			return runtime_;
+		}
+	}
+}

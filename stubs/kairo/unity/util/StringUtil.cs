@@ -1,0 +1,19 @@
+// Stand-in for the framework's StringUtil: "<n>" placeholders and splitting at a separator.
+namespace kairo.unity.util {
+	public static class StringUtil {
+		// Replaces each "<n>" in text with args[n].
+		public static string Replace(string text, params object[] args) {
+			if (text == null || args == null) {
+				return text;
+			}
+			for (int i = 0; i < args.Length; i++) {
+				text = text.Replace("<" + i + ">", args[i] == null ? string.Empty : args[i].ToString());
+			}
+			return text;
+		}
+
+		public static string[] Split(string text, string separator) {
+			return text.Split(separator);
+		}
+	}
+}
