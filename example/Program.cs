@@ -1,11 +1,131 @@
-// The engine's part: the next issue makes it create main.Main and drive it frame by frame.
+// The engine's part and no more: creates main.Main, calls Awake and Start, then Update once a frame,
+// feeds it the commands typed on standard input and prints what the frame drew.
 using System;
+using System.IO;
+using form;
+using kairo.unity.ui;
+using surface;
 
 public static class Program
 {
+	static readonly TextReader input = Console.In;
+
 	public static int Main(string[] args)
 	{
-		Console.WriteLine("The game cannot start yet: main.Main is not written.");
+		Console.OutputEncoding = System.Text.Encoding.UTF8;
+		string root = args.Length > 0 ? args[0] : Path.Combine(Directory.GetCurrentDirectory(), ".gamedata");
+		UnityEngine.Application.persistentDataPath = Path.Combine(Path.GetFullPath(root), "Android", "data", UnityEngine.Application.identifier, "files");
+		Dialog.Answer = AnswerDialog;
+		main.Main game = new main.Main();
+		game.Awake();
+		game.Start();
+		Frame(game, 1);
+		Console.WriteLine("Commands: tap X Y | key up/down/left/right/fire/soft1/soft2 | text WORDS | frames N | screen | quit");
+		while (!Ended()) {
+			Console.Write("> ");
+			string line = input.ReadLine();
+			if (line == null || line.Trim() == "quit")
+				break;
+			string[] w = line.Trim().Split(' ', 2);
+			Canvas canvas = Canvas.GetInstance();
+			switch (w[0]) {
+			case "tap":
+				string[] xy = w[1].Split(' ');
+				int x = int.Parse(xy[0]), y = int.Parse(xy[1]);
+				canvas.SetTouch(x, y, true);
+				Frame(game, 1);
+				canvas.SetTouch(x, y, false);
+				Frame(game, 2);
+				break;
+			case "key":
+				int mask = KeyMask(w[1]);
+				canvas.SetKey(mask, true);
+				Frame(game, 1);
+				canvas.SetKey(mask, false);
+				Frame(game, 2);
+				break;
+			case "text":
+				if (panel.MainPanel.open_ == null) {
+					Console.WriteLine("(no panel is open)");
+					break;
+				}
+				panel.MainPanel.open_.Answer(w.Length > 1 ? w[1] : null);
+				Frame(game, 1);
+				break;
+			case "frames":
+				Frame(game, int.Parse(w[1]));
+				break;
+			case "screen":
+				PrintScreen();
+				break;
+			case "":
+				break;
+			default:
+				Console.WriteLine("(unknown command)");
+				break;
+			}
+		}
+		Console.WriteLine(Ended() ? "(the program has ended)" : "(bye)");
 		return 0;
+	}
+
+	static bool Ended()
+	{
+		return FormManager.GetInstance().GetFormsNum() == 0 || IApplication.TerminateRequested;
+	}
+
+	static void Frame(main.Main game, int n)
+	{
+		for (int i = 0; i < n && !Ended(); i++) {
+			game.Update();
+			if (panel.MainPanel.open_ != null && i == n - 1)
+				Console.WriteLine("(panel open: " + panel.MainPanel.open_.description_ + " [" + panel.MainPanel.open_.initText_ + "]; answer with: text NAME, or text alone to cancel)");
+		}
+	}
+
+	static int KeyMask(string name)
+	{
+		switch (name) {
+		case "up": return Canvas.KEY_UP;
+		case "down": return Canvas.KEY_DOWN;
+		case "left": return Canvas.KEY_LEFT;
+		case "right": return Canvas.KEY_RIGHT;
+		case "fire": return Canvas.KEY_FIRE;
+		case "soft1": return Canvas.KEY_SOFT1;
+		case "soft2": return Canvas.KEY_SOFT2;
+		}
+		return int.Parse(name);
+	}
+
+	static void PrintScreen()
+	{
+		foreach (Graphics.DrawnString s in Graphics.Drawn)
+			if (s.screen)
+				Console.WriteLine("text " + s.x + "," + s.y + " " + s.text.Replace("\n", "\\n"));
+		foreach (GameView.TouchArea a in GameView.GetInstance().touches_)
+			Console.WriteLine("touch kind " + a.kind + " at " + a.x + "," + a.y + " size " + a.w + "x" + a.h + " value 0x" + a.value.ToString("X"));
+		Canvas canvas = Canvas.GetInstance();
+		Console.WriteLine("soft keys: [" + canvas.GetSoftLabel(0) + "] [" + canvas.GetSoftLabel(1) + "]");
+	}
+
+	// A modal dialog blocks until the person picks a button: "text N" (number) or "text LABEL".
+	static int AnswerDialog(Dialog d)
+	{
+		string[] buttons = d.GetButtons();
+		Console.WriteLine("(dialog: " + d.GetTitle() + " / " + d.GetText() + " / buttons: " + string.Join(", ", buttons) + "; answer with: text N or text LABEL)");
+		while (true) {
+			Console.Write("> ");
+			string line = input.ReadLine();
+			if (line == null)
+				Environment.Exit(0);
+			line = line.Trim();
+			if (!line.StartsWith("text "))
+				continue;
+			string a = line.Substring(5).Trim();
+			int i = Array.IndexOf(buttons, a);
+			if (i < 0 && !int.TryParse(a, out i))
+				continue;
+			return i;
+		}
 	}
 }

@@ -90,6 +90,8 @@ namespace form
 		{
 			loopCounter_ = (loopCounter_ + 1) % int.MaxValue;
 			FormBase top = GetTopForm();
+			if (top is MyFormBase)
+				((MyFormBase)top).ShowSoftLabels();
 			return top != null && top.Update();
 		}
 

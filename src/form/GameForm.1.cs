@@ -28,14 +28,15 @@ namespace form
 		public const int DebugBodyMax = 25;
 
 		// resource offsets into IMG_LIST / TEXT_LIST, and BGM / SE counts
-		public static int DDTEXT;
-		public static int DDParaData;
-		public static int DDTargetData;
-		public static int DDFloor;
-		public static int DDEvent;
-		public static int DDHard;
-		public static int DDBGM;
-		public static int DDSE;
+		// TEXT_LIST: para.txt, then target0-2.txt (office waypoints); IMG_LIST: floors 0-2 and the floor parts, events 0-8, hardware 0-28
+		public static int DDTEXT = 0;
+		public static int DDParaData = 0;
+		public static int DDTargetData = 1;
+		public static int DDFloor = 0;
+		public static int DDEvent = 4;
+		public static int DDHard = 13;
+		public static int DDBGM = 7;
+		public static int DDSE = 11;
 		public static int DDCount;
 
 		private object AddKaiwa_lock = new object();
@@ -271,9 +272,13 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		// Soft keys: on the office screen key 5 saves and key 6 opens the menu; in a screen key 6 goes back.
 		public void SoftKeyChange()
 		{
-			throw new System.NotImplementedException();
+			bool office = ModeForm == 0 && ModeMenu == 0;
+			SoftLabel1 = office ? "セーブ" : string.Empty;
+			SoftLabel2 = office ? "メニュー" : "戻る";
+			SetSoftLabel(SoftLabel1, SoftLabel2, null, null);
 		}
 
 		public void SoundPlay(int T_Mode, int T_Index)
@@ -428,7 +433,12 @@ namespace form
 		public static int[] HumanDexFukiIndex = new int[30];
 		public static int[] HumanDexFukiTime = new int[30];
 
-		public static string[] IMG_LIST;
+		public static string[] IMG_LIST = {
+			"floor0", "floor1", "floor2", "floor_parts",
+			"event0", "event1", "event2", "event3", "event4", "event5", "event6", "event7", "event8",
+			"hard0", "hard1", "hard2", "hard3", "hard4", "hard5", "hard6", "hard7", "hard8", "hard9",
+			"hard10", "hard11", "hard12", "hard13", "hard14", "hard15", "hard16", "hard17", "hard18", "hard19",
+			"hard20", "hard21", "hard22", "hard23", "hard24", "hard25", "hard26", "hard27", "hard28" };
 		public static int IndexImgFloorMain;
 		public static int IndexImgFloorParts;
 		public static int IndexImgEvent;
@@ -599,7 +609,7 @@ namespace form
 		public static int VIEW_H;
 		public static int MapDrawFlag;
 
-		public static string[] TEXT_LIST;
+		public static string[] TEXT_LIST = { "para.txt", "target0.txt", "target1.txt", "target2.txt" };
 		public static int SaveVersion;
 		public static int ResourceVersion;
 		public static int SaveNowLoad;

@@ -22,6 +22,7 @@ namespace form
 		private readonly int id_;
 		// Frames this form has drawn (stops at int.MaxValue).
 		public int draw_;
+		private string[] labels_ = new string[4];
 
 		public MyFormBase()
 		{
@@ -73,12 +74,18 @@ namespace form
 			return formMan_.Pop(this);
 		}
 
+		// The form's soft-key labels; the canvas shows the top form's.
 		public void SetSoftLabel(string label1, string label2, string label3, string label4)
 		{
-			canvas_.SetSoftLabel(0, label1);
-			canvas_.SetSoftLabel(1, label2);
-			canvas_.SetSoftLabel(2, label3);
-			canvas_.SetSoftLabel(3, label4);
+			labels_ = new string[] { label1, label2, label3, label4 };
+			if (Active())
+				ShowSoftLabels();
+		}
+
+		public void ShowSoftLabels()
+		{
+			for (int i = 0; i < labels_.Length; i++)
+				canvas_.SetSoftLabel(i, labels_[i]);
 		}
 
 		public static string LT(string text)

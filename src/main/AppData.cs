@@ -1,5 +1,8 @@
 // The application's shared state: the forms, resources, save blocks and the shared helpers the forms call.
 using System;
+using System.IO;
+using java.io;
+using kairo.unity.io;
 using form;
 using kairo.unity.form;
 using kairo.unity.ui;
@@ -92,24 +95,80 @@ namespace main {
 			throw new NotImplementedException();
 		}
 
-		public void LoadGame(int slot, bool mode) {
-			throw new NotImplementedException();
+		// Sets the program going: resources, the system save, the data archive, the forms; the title comes up.
+		public void Start() {
+			resCom_ = new ResourceManager(4, 240, 63, 4);
+			resGame_ = new ResourceManager(125, 16, 16, 2);
+			byte[] sys = ReadRecord(0, 0);
+			if (sys != null && sys.Length >= 8) {
+				DataInputStream dis = new DataInputStream(new ByteArrayInputStream(sys));
+				int n = dis.ReadInt();
+				for (int i = 0; i < n && i < sysSave_.ints.Length; i++) {
+					sysSave_.ints[i] = dis.ReadInt();
+				}
+				byte[] bin = new byte[dis.ReadInt()];
+				Array.Copy(sys, 8 + 4 * n, bin, 0, bin.Length);
+				sysSave_.bins[0] = bin;
+			}
+			m_IsPaySuccess_removeAD = sysSave_.ints[18];
+			using (Stream res = typeof(AppData).Assembly.GetManifestResourceStream("res.zip")) {
+				MemoryStream ms = new MemoryStream();
+				res.CopyTo(ms);
+				WriteRecord(1, 0, ms.ToArray());
+			}
+			frmGame_ = new GameForm();
+			frmBoot_ = new TitleForm();
+			FormManager.GetInstance().ChangeCurrentForm(frmBoot_, false);
 		}
 
-		public void SaveGame(bool mode) {
-			throw new NotImplementedException();
+		// Record index of store id, or null when it was never written.
+		private static byte[] ReadRecord(int id, int index) {
+			RecordStore rs = RecordStore.OpenRecordStore(id);
+			byte[] data = rs.GetNumRecords() > index ? rs.ReadRecord(index) : null;
+			rs.CloseRecordStore();
+			return data;
 		}
 
+		private static void WriteRecord(int id, int index, byte[] data) {
+			RecordStore rs = RecordStore.OpenRecordStore(id);
+			while (rs.GetNumRecords() <= index) {
+				rs.AddRecord(0);
+			}
+			rs.SetRecord(index, data);
+			rs.CloseRecordStore();
+		}
+
+		// The game save lives in record 1 of store 0 (the manual slot) or record 2 (the auto slot).
+		public void LoadGame(int slot, bool auto) {
+			save_.bins[0] = ReadRecord(0, auto ? 2 : 1);
+		}
+
+		public void SaveGame(bool manual) {
+			WriteRecord(0, manual ? 1 : 2, save_.bins[0]);
+		}
+
+		// Record 0 of store 0: the ints, then bins[0].
 		public void SaveSystem() {
-			throw new NotImplementedException();
+			ByteArrayOutputStream bos = new ByteArrayOutputStream();
+			DataOutputStream dos = new DataOutputStream(bos);
+			dos.WriteInt(sysSave_.ints.Length);
+			foreach (int v in sysSave_.ints) {
+				dos.WriteInt(v);
+			}
+			byte[] bin = sysSave_.bins[0] ?? new byte[0];
+			dos.WriteInt(bin.Length);
+			dos.Write(bin, 0, bin.Length);
+			dos.Flush();
+			WriteRecord(0, 0, bos.ToByteArray());
 		}
 
 		public void Capture() {
 			throw new NotImplementedException();
 		}
 
+		// Art is not shipped: every image is a blank placeholder.
 		public Image GetImage(string name) {
-			throw new NotImplementedException();
+			return Image.CreateImage(240, 240);
 		}
 
 		public void PlayJingle(int jingle) {
