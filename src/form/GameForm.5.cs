@@ -402,9 +402,29 @@ namespace form
 						TargetX[int.Parse(tArray[1])] = int.Parse(tArray[2]);
 						TargetY[int.Parse(tArray[1])] = int.Parse(tArray[3]);
 					}
-					// AddJobType lines are recognised but change nothing.
 					if (tArray[0].Equals("AddJobType"))
 					{
+						AddJobType(int.Parse(tArray[1]), int.Parse(tArray[2]), tArray[3], int.Parse(tArray[4]), int.Parse(tArray[5]), int.Parse(tArray[6]), int.Parse(tArray[7]), int.Parse(tArray[8]), int.Parse(tArray[9]), int.Parse(tArray[10]), int.Parse(tArray[11]), int.Parse(tArray[12]), int.Parse(tArray[13]));
+					}
+					if (tArray[0].Equals("AddCPU"))
+					{
+						AddCPU(tArray[1], int.Parse(tArray[2]), int.Parse(tArray[3]));
+					}
+					if (tArray[0].Equals("AddMedia"))
+					{
+						AddMedia(tArray[1], int.Parse(tArray[2]), int.Parse(tArray[3]));
+					}
+					if (tArray[0].Equals("AddKeitai"))
+					{
+						AddKeitai(tArray[1], int.Parse(tArray[2]), int.Parse(tArray[3]));
+					}
+					if (tArray[0].Equals("AddMaker"))
+					{
+						AddMaker(int.Parse(tArray[1]), int.Parse(tArray[2]), tArray[3]);
+					}
+					if (tArray[0].Equals("AddKaiwaHumanSet"))
+					{
+						AddKaiwaHumanSet(tArray[1], int.Parse(tArray[2]), int.Parse(tArray[3]));
 					}
 					if (tArray[0].Equals("AddSyain"))
 					{
