@@ -267,11 +267,6 @@ namespace form
 		public static int[] GameDayListGame = new int[30];
 		public static int[] GameBestListGame = new int[30];
 
-		public void MainProcess()
-		{
-			throw new System.NotImplementedException();
-		}
-
 		// Soft keys: on the office screen key 5 saves and key 6 opens the menu; in a screen key 6 goes back.
 		public void SoftKeyChange()
 		{
@@ -281,9 +276,10 @@ namespace form
 			SetSoftLabel(SoftLabel1, SoftLabel2, null, null);
 		}
 
+		// channel 0 the music (-1 stops it), 1 a sound effect; levels 0-5 play at 0-255, as the volume rows set
 		public void SoundPlay(int T_Mode, int T_Index)
 		{
-			throw new System.NotImplementedException();
+			snd.SoundPlayer.GetInstance().Play(T_Mode, T_Index, SoundVolume[T_Mode] * 51);
 		}
 
 		// the current job's value, as compared with a job-change preview (SubForm.7)
@@ -298,24 +294,35 @@ namespace form
 			return ParaData(TIndex, TPara, TJob, 0, 0);
 		}
 
+		// the base stat (plus a level-up gain) weighted by the job's percentage, plus the training stat (plus its gain)
 		public int ParaData(int TIndex, int TPara, int TJob, int TPlus, int TEduPlus)
 		{
-			throw new System.NotImplementedException();
+			return (SyainPara[TIndex][TPara] + TPlus) * JobTypeParaPer[TJob][TPara] / 100 + SyainEduPara[TIndex][TPara] + TEduPlus;
 		}
 
+		// a rival maker's name (the own hardware, -1, is drawn as 自社 by its caller)
 		public string MakerName(int TMaker)
 		{
-			throw new System.NotImplementedException();
+			return MakerName_[TMaker];
 		}
 
+		// content types the training has just found (NaiyoEnabled 1) become selectable (2); their names make EduNewNaiyo
 		public void NaiyoOK()
 		{
-			throw new System.NotImplementedException();
+			for (int i = 0; i < NaiyoMax; i++)
+			{
+				if (NaiyoEnabled[i] == 1)
+				{
+					NaiyoEnabled[i] = 2;
+					EduNewNaiyo = EduNewNaiyo.Length == 0 ? NaiyoName[i] : EduNewNaiyo + "、" + NaiyoName[i];
+				}
+			}
 		}
 
+		// the work has ended (done, failed or stopped): the member's pending point ball is cleared
 		public void CallBallEnd(int t, int TMode)
 		{
-			throw new System.NotImplementedException();
+			HumanBallTime[t] = 0;
 		}
 	
 
@@ -669,7 +676,8 @@ namespace form
 
 		public static int TimeDay;
 		public static int TimeHour;
-		public static int TimeDayWidth;
+		// Clock ticks in one week: the week dot in the date header moves in tenths of it.
+		public static int TimeDayWidth = 100;
 		public static int TimeWeekHanbai;
 		public static int Shikin;
 		public static int[][][] SyusiList = Rows3(7, 2, 3);

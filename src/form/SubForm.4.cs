@@ -65,61 +65,7 @@ namespace form
 
 			apdat_.frmGame_.DoEvent();
 
-			// Sort business list
-			j = 0;
-			for (cflag = 0; cflag < GameForm.TGameUpDown_.Length; cflag++)
-			{
-				GameForm.TGameUpDown_[cflag] = 0;
-			}
-
-			for (cflag = 0; cflag < GameForm.HanbaiGame.Length; cflag++)
-			{
-				if (GameForm.HanbaiGame[cflag] >= 0 && GameForm.HanbaiGame[cflag] != 999)
-				{
-					GameForm.TGameUpDown_[j] = (short) cflag;
-					j++;
-				}
-			}
-
-			for (cflag = 0; cflag < j; cflag++)
-			{
-				for (cnt = cflag; cnt > 0; cnt--)
-				{
-					if (GameForm.GameDay[GameForm.HanbaiGame[GameForm.TGameUpDown_[cnt]]] > GameForm.GameDay[GameForm.HanbaiGame[GameForm.TGameUpDown_[(cnt) - 1]]])
-					{
-						T1 = GameForm.TGameUpDown_[(cnt) - 1];
-						GameForm.TGameUpDown_[(cnt) - 1] = GameForm.TGameUpDown_[cnt];
-						GameForm.TGameUpDown_[cnt] = (short) T1;
-					}
-					else
-					{
-						break;
-					}
-				}
-			}
-
-			// Build page data
-			GameForm.InfoMax = 0;
-			GameForm.InfoMode[GameForm.InfoMax] = 2;
-			GameForm.InfoList[GameForm.InfoMax] = 0;
-			GameForm.InfoMax++;
-			if (GameForm.KikakuSigotoNow > 0)
-			{
-				GameForm.InfoMode[GameForm.InfoMax] = 0;
-				GameForm.InfoList[GameForm.InfoMax] = 0;
-				GameForm.InfoMax++;
-			}
-			for (cflag = 0; cflag < j; cflag++)
-			{
-				GameForm.InfoMode[GameForm.InfoMax] = 1;
-				GameForm.InfoList[GameForm.InfoMax] = (GameForm.TGameUpDown_[cflag]);
-				GameForm.InfoMax++;
-			}
-			if (GameForm.MyHardEnabled >= 1)
-			{
-				GameForm.InfoMode[GameForm.InfoMax] = 3;
-				GameForm.InfoMax++;
-			}
+			apdat_.frmGame_.BuildInfoList();
 
 			if (GameForm.KaishaNinki < 0)
 			{
