@@ -10,15 +10,29 @@ public static class Program
 {
 	static readonly TextReader input = Console.In;
 
+	// Arguments: the data folder, then any of: notify=off (the device refuses notifications),
+	// keys=N (key mask held while the game starts: the debug flags), url=U (the save-upload server).
 	public static int Main(string[] args)
 	{
 		Console.OutputEncoding = System.Text.Encoding.UTF8;
 		string root = args.Length > 0 ? args[0] : Path.Combine(Directory.GetCurrentDirectory(), ".gamedata");
 		UnityEngine.Application.persistentDataPath = Path.Combine(Path.GetFullPath(root), "Android", "data", UnityEngine.Application.identifier, "files");
 		Dialog.Answer = AnswerDialog;
+		int startKeys = 0;
+		for (int i = 1; i < args.Length; i++) {
+			string[] kv = args[i].Split('=', 2);
+			if (kv[0] == "notify")
+				kairo.unity.native.KairoPlugin.NotificationEnabled = kv[1] != "off";
+			else if (kv[0] == "keys")
+				startKeys = int.Parse(kv[1]);
+			else if (kv[0] == "url")
+				main.NetSystem.SP_OUT_URL = kv[1];
+		}
 		main.Main game = new main.Main();
 		game.Awake();
+		Canvas.GetInstance().SetKey(startKeys, true);
 		game.Start();
+		Canvas.GetInstance().SetKey(startKeys, false);
 		Frame(game, 1);
 		Console.WriteLine("Commands: tap X Y | key up/down/left/right/fire/soft1/soft2 | text WORDS | frames N | screen | quit");
 		while (!Ended()) {
@@ -64,6 +78,7 @@ public static class Program
 				Console.WriteLine("(unknown command)");
 				break;
 			}
+			Report();
 		}
 		Console.WriteLine(Ended() ? "(the program has ended)" : "(bye)");
 		return 0;
@@ -108,9 +123,22 @@ public static class Program
 		Console.WriteLine("soft keys: [" + canvas.GetSoftLabel(0) + "] [" + canvas.GetSoftLabel(1) + "]");
 	}
 
+	// What the program handed outside since the last report: browser addresses, shares, native plugin calls.
+	static int urls_, shares_, calls_;
+	static void Report()
+	{
+		for (; urls_ < Canvas.OpenedUrls.Count; urls_++)
+			Console.WriteLine("(browser: " + Canvas.OpenedUrls[urls_] + ")");
+		for (; shares_ < SocialConnector.Shared.Count; shares_++)
+			Console.WriteLine("(shared: text [" + SocialConnector.Shared[shares_].Text + "] url [" + SocialConnector.Shared[shares_].Url + "] image [" + SocialConnector.Shared[shares_].ImagePath + "])");
+		for (; calls_ < kairo.unity.native.KairoPlugin.Calls.Count; calls_++)
+			Console.WriteLine("(plugin: " + kairo.unity.native.KairoPlugin.Calls[calls_] + ")");
+	}
+
 	// A modal dialog blocks until the person picks a button: "text N" (number) or "text LABEL".
 	static int AnswerDialog(Dialog d)
 	{
+		Report();
 		string[] buttons = d.GetButtons();
 		Console.WriteLine("(dialog: " + d.GetTitle() + " / " + d.GetText() + " / buttons: " + string.Join(", ", buttons) + "; answer with: text N or text LABEL)");
 		while (true) {

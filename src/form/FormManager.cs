@@ -120,9 +120,40 @@ namespace form
 			return fps_;
 		}
 
+		// Writes one picture a table ("width:height,name") into the folder beside the app's data that
+		// SNSShareUtil reads; no renderer here, so each is a blank (white) bitmap of that size.
 		public void Capture(surface.GameView view, string[] tables, OnCaptureCompleted completed, bool captureFlag, bool flag2)
 		{
-			throw new NotImplementedException();
+			string dir = UnityEngine.Application.persistentDataPath;
+			dir = dir.Substring(0, dir.IndexOf("/Android")) + "/welmelia/";
+			System.IO.Directory.CreateDirectory(dir);
+			string[] files = new string[tables.Length];
+			for (int i = 0; i < tables.Length; i++) {
+				string[] t = tables[i].Split(',');
+				string[] size = t[0].Split(':');
+				files[i] = t[1] + ".bmp";
+				System.IO.File.WriteAllBytes(dir + files[i], BlankBitmap(int.Parse(size[0]), int.Parse(size[1])));
+			}
+			completed(files);
+		}
+
+		// A white 24-bit BMP: 54-byte header, rows padded to 4 bytes.
+		private static byte[] BlankBitmap(int w, int h)
+		{
+			int row = (w * 3 + 3) & ~3;
+			byte[] b = new byte[54 + row * h];
+			Array.Fill(b, (byte)0xFF, 54, row * h);
+			b[0] = (byte)'B';
+			b[1] = (byte)'M';
+			BitConverter.GetBytes(b.Length).CopyTo(b, 2);
+			BitConverter.GetBytes(54).CopyTo(b, 10);
+			BitConverter.GetBytes(40).CopyTo(b, 14);
+			BitConverter.GetBytes(w).CopyTo(b, 18);
+			BitConverter.GetBytes(h).CopyTo(b, 22);
+			BitConverter.GetBytes((short)1).CopyTo(b, 26);
+			BitConverter.GetBytes((short)24).CopyTo(b, 28);
+			BitConverter.GetBytes(row * h).CopyTo(b, 34);
+			return b;
 		}
 	}
 }

@@ -704,7 +704,7 @@ namespace form
 		public static int ObjecRefresh;
 		public static int[] OfficeObjecList = new int[4];
 		public static int OfficeObjecMax;
-		public static int[] OfficeZisyaMax = new int[3];
+		public static int[] OfficeZisyaMax = new int[] { 5, 7, 9 };
 		public static int[] OfficeHikkosiHiyou = new int[3];
 		public static int[] PCObjec = new int[9];
 		public static int[][] PCImgData = Rows<int>(2, 17);
@@ -803,7 +803,7 @@ namespace form
 		public static int MyHardLong;
 		public static int MyHardKingaku;
 		public static int MyHardMaxSyukka;
-		public static int MyHardPoint;
+		public static int MyHardPoint = 15;
 
 		public static int[] SendenPoint = new int[16];
 		public static int[] SendenOffice = new int[16];

@@ -701,7 +701,7 @@ namespace form{
 			this.ChangeState(1);
 		}
 		
-		private void FinishCapture(){
+		public void FinishCapture(){
 			this.ChangeState(0);
 			this.formMan_.DrawAllForms();
 		}

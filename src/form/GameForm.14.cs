@@ -56,6 +56,7 @@ namespace form
 					TimeHour = 0;
 					TimeDay++;
 					WeekStep();
+					MarketWeek();
 				}
 				PeopleStep();
 				WorkStep();

@@ -2,9 +2,115 @@ namespace form
 {
 	public partial class GameForm : MyFormBase
 	{
+		// Waypoints are in 1/20 px: this puts every office's points on the 240 px floor and each entrance (100) below the info bar.
+		private const int FLOOR_SCALE = 20, FLOOR_X = -70, FLOOR_Y = 60;
+		// A walker covers 30 units (1.5 px) a frame; within one step of a waypoint it has arrived there.
+		private const int WALK_STEP = 30;
+		// Stamina: a day's work costs 1 a frame (a 400 member lasts a month); rest gives it back, four times as fast at home.
+		private const int TIRE_WORK = 1, REST_DESK = 1, REST_HOME = 4;
+
 		// Staff in the office: walking the waypoints, working at their desks, speech bubbles and stamina (one step a frame).
 		public void PeopleStep()
 		{
+			int pace = GameSpeed == 1 ? 2 : 1;
+			HumanWidthDistan = WALK_STEP;
+			for (int t = 0; t < HumanMax; t++)
+			{
+				if (HumanEnabled[t] == 0)
+				{
+					continue;
+				}
+				if (HumanFukiTime[t] > 0)
+				{
+					HumanFukiTime[t]--;
+				}
+				if (HumanSyurui[t] == 0)
+				{
+					Stamina(t, pace);
+				}
+				if (HumanStop[t] == 1 && HumanNowPoint[t] != HumanGoalPoint[t])
+				{
+					HumanStop[t] = 0;
+				}
+				for (int s = 0; s < pace && HumanStop[t] == 0; s++)
+				{
+					Walk(t);
+				}
+				PlaceHuman(t);
+			}
+		}
+
+		// One step toward the waypoint HumanPX/HumanPY; on arrival NextPoint picks the next one (or stops at the goal).
+		private void Walk(int t)
+		{
+			int dist = Distan(HumanX[t], HumanY[t], HumanPX[t], HumanPY[t]);
+			if (dist <= HumanWidthDistan)
+			{
+				NextPoint(t);
+				return;
+			}
+			HumanDegree[t] = Atan2(HumanX[t], HumanY[t], HumanPX[t], HumanPY[t]);
+			HumanX[t] += (HumanPX[t] - HumanX[t]) * WALK_STEP / dist;
+			HumanY[t] += (HumanPY[t] - HumanY[t]) * WALK_STEP / dist;
+		}
+
+		// Works (KikakuSigotoNow) at the own desk and tires; rests otherwise. At 0 the member goes home and comes back rested.
+		private void Stamina(int t, int pace)
+		{
+			int syain = HumanSyain[t];
+			bool atDesk = HumanStop[t] == 1 && HumanNowPoint[t] == SyainMyDesk[syain];
+			if (HumanGoHome[t] == 1)
+			{
+				if (HumanStop[t] == 1 && HumanNowPoint[t] == DLGID_TESTLIMIT)
+				{
+					HumanTairyoku[t] += REST_HOME * pace;
+					if (HumanTairyoku[t] >= SyainTaikyu[syain])
+					{
+						HumanTairyoku[t] = SyainTaikyu[syain];
+						HumanGoHome[t] = 0;
+						HumanGoalPoint[t] = SyainMyDesk[syain];
+						HumanMeetMode[t] = 1;
+					}
+				}
+				return;
+			}
+			if (atDesk && KikakuSigotoNow > 0)
+			{
+				HumanTairyoku[t] -= TIRE_WORK * pace;
+			}
+			else if (atDesk && HumanTairyoku[t] < SyainTaikyu[syain])
+			{
+				HumanTairyoku[t] = System.Math.Min(HumanTairyoku[t] + REST_DESK * pace, SyainTaikyu[syain]);
+			}
+			if (HumanTairyoku[t] <= 0)
+			{
+				HumanTairyoku[t] = 0;
+				HumanGoHome[t] = 1;
+				HumanGoalPoint[t] = DLGID_TESTLIMIT;
+				HumanMeetMode[t] = 2;
+			}
+		}
+
+		// The sprite follows the human: walking frames by direction, sitting (typing while a game is in development) at a desk.
+		private void PlaceHuman(int t)
+		{
+			int o = HumanObjec[t];
+			ObjecX[o] = HumanX[t] / FLOOR_SCALE + FLOOR_X - 8;
+			ObjecY[o] = HumanY[t] / FLOOR_SCALE + FLOOR_Y - 30;
+			// Atan2 counts degrees anticlockwise from the right; poses 0-15 face up-left, down-left, down-right, up-right.
+			int direc = new int[] { 3, 0, 1, 2 }[HumanDegree[t] / 90 % 4];
+			if (HumanStop[t] == 0)
+			{
+				ObjecAnime[o] = direc * 4 + new int[] { 0, 2, 0, 3 }[KeyAnimeT / 2 % 4];
+			}
+			else if (HumanNowPoint[t] >= 0 && HumanNowPoint[t] <= 8)
+			{
+				ObjecAnime[o] = 20 + direc % 2 * 5 + (KikakuSigotoNow > 0 && HumanSyurui[t] == 0 ? KeyAnimeT / 6 % 2 : 0);
+			}
+			else
+			{
+				ObjecAnime[o] = direc * 4;
+			}
 		}
 	}
 }

@@ -830,6 +830,9 @@ namespace form
 					GameForm.YesNoX_ = value;
 					chaSelect_ = value-1;
 					break;
+				case 1769472:
+					twitted = value;
+					break;
 				case 917504:
 					GameForm.StatusY = value;
 					break;

@@ -91,8 +91,145 @@ namespace main {
 			}
 		}
 
+		// Starts a new game for companyName: the state LoadGameData reads, reset; the tables, office, president, offers and greeting.
+		// slot is unused: the save slot is chosen when saving. GameForm.SetPanel has already made the game form current.
 		public bool NewGame(int slot, string companyName) {
-			throw new NotImplementedException();
+			GameForm gf = frmGame_;
+			GameForm.GameSpeed = 0;
+			// Year 1, month 1, week 1.
+			GameForm.TimeDay = 0;
+			GameForm.TimeHour = 0;
+			GameForm.ObjecMax = 0;
+			GameForm.OfficeObjecMax = 0;
+			GameForm.HoukouPointMax = 0;
+			GameForm.GameDexHuman = 0;
+			GameForm.GameDexSaiko = 0;
+			GameForm.InfoIndex = 0;
+			GameForm.BosyuKetteiIndex = 0;
+			GameForm.BosyuKetteiDay = 0;
+			GameForm.GameKakoZinko = 0;
+			GameForm.KaishaName = companyName;
+			GameForm.KaishaProjectMax = 0;
+			GameForm.KaishaNinki = 0;
+			GameForm.KaishaOffice = 0;
+			GameForm.KaishaData = 0;
+			GameForm.KaishaHardMax = 0;
+			GameForm.KaishaUriage = 0;
+			GameForm.KaishaHatubai = 0;
+			GameForm.KaishaDendou = 0;
+			GameForm.KaishaBestGameName = string.Empty;
+			GameForm.KaishaBestGameHonsu = 0;
+			GameForm.KikakuHiyou = GameForm.KikakuHard = GameForm.KikakuZyanru = GameForm.KikakuNaiyo = 0;
+			GameForm.KikakuCPU = GameForm.KikakuMedia = GameForm.KikakuKeitai = 0;
+			GameForm.KikakuSigotoNow = GameForm.KikakuSigotoMax = GameForm.KikakuProject = GameForm.KikakuStartDay = 0;
+			GameForm.KikakuMode = GameForm.KikakuSeries = GameForm.KikakuZyuchu = GameForm.KikakuNobitaZyuchu = 0;
+			GameForm.KikakuHousin = GameForm.KikakuStopTime = GameForm.KikakuRenzokuZyanru = GameForm.KikakuRenzokuNaiyo = 0;
+			GameForm.MyHardEnabled = GameForm.MyHardHanbai = GameForm.MyHardNinkiLong = GameForm.MyHardBonus = 0;
+			GameForm.MyHardNinki = GameForm.MyHardLong = GameForm.MyHardKingaku = GameForm.MyHardMaxSyukka = 0;
+			GameForm.GameMax = 0;
+			GameForm.HumanMax = 0;
+			GameForm.HumanKaburanai = 0;
+			GameForm.EventMax = 0;
+			// Starting funds: 500万円.
+			GameForm.Shikin = 500;
+			Clear(GameForm.ObjecEnabled, GameForm.ObjecVisible, GameForm.ObjecSyurui, GameForm.ObjecX, GameForm.ObjecY,
+				GameForm.ObjecCX, GameForm.ObjecCY, GameForm.ObjecWX, GameForm.ObjecWY, GameForm.ObjecZX, GameForm.ObjecZY,
+				GameForm.ObjecSY, GameForm.ObjecUpDown, GameForm.ObjecAnime, GameForm.ObjecPoint, GameForm.OfficeObjecList,
+				GameForm.HoukouPoint, GameForm.DeskObjec, GameForm.ChairMainObjec, GameForm.ChairSubObjec, GameForm.PCObjec,
+				GameForm.SyainHuman, GameForm.SyainMyDesk, GameForm.SyainGoalHome, GameForm.ZisyaYoyakuHonou,
+				GameForm.VisitorHuman, GameForm.VisitorMode, GameForm.VisitorTime, GameForm.KaishaHoukouData,
+				GameForm.KaishaBestHonsu, GameForm.KaishaParaBest, GameForm.KikakuNewHardPara, GameForm.KikakuEventTime,
+				GameForm.KikakuZenkaiTime, GameForm.KikakuPara, GameForm.KikakuItemTimeP, GameForm.AnkenKaisu, GameForm.ItemHave,
+				GameForm.ZyuchuEnabled, GameForm.ZyuchuAnken, GameForm.ZyuchuHousyu, GameForm.ZyuchuSimekiri,
+				GameForm.ZyuchuSimeNobi, GameForm.ZyuchuNokoriDay, GameForm.TaisyoZyusyoMax,
+				GameForm.GameEnabled, GameForm.GameTitle, GameForm.GameSyukka, GameForm.GameSeisaku, GameForm.GameUriage,
+				GameForm.GameHanbai, GameForm.GameCrossTen, GameForm.GameNinki, GameForm.GameHard, GameForm.GameZyanru,
+				GameForm.GameNaiyo, GameForm.GameHardName, GameForm.GameHardGraph, GameForm.GameDay, GameForm.GameTopChart,
+				GameForm.GameSeriesTime, GameForm.GameSeriesMoto, GameForm.GameSeriesGame, GameForm.GameSeriesEnd,
+				GameForm.GameProject, GameForm.HanbaiTime, GameForm.HanbaiBonus, GameForm.HanbaiLong, GameForm.HanbaiMaxLong,
+				GameForm.HanbaiNinkiLong, GameForm.ZyanruEnabled, GameForm.ZyanruLevel, GameForm.ZyanruHaveHoukou,
+				GameForm.ZyanruNinkiNow, GameForm.NaiyoEnabled, GameForm.NaiyoLevel, GameForm.NaiyoHaveHoukou,
+				GameForm.NaiyoNinkiNow, GameForm.ZyanruListNinki, GameForm.NaiyoListNinki, GameForm.HardEnabled,
+				GameForm.HardLicenseHave, GameForm.HardSyukka, GameForm.HardNinki, GameForm.HardUpNinki, GameForm.HardDevelop,
+				GameForm.HardDay, GameForm.HumanEnabled, GameForm.HumanDegree, GameForm.HumanObjec, GameForm.HumanZisya,
+				GameForm.HumanSyain, GameForm.HumanSyurui, GameForm.HumanVisitor, GameForm.HumanFukiTime,
+				GameForm.HumanFukiIndex, GameForm.HumanMode, GameForm.HumanTime, GameForm.HumanStop, GameForm.HumanWalkLong,
+				GameForm.HumanSitChair, GameForm.HumanReaction, GameForm.HumanWait, GameForm.HumanNowPoint,
+				GameForm.HumanGoalPoint, GameForm.HumanTairyoku, GameForm.HumanGoHome, GameForm.HumanMeetMode,
+				GameForm.HumanRequestMax, GameForm.HumanMeetSyain, GameForm.HumanBallTime, GameForm.HumanBallMode,
+				GameForm.HumanBallIndex, GameForm.HumanBallNumber, GameForm.HumanDevProcess, GameForm.HumanX, GameForm.HumanY,
+				GameForm.HumanPX, GameForm.HumanPY, GameForm.HumanFaceG, GameForm.HumanBodyG, GameForm.HumanAnime,
+				GameForm.HumanState, GameForm.HelpTalk, GameForm.NewsTalk, GameForm.EventCall, GameForm.EventMode,
+				GameForm.EventTemp, GameForm.EventTemp2, GameForm.SyukkaList);
+			Clear(GameForm.SyainEduPara);
+			Clear(GameForm.GameZinko);
+			Clear(GameForm.KikakuDevSyain);
+			Clear(GameForm.ZyuchuPara);
+			Clear(GameForm.TaisyoZyusyoYear);
+			Clear(GameForm.GamePara);
+			Clear(GameForm.HanbaiWeekly);
+			Clear(GameForm.HanbaiChart);
+			Clear(GameForm.HanbaiEvent);
+			Clear(GameForm.KumiKakoZyanruNaiyo);
+			Clear(GameForm.HumanAverageX);
+			Clear(GameForm.HumanAverageY);
+			foreach (int[][] row in GameForm.SyusiList) {
+				Clear(row);
+			}
+			foreach (string[] row in GameForm.TaisyoZyusyoName) {
+				Array.Fill(row, string.Empty);
+			}
+			Array.Fill(GameForm.KaishaBestName, string.Empty);
+			Array.Fill(GameForm.KaishaBestProject, -1);
+			Array.Fill(GameForm.HanbaiGame, -1);
+			Array.Fill(GameForm.DeskSyain, -1);
+			Array.Fill(GameForm.ZisyaSyain, -1);
+			Array.Fill(GameForm.SyainZisya, -1);
+			LoadTables();
+			// Games for the PC need no licence.
+			GameForm.HardLicenseHave[GameForm.HardPointIndex[0]] = 1;
+
+			// CallHikkosi clears the waypoints, so the office's own table is read after it.
+			gf.CallHikkosi(GameForm.KaishaOffice, 0);
+			gf.LoadPara(GameForm.KaishaOffice);
+			GameForm.IndexImgFloorMain = -1;
+			GameForm.IndexImgFloorParts = -1;
+			gf.EventGChange(0, GameForm.KaishaOffice);
+			gf.EventGChange(1, GameForm.DDFloor + 3);
+
+			// The president (staff point 0) takes seat and desk 0 and walks to the desk.
+			int president = GameForm.SyainPointIndex[0];
+			gf.CallSyain(0, president, 0);
+			GameForm.DeskSyain[0] = president;
+			GameForm.SyainMyDesk[president] = 0;
+			GameForm.HumanGoalPoint[GameForm.SyainHuman[president]] = 0;
+
+			gf.CallZyuchuList();
+			gf.AddEvent(14, 0, 0);
+			GameForm.GameInstall = 1;
+			return true;
+		}
+
+		// The catalog (para.txt) for a new or a loaded game.
+		private void LoadTables() {
+			// AddSyain takes the first slot marked -1.
+			Array.Fill(GameForm.SyainEnabled, -1);
+			// The tables append: every counter starts again before para.txt is read.
+			GameForm.HardMax = GameForm.HousinMax = GameForm.JobTypeMax = GameForm.CPUMax = GameForm.MediaMax = 0;
+			GameForm.KeitaiMax = GameForm.MakerMax = GameForm.KaiwaHumanSetMax = GameForm.SyainMax = GameForm.EduMax = 0;
+			GameForm.JobLevelMax = GameForm.SendenMax = GameForm.ZyanruMax = GameForm.NaiyoMax = GameForm.AnkenMax = 0;
+			GameForm.BodyFaceMax = GameForm.FukiMax = GameForm.BosyuMax = GameForm.TaisyoCorpMax = GameForm.GaichuMax = 0;
+			GameForm.ItemMax = 0;
+			frmGame_.LoadPara(-1);
+			// The awards draw rival titles from the first TaisyoMotoCorpMax rows.
+			GameForm.TaisyoMotoCorpMax = GameForm.TaisyoCorpMax;
+		}
+
+		// Zeroes each array; a jagged table passed alone is its rows, so its rows are zeroed.
+		private static void Clear(params Array[] arrays) {
+			foreach (Array a in arrays) {
+				Array.Clear(a);
+			}
 		}
 
 		// Sets the program going: resources, the system save, the data archive, the forms; the title comes up.
@@ -140,6 +277,7 @@ namespace main {
 
 		// The game save lives in record 1 of store 0 (the manual slot) or record 2 (the auto slot).
 		public void LoadGame(int slot, bool auto) {
+			LoadTables();
 			save_.bins[0] = ReadRecord(0, auto ? 2 : 1);
 		}
 
@@ -162,8 +300,9 @@ namespace main {
 			WriteRecord(0, 0, bos.ToByteArray());
 		}
 
+		// Captures the screen and shares it with the share URL of the language; the game form leaves capture when it is done.
 		public void Capture() {
-			throw new NotImplementedException();
+			ext.util.SNSShareUtil.ShareScreenshot(null, kairo.unity.util.Language.Japanese() ? cfg.MyConfig.SHARE_URL_JP : cfg.MyConfig.SHARE_URL_EN, frmGame_.FinishCapture);
 		}
 
 		// Art is not shipped: every image is a blank placeholder.

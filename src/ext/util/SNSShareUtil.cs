@@ -33,7 +33,11 @@ namespace ext.util {
 			}), capture_flag, true);
 		}
 
+		// No engine runs coroutines here: the share coroutine is run to its end at once (the capture has written its file).
 		private static void Share(string text, string url, string textureUrl = null) {
+			IEnumerator share = Share(new GameObject(), text, url, textureUrl);
+			while (share.MoveNext()) {
+			}
 		}
 
 		private static IEnumerator Share(GameObject obj, string text, string url, string textureUrl = null) {
