@@ -11,13 +11,14 @@ public static class Program
 	static readonly TextReader input = Console.In;
 
 	// Arguments: the data folder, then any of: notify=off (the device refuses notifications),
-	// keys=N (key mask held while the game starts: the debug flags), url=U (the save-upload server).
+	// keys=N (key mask held while the game starts: the debug flags).
 	public static int Main(string[] args)
 	{
 		Console.OutputEncoding = System.Text.Encoding.UTF8;
 		string root = args.Length > 0 ? args[0] : Path.Combine(Directory.GetCurrentDirectory(), ".gamedata");
 		UnityEngine.Application.persistentDataPath = Path.Combine(Path.GetFullPath(root), "Android", "data", UnityEngine.Application.identifier, "files");
 		Dialog.Answer = AnswerDialog;
+		Canvas.InputHook = BlockingInput;
 		int startKeys = 0;
 		for (int i = 1; i < args.Length; i++) {
 			string[] kv = args[i].Split('=', 2);
@@ -25,8 +26,6 @@ public static class Program
 				kairo.unity.native.KairoPlugin.NotificationEnabled = kv[1] != "off";
 			else if (kv[0] == "keys")
 				startKeys = int.Parse(kv[1]);
-			else if (kv[0] == "url")
-				main.NetSystem.SP_OUT_URL = kv[1];
 		}
 		main.Main game = new main.Main();
 		game.Awake();
@@ -92,14 +91,49 @@ public static class Program
 	static void Frame(main.Main game, int n)
 	{
 		for (int i = 0; i < n && !Ended(); i++) {
+			decides = 0;
 			game.Update();
 			if (panel.MainPanel.open_ != null && i == n - 1)
 				Console.WriteLine("(panel open: " + panel.MainPanel.open_.description_ + " [" + panel.MainPanel.open_.initText_ + "]; answer with: text NAME, or text alone to cancel)");
 		}
 	}
 
+	static int decides;
+	static int heldKey;
+
+	// A loop inside one frame (the save upload waits for fire) decides keys again: each time, the person types the key.
+	static void BlockingInput(Canvas canvas)
+	{
+		if (++decides == 1)
+			return;
+		canvas.SetKey(heldKey, false);
+		heldKey = 0;
+		PrintScreen();
+		while (true) {
+			Console.Write("(waiting: key NAME, or frames) > ");
+			string line = input.ReadLine();
+			if (line == null)
+				Environment.Exit(0);
+			string[] w = line.Trim().Split(' ', 2);
+			if (w[0] == "frames")
+				return;
+			if (w[0] == "key" && w.Length > 1) {
+				heldKey = KeyMask(w[1]);
+				canvas.SetKey(heldKey, true);
+				return;
+			}
+		}
+	}
+
+	// Keys held together are joined by "+": key 512+down.
 	static int KeyMask(string name)
 	{
+		if (name.Contains('+')) {
+			int mask = 0;
+			foreach (string part in name.Split('+'))
+				mask |= KeyMask(part);
+			return mask;
+		}
 		switch (name) {
 		case "up": return Canvas.KEY_UP;
 		case "down": return Canvas.KEY_DOWN;

@@ -12,10 +12,11 @@ public sealed class GameProcess : IDisposable
 	readonly Process proc;
 	public readonly string DataDir;
 
-	public GameProcess(string dataDir = null)
+	// options: the example's further arguments (notify=off, keys=N).
+	public GameProcess(string dataDir = null, params string[] options)
 	{
 		DataDir = dataDir ?? Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
-		var psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Example.dll") + "\" \"" + DataDir + "\"") {
+		var psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Example.dll") + "\" \"" + DataDir + "\" " + string.Join(" ", options)) {
 			RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false,
 			StandardOutputEncoding = Encoding.UTF8,
 		};

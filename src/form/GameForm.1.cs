@@ -1,6 +1,7 @@
 /*
  * GameForm's fields and the GameForm methods its callers use that no other file defines.
  */
+using System;
 using kairo.unity.ui;
 
 namespace form
@@ -234,10 +235,11 @@ namespace form
 		public static int GameInstall;
 		public static int GameDownload;
 		public static int GameSpeed;
-		public static int GameEndYear;
+		// The scored years: the help text gives the game 20 years.
+		public static int GameEndYear = 20;
 		public static int GameKakoZinko;
-		// 5 areas x 2 columns (save format)
-		public static int[][] GameZinko = Rows<int>(5, 2);
+		// 5 age groups x 2 columns are saved; event 22 (GameForm.12) shifts rows 0-4 down into rows 1-5.
+		public static int[][] GameZinko = Rows<int>(6, 2);
 
 		// released games (record capacity, shown by GameEnabled.Length)
 		public static int GameIndex;
@@ -336,7 +338,7 @@ namespace form
 		// 12 weeks: the sales chart draws 12 bars
 		public static int[][] HanbaiWeekly = Rows<int>(10, 12);
 		public static int[][] HanbaiChart = Rows<int>(10, 12);
-		public static int[][] HanbaiEvent = Rows<int>(10, 4);
+		public static int[][] HanbaiEvent = Rows<int>(10, 12);
 
 		// hardware slots: HardPoint runs 0-24
 		public static int HardIndex;
@@ -705,7 +707,8 @@ namespace form
 		public static int[] OfficeObjecList = new int[4];
 		public static int OfficeObjecMax;
 		public static int[] OfficeZisyaMax = new int[] { 5, 7, 9 };
-		public static int[] OfficeHikkosiHiyou = new int[3];
+		// Moving costs (万円) out of office 0 and office 1; office 2 is the last.
+		public static int[] OfficeHikkosiHiyou = { 2000, 8000, 0 };
 		public static int[] PCObjec = new int[9];
 		public static int[][] PCImgData = Rows<int>(2, 17);
 		// Waypoint ids reach CrossDendo + 3 + 66 = 101.
@@ -854,7 +857,24 @@ namespace form
 		public Image bugEff_;
 		// -1 marks an empty slot (SetImage_Hardware).
 		public int[] imgHardware_list = new int[] { -1, -1, -1, -1 };
-		public static string[] fukiList = new string[45];
+		// Speech-bubble texts by bubble id: 0 arriving, 9 a new content found, 16 a new plan, 17-20 leaving, 21 success, 23 failure, 34 a big rise.
+		public static string[] fukiList = BubbleTexts();
+		static string[] BubbleTexts()
+		{
+			string[] t = new string[45];
+			Array.Fill(t, string.Empty);
+			t[0] = "おはようございます";
+			t[9] = "ひらめいた!";
+			t[16] = "がんばります!";
+			t[17] = "お先に失礼します";
+			t[18] = "ひと休みしてきます";
+			t[19] = "今日は帰ります";
+			t[20] = "おつかれさまです";
+			t[21] = "やった!";
+			t[23] = "うーん…";
+			t[34] = "すごく伸びた!";
+			return t;
+		}
 		public int[][] TEv = Rows<int>(1, 1);
 		private int[,] atantbl = MakeAtanTable();
 

@@ -747,6 +747,10 @@ namespace form
 					{
 						KeyDown[3] = 1;
 					}
+					if (param == 512)
+					{
+						ScratchpadKeyDown = 1;
+					}
 					// In debug mode, param 16 also sets KeyDown[4]. On the genre editor form
 					// (ModeForm 99, DebugFormY 99), params 1, 2, 4, 8, 16 and 32 write the values
 					// 0 to 5 into the selected KumiZyanruNaiyo cell, whose row is DebugKumiY plus

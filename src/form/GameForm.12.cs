@@ -633,7 +633,7 @@ public void DoEvent()
 				else{
 					Temp = LT("こんにちは、/アイテム販売の者ですが、|何か購入いたしますか？");
 				}
-				AddKaiwa(Temp, 20, 1, 10 + 4, 4, KaiwaHumanSetName[KaiwaHumanSetIndex], KaiwaHumanSetFaceG[KaiwaHumanSetIndex], KaiwaHumanSetBodyG[KaiwaHumanSetIndex]);
+				AddKaiwa(Temp, 40, 1, 10 + 4, 4, KaiwaHumanSetName[KaiwaHumanSetIndex], KaiwaHumanSetFaceG[KaiwaHumanSetIndex], KaiwaHumanSetBodyG[KaiwaHumanSetIndex]);
 
 				StatusX = 0;
 				FormPageNow = 1;

@@ -4,9 +4,9 @@ namespace form
 	{
 		// Waypoints are in 1/20 px: this puts every office's points on the 240 px floor and each entrance (100) below the info bar.
 		private const int FLOOR_SCALE = 20, FLOOR_X = -70, FLOOR_Y = 60;
-		// A walker covers 30 units (1.5 px) a frame; within one step of a waypoint it has arrived there.
-		private const int WALK_STEP = 30;
-		// Stamina: a day's work costs 1 a frame (a 400 member lasts a month); rest gives it back, four times as fast at home.
+		// A walker covers 40 units (2 px) a frame; within one step of a waypoint it has arrived there.
+		private const int WALK_STEP = 40;
+		// Stamina: work costs 1 a frame (100 a week: a 400 member lasts a month); rest at the desk gives it back, at home four times as fast.
 		private const int TIRE_WORK = 1, REST_DESK = 1, REST_HOME = 4;
 
 		// Staff in the office: walking the waypoints, working at their desks, speech bubbles and stamina (one step a frame).
@@ -24,9 +24,16 @@ namespace form
 				{
 					HumanFukiTime[t]--;
 				}
-				if (HumanSyurui[t] == 0)
+				// Seat 0, the president, is in no staff list and never tires (office 0 has no way out from desk 0).
+				if (HumanSyurui[t] == 0 && HumanZisya[t] > 0)
 				{
 					Stamina(t, pace);
+				}
+				// A seat swap (form 33) or a move gives a new SyainMyDesk: one bound for a desk goes to the own one.
+				if (HumanSyurui[t] == 0 && HumanGoalPoint[t] <= 8 && HumanGoalPoint[t] != SyainMyDesk[HumanSyain[t]])
+				{
+					HumanGoalPoint[t] = SyainMyDesk[HumanSyain[t]];
+					HumanMeetMode[t] = 1;
 				}
 				if (HumanStop[t] == 1 && HumanNowPoint[t] != HumanGoalPoint[t])
 				{
@@ -54,7 +61,7 @@ namespace form
 			HumanY[t] += (HumanPY[t] - HumanY[t]) * WALK_STEP / dist;
 		}
 
-		// Works (KikakuSigotoNow) at the own desk and tires; rests otherwise. At 0 the member goes home and comes back rested.
+		// At the own desk: tires while a game is in development (KikakuSigotoNow), else rests. At 0 the member goes home and comes back rested.
 		private void Stamina(int t, int pace)
 		{
 			int syain = HumanSyain[t];
@@ -78,16 +85,16 @@ namespace form
 			{
 				HumanTairyoku[t] -= TIRE_WORK * pace;
 			}
-			else if (atDesk && HumanTairyoku[t] < SyainTaikyu[syain])
-			{
-				HumanTairyoku[t] = System.Math.Min(HumanTairyoku[t] + REST_DESK * pace, SyainTaikyu[syain]);
-			}
 			if (HumanTairyoku[t] <= 0)
 			{
 				HumanTairyoku[t] = 0;
 				HumanGoHome[t] = 1;
 				HumanGoalPoint[t] = DLGID_TESTLIMIT;
 				HumanMeetMode[t] = 2;
+			}
+			else if (atDesk && KikakuSigotoNow == 0 && HumanTairyoku[t] < SyainTaikyu[syain])
+			{
+				HumanTairyoku[t] = System.Math.Min(HumanTairyoku[t] + REST_DESK * pace, SyainTaikyu[syain]);
 			}
 		}
 

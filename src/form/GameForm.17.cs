@@ -34,12 +34,12 @@ namespace form
 				return;
 			}
 
-			// Staff sitting at a desk work: the PC screen runs (HumanDevProcess / 200) and at 600,
-			// every 40 frames, a ball comes out.
+			// Staff sitting at their own desk work (as PeopleStep tires them): the PC screen runs
+			// (HumanDevProcess / 200) and at 600, every 40 frames, a ball comes out.
 			int workers = 0;
 			for (int h = 0; h < HumanMax; h++)
 			{
-				if (HumanEnabled[h] > 0 && HumanSyurui[h] == 0 && HumanStop[h] == 1 && HumanNowPoint[h] >= 0 && HumanNowPoint[h] <= 8)
+				if (HumanEnabled[h] > 0 && HumanSyurui[h] == 0 && HumanStop[h] == 1 && HumanNowPoint[h] == SyainMyDesk[HumanSyain[h]])
 				{
 					workers++;
 					HumanDevProcess[h] += 15 * step;
@@ -95,19 +95,10 @@ namespace form
 					AddEvent(1, 0, 0);
 				}
 			}
-			else if (KikakuMode == 5)
+			else if (KikakuMode == 5 || KikakuMode == 7 || KikakuMode == 8)
 			{
-				if (WorkOpen(0) + WorkOpen(1) + WorkOpen(2) + WorkOpen(3) == 0)
-				{
-					AddEvent(1, 0, 0);
-				}
-				else if (ZyuchuSimekiri[KikakuZyuchu] <= 0)
-				{
-					AddEvent(4, KikakuZyuchu, 0);
-				}
-			}
-			else if (KikakuMode == 7 || KikakuMode == 8)
-			{
+				// A contract (ZyuchuPara) or the console (KikakuNewHardPara) is done when every need is met;
+				// a contract's deadline (event 4) is the calendar's (WeekStep).
 				if (WorkOpen(0) + WorkOpen(1) + WorkOpen(2) + WorkOpen(3) == 0)
 				{
 					AddEvent(1, 0, 0);

@@ -10,10 +10,26 @@ namespace form
 			TurnPeriods();
 			for (int s = 0; s < HanbaiGame.Length; s++)
 			{
-				if (HanbaiGame[s] >= 0 && HanbaiGame[s] != 999)
+				if (HanbaiGame[s] == 999)
+				{
+					SellMyHard(s);
+				}
+				else if (HanbaiGame[s] >= 0)
 				{
 					SellGame(s);
 				}
+			}
+			HardMarket();
+			Fans();
+			Discover();
+			DevNews();
+			News();
+			// The info bar's list follows the shelves at once: this frame draws after it.
+			BuildInfoList();
+			// The expo invites each September (event 8, form 44): the autumn show season.
+			if (TimeDay % DebugFaceMax == 32)
+			{
+				AddEvent(8, 0, 0);
 			}
 		}
 
@@ -66,7 +82,7 @@ namespace form
 				week += SaleDay(s, g, HanbaiTime[s] + d);
 			}
 			HanbaiTime[s] += TimeWeekHanbai;
-			if (week == 0)
+			if (week == 0 && GameEnabled[g] == 2)
 			{
 				GameEnabled[g] = 3;
 				AddMessage(StringUtil.Replace(LT("<0>の販売終了"), GameTitle[g]));
@@ -75,18 +91,24 @@ namespace form
 
 			HanbaiWeekly[s][0] = week;
 			// The week's chart: the best seller sells about 10万本 a week and the n-th about 1/n of that; past 30 is out (31).
-			int rank = 100000 / week + 1;
+			int rank = week > 0 ? 100000 / week + 1 : 31;
 			if (rank > 31)
 			{
 				rank = 31;
 			}
 			HanbaiChart[s][0] = rank;
+			int topBefore = GameTopChart[g] == 0 ? 31 : GameTopChart[g];
 			if (GameTopChart[g] == 0 || rank < GameTopChart[g])
 			{
 				GameTopChart[g] = rank;
 			}
 
 			int before = GameSyukka[g];
+			if (KaishaUriage == 0)
+			{
+				// The company's very first copies: its first fans (event 28).
+				AddEvent(28, 0, 0);
+			}
 			GameSyukka[g] += week;
 			KaishaUriage += week;
 			for (int c = 0; c < 3; c++)
@@ -108,6 +130,7 @@ namespace form
 				{
 					AddHanbaiSyokaiNinki(s, (11 - rank) * 3);
 				}
+				Repeats(g);
 			}
 			else if (HanbaiEvent[s][1] >= 0)
 			{
@@ -115,7 +138,19 @@ namespace form
 				AddEvent(18, HanbaiEvent[s][1], g);
 				HanbaiEvent[s][1] = -1;
 			}
-			// Sales milestones (event 17): 10, 25, 50, 100, 250, 500, 1000 and 2000万本.
+			if (rank <= 3 && topBefore > 3)
+			{
+				// A first week in the top 3 wins fans among students or working people (event 15 cases 15, 16).
+				AddEvent(15, 15 + Rndm(2), 0);
+			}
+			if (rank <= 10 && HanbaiEvent[s][0] == 0 && Rndm(4) == 0)
+			{
+				// A top-10 game may be covered once (HanbaiEvent[0]) by the media its rank reaches (event 19: 0 small
+				// magazine .. 4 television).
+				HanbaiEvent[s][0] = 1;
+				AddEvent(19, rank == 1 ? 4 : rank <= 3 ? 3 : rank <= 5 ? 2 : rank <= 7 ? 1 : 0, g);
+			}
+			// Sales milestones (event 17): 10, 25, 50, 100, 250, 500, 1000 and 2000万本; the news at 100 and 200万 (event 21).
 			int[] mark = { 100000, 250000, 500000, 1000000, 2500000, 5000000, 10000000, 20000000 };
 			for (int i = mark.Length - 1; i >= 0; i--)
 			{
@@ -125,10 +160,59 @@ namespace form
 					break;
 				}
 			}
+			if (before < 1000000 && GameSyukka[g] >= 1000000)
+			{
+				AddEvent(21, 3, g);
+			}
+			if (before < 2000000 && GameSyukka[g] >= 2000000)
+			{
+				AddEvent(21, 4, g);
+			}
 		}
 
-		// Copies sold on sale day t: the launch demand fades over HanbaiBonus days; popularity keeps a quarter of it from
-		// day 30 for HanbaiNinkiLong days (release sets it to HanbaiLong - 30, "1ヶ月先から"); nothing is left after both.
+		// The fans tire of sameness (event 24 cases 1-3): the game and the two released before it share genre and content,
+		// the genre, or the content.
+		void Repeats(int g)
+		{
+			int p1 = -1;
+			int p2 = -1;
+			for (int i = 0; i < GameEnabled.Length; i++)
+			{
+				if (i != g && GameEnabled[i] >= 1 && GameDay[i] <= GameDay[g])
+				{
+					if (p1 < 0 || GameDay[i] > GameDay[p1])
+					{
+						p2 = p1;
+						p1 = i;
+					}
+					else if (p2 < 0 || GameDay[i] > GameDay[p2])
+					{
+						p2 = i;
+					}
+				}
+			}
+			if (p2 < 0)
+			{
+				return;
+			}
+			bool zyanru = GameZyanru[g] == GameZyanru[p1] && GameZyanru[g] == GameZyanru[p2];
+			bool naiyo = GameNaiyo[g] == GameNaiyo[p1] && GameNaiyo[g] == GameNaiyo[p2];
+			if (zyanru && naiyo)
+			{
+				AddEvent(24, 1, 0);
+			}
+			else if (zyanru)
+			{
+				AddEvent(24, 2, 0);
+			}
+			else if (naiyo)
+			{
+				AddEvent(24, 3, 0);
+			}
+		}
+
+		// Copies sold on sale day t: the launch demand fades over HanbaiBonus days; popularity adds a quarter of it from
+		// day 30, fading over HanbaiNinkiLong days (release sets it to HanbaiLong - 30, "1ヶ月先から"); then the sale is over.
 		int SaleDay(int s, int g, int t)
 		{
 			long per = 0;
@@ -138,7 +222,7 @@ namespace form
 			}
 			if (t >= 30 && t < 30 + HanbaiNinkiLong[s])
 			{
-				per += 25;
+				per += 25L * (30 + HanbaiNinkiLong[s] - t) / HanbaiNinkiLong[s];
 			}
 			if (per == 0)
 			{
@@ -205,6 +289,334 @@ namespace form
 			KaishaBestProject[row] = GameProject[g];
 			KaishaBestName[row] = GameTitle[g];
 			KaishaBestHonsu[row] = GameSyukka[g];
+		}
+			// The own console in sale slot s (HanbaiGame 999): MyHardNinki plus the lift its games give (HardUpNinki) sell
+		// 100 units each a week up to MyHardMaxSyukka; the launch popularity settles by one a week to MyHardNinkiLong.
+		void SellMyHard(int s)
+		{
+			int h = HardPointIndex[MyHardPoint];
+			for (int i = HanbaiWeekly[s].Length - 1; i > 0; i--)
+			{
+				HanbaiWeekly[s][i] = HanbaiWeekly[s][i - 1];
+			}
+			int units = (MyHardNinki + HardUpNinki[h]) * 100;
+			if (units > MyHardMaxSyukka - HardSyukka[h])
+			{
+				units = MyHardMaxSyukka - HardSyukka[h];
+			}
+			if (units < 0)
+			{
+				units = 0;
+			}
+			HanbaiWeekly[s][0] = units;
+			if (MyHardNinki > MyHardNinkiLong)
+			{
+				MyHardNinki--;
+			}
+			int before = HardSyukka[h];
+			HardSyukka[h] += units;
+			// A console brings 1000円 a unit too, booked under その他.
+			int income = HardSyukka[h] / 10 - before / 10;
+			MyHardKingaku += income;
+			Calcu(income, 6);
+			if (before < 1000000 && HardSyukka[h] >= 1000000)
+			{
+				AddEvent(21, 2, h);
+			}
+		}
+
+		// Other makers' consoles: announced at HardYoteiDay (event 2 puts them on sale), sold each week, warned of three
+		// months before HardEndDay (event 26) and off the market (3) at it.
+		void HardMarket()
+		{
+			for (int h = 0; h < HardMax; h++)
+			{
+				if (HardMaker[h] == -1)
+				{
+					continue;
+				}
+				if (HardEnabled[h] == 1 && TimeDay >= HardYoteiDay[h] && !Queued(2, h))
+				{
+					AddEvent(2, h, 0);
+				}
+				if (HardEnabled[h] != 2)
+				{
+					continue;
+				}
+				if (HardEndDay[h] >= 0 && TimeDay == HardEndDay[h] - 12)
+				{
+					AddEvent(26, h, 0);
+				}
+				if (HardEndDay[h] >= 0 && TimeDay >= HardEndDay[h])
+				{
+					HardEnabled[h] = 3;
+					continue;
+				}
+				// Units a week: the console's popularity plus the lift our games give it (HardUpNinki), squared, times 5
+				// (popularity 60 sells 18000 a week); the PC (no figure, -1) has none.
+				if (HardSyukka[h] >= 0)
+				{
+					int before = HardSyukka[h];
+					int n = HardNinki[h] + HardUpNinki[h];
+					HardSyukka[h] += n * n * 5;
+					if (before < 1000000 && HardSyukka[h] >= 1000000)
+					{
+						AddEvent(21, 2, h);
+					}
+				}
+			}
+		}
+
+		bool Queued(int mode, int temp)
+		{
+			for (int i = 0; i < EventMode.Length; i++)
+			{
+				if (EventMode[i] == mode && EventTemp[i] == temp)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		// The fans: their total (KaishaFanMax) and last year's (GameKakoZinko); the new school year's generation change
+		// each April from the second year (event 22); a year without a release (event 24 case 4, once: EventCall[20], cleared at release);
+		// the company's leaning (KaishaHoukouData) noticed each half year (event 15 cases 30-34). Genre and content
+		// fashions fade back by one a month toward where they began (Ninki Moto).
+		void Fans()
+		{
+			KaishaFanMax = 0;
+			for (int i = 0; i < 10; i++)
+			{
+				KaishaFanMax += GameZinko[i % 5][i / 5];
+			}
+			int week = TimeDay % DebugFaceMax;
+			if (week == 0)
+			{
+				GameKakoZinko = KaishaFanMax;
+			}
+			if (week == 12 && TimeDay > DebugFaceMax)
+			{
+				AddEvent(22, 0, 0);
+			}
+			if (GameMax > 0 && EventCall[20] == 0 && TimeDay - EventCall[19] >= DebugFaceMax)
+			{
+				EventCall[20] = 1;
+				AddEvent(24, 4, 0);
+			}
+			if (TimeDay % 24 == 0)
+			{
+				// Twenty points in one of the five leanings (two games leaning that way) are noticed, then start again.
+				int best = 0;
+				for (int i = 1; i < 5; i++)
+				{
+					if (KaishaHoukouData[i] > KaishaHoukouData[best])
+					{
+						best = i;
+					}
+				}
+				if (KaishaHoukouData[best] >= 20)
+				{
+					KaishaHoukouData[best] = 0;
+					AddEvent(15, 30 + best, 0);
+				}
+			}
+			if (TimeDay % 4 == 0)
+			{
+				for (int i = 0; i < ZyanruMax; i++)
+				{
+					ZyanruNinkiNow[i] += ZyanruNinkiNow[i] < ZyanruNinkiMoto[i] ? 1 : ZyanruNinkiNow[i] > ZyanruNinkiMoto[i] ? -1 : 0;
+				}
+				for (int i = 0; i < NaiyoMax; i++)
+				{
+					NaiyoNinkiNow[i] += NaiyoNinkiNow[i] < NaiyoNinkiMoto[i] ? 1 : NaiyoNinkiNow[i] > NaiyoNinkiMoto[i] ? -1 : 0;
+				}
+			}
+		}
+
+		// A genre not yet found (ZyanruEnabled 0) opens when someone on the staff has its job (ZyanruJobPoint) at its level.
+		void Discover()
+		{
+			for (int z = 0; z < ZyanruMax; z++)
+			{
+				if (ZyanruEnabled[z] != 0)
+				{
+					continue;
+				}
+				for (int i = 0; i < KaishaZisyaMax; i++)
+				{
+					if (ZisyaSyain[i] >= 0 && SyainJobLevel[ZisyaSyain[i]][ZyanruJobPoint[z]] >= ZyanruJobLevel[z])
+					{
+						ZyanruEnabled[z] = 2;
+						AddMessage(StringUtil.Replace(LT("新ジャンル<0>を発見!!"), ZyanruName[z]));
+						break;
+					}
+				}
+			}
+		}
+
+		// Happenings while work is in hand, at most one a week: a member asks to push a parameter (event 5, any work
+		// with a parameter still short, one week in twelve); for a game in development, its best parameter at 100 is
+		// noted (event 25, once: KikakuEventTime[9]), expectation (期待度, KikakuPara[5]) of 40 queues buyers at the shops
+		// (event 9, once: KikakuEventTime[0] holds the queue, the release's 行列 term), and one week in sixteen a
+		// happening (event 31) does what its text says.
+		void DevNews()
+		{
+			if (KikakuSigotoNow <= 0 || KikakuMode == 2 || EventQueued(1))
+			{
+				return;
+			}
+			int[] goal = KikakuMode == 5 ? ZyuchuPara[KikakuZyuchu] : KikakuMode >= 7 ? KikakuNewHardPara : null;
+			bool shortOf = goal == null;
+			for (int i = 0; goal != null && i < 4; i++)
+			{
+				shortOf |= goal[i] > KikakuPara[i];
+			}
+			if (shortOf && !EventQueued(5) && Rndm(12) == 0)
+			{
+				int n = 0;
+				int[] seat = new int[KaishaZisyaMax];
+				for (int i = 1; i < KaishaZisyaMax; i++)
+				{
+					if (ZisyaSyain[i] >= 0)
+					{
+						seat[n++] = i;
+					}
+				}
+				if (n > 0)
+				{
+					AddEvent(5, SyainHuman[ZisyaSyain[seat[Rndm(n)]]], 0);
+					return;
+				}
+			}
+			if (KikakuMode > 1)
+			{
+				return;
+			}
+			int best = 0;
+			for (int i = 1; i < 4; i++)
+			{
+				if (KikakuPara[i] > KikakuPara[best])
+				{
+					best = i;
+				}
+			}
+			if (KikakuEventTime[9] == -1 && KikakuPara[best] >= 100 && !EventQueued(25))
+			{
+				AddEvent(25, best, 0);
+			}
+			else if (KikakuEventTime[0] == 0 && KikakuPara[5] >= 40)
+			{
+				// About one buyer in line per 8 points of expectation.
+				KikakuEventTime[0] = KikakuPara[5] / 8;
+				AddEvent(9, KikakuEventTime[0], best);
+			}
+			else if (Rndm(16) == 0)
+			{
+				int kind = Rndm(5);
+				if (kind == 0 && KikakuEventTime[7] == 0)
+				{
+					// A look-alike came out first: the release's popularity is halved.
+					KikakuEventTime[7] = 1;
+					AddEvent(31, 7, 1);
+				}
+				else if (kind == 1)
+				{
+					// The equipment broke: a tenth of each parameter is lost.
+					for (int i = 0; i < 4; i++)
+					{
+						KikakuPara[i] = KikakuPara[i] * 90 / 100;
+					}
+					AddEvent(31, 7, 2);
+				}
+				else if (kind == 2 && KikakuEventTime[8] == 0 && HardSyukka[KikakuHard] >= 0)
+				{
+					// A console maker backs the title (+30% at release); the PC has no maker to.
+					KikakuEventTime[8] = 1;
+					AddEvent(31, 8, 1);
+				}
+				else if (kind == 3 && KikakuEventTime[8] == 0)
+				{
+					// A magazine feature (+18% at release).
+					KikakuEventTime[8] = 2;
+					AddEvent(31, 8, 2);
+				}
+				else if (kind == 4)
+				{
+					// Ideas overflow: every parameter rises by a fifth.
+					for (int i = 0; i < 4; i++)
+					{
+						KikakuPara[i] = KikakuPara[i] * 120 / 100;
+					}
+					AddEvent(31, 8, 3);
+				}
+			}
+		}
+
+		// The news waiting to be printed (event 21): an award (NewsTalk[9] holds the first award's slot + 1; printed -1),
+		// the grand prix (10), the cancelled game (46) and the expo letters (60, 61): 1 waiting, 2 printed. One a week.
+		void News()
+		{
+			if (NewsTalk[9] > 0)
+			{
+				AddEvent(21, 9, NewsTalk[9]);
+				NewsTalk[9] = -1;
+				return;
+			}
+			int[] kinds = { 10, 46, 60, 61 };
+			foreach (int k in kinds)
+			{
+				if (NewsTalk[k] == 1)
+				{
+					NewsTalk[k] = 2;
+					AddEvent(21, k, 0);
+					return;
+				}
+			}
+		}
+
+		// The expo floor (MainMode 4), one frame: visitors come at the booth's popularity (GameDexNinki) times the
+		// attention it draws (GameDexTimeido) / 100 a frame and walk up to the booth; a new record (GameDexSaiko) is
+		// flashed (DexSaikoTime); at GameDexEndTime the count is told and action 16 returns to the office.
+		public void ExpoStep()
+		{
+			if (MainMode != 4 || ModeForm != 0)
+			{
+				return;
+			}
+			GameDexTime++;
+			GameDexHuman += GameDexNinki * GameDexTimeido / 100;
+			if (GameDexHuman > GameDexSaiko)
+			{
+				if (DexSaikoTime == 0)
+				{
+					DexSaikoTime = 1;
+				}
+				GameDexSaiko = GameDexHuman;
+			}
+			// A visitor appears every 8 frames, walks 1 px a frame (positions in tenths) and stops before the booth.
+			HumanDexMax = GameDexTime / 8;
+			if (HumanDexMax > HumanDexX.Length)
+			{
+				HumanDexMax = HumanDexX.Length;
+			}
+			for (int i = 0; i < HumanDexMax; i++)
+			{
+				int goal = 700 + i % 10 * 100;
+				int dir = HumanDexX[i] < goal ? 1 : -1;
+				if (HumanDexX[i] / 10 != goal / 10)
+				{
+					HumanDexX[i] += dir * 10;
+					HumanDexAnime[i] = (dir > 0 ? 4 : 8) + GameDexTime / 6 % 2;
+				}
+			}
+			if (GameDexTime >= GameDexEndTime)
+			{
+				// Renown (KaishaNinki, "知名度を上げるチャンス"): one point per thousand visitors, up to ten.
+				KaishaNinki += GameDexHuman / 1000 > 10 ? 10 : GameDexHuman / 1000;
+				AddKaiwa(StringUtil.Replace(LT("ゲームデックスが終了しました。|ブースには<0>人が来場しました!!"), UNI("", (long)GameDexHuman)), 0);
+				KaiwaNextAction = 16;
+			}
 		}
 	}
 }

@@ -803,7 +803,7 @@ namespace form
 					EventGChange(4,EventGraphic);
 					
 					EventModoriForm=0;
-					ModeForm=40;//動画みせる
+					ModeForm=25;//動画みせる
 
 				}else{
 					ModeForm=0;//ざんねんだけどってことにする

@@ -40,7 +40,8 @@ namespace main {
 		public bool captchaFlag;
 		public bool captchaFlag2;
 		public bool captchaSheen;
-		public string capText;
+		// The share prompt (yes saves and captures the screen).
+		public string capText = "セーブして画面を撮影します。よろしいですか？";
 
 		public static AppData GetInstance() {
 			if (instance_ == null) {
@@ -278,11 +279,18 @@ namespace main {
 		// The game save lives in record 1 of store 0 (the manual slot) or record 2 (the auto slot).
 		public void LoadGame(int slot, bool auto) {
 			LoadTables();
+			// The floor images are fetched again by LoadGameData's EventGChange.
+			GameForm.IndexImgFloorMain = -1;
+			GameForm.IndexImgFloorParts = -1;
+			// Base input waits for GameInstall, as after NewGame.
+			GameForm.GameInstall = 1;
 			save_.bins[0] = ReadRecord(0, auto ? 2 : 1);
 		}
 
+		// Writes the last game data GameSave built; nothing before the first.
 		public void SaveGame(bool manual) {
-			WriteRecord(0, manual ? 1 : 2, save_.bins[0]);
+			if (save_.bins[0] != null)
+				WriteRecord(0, manual ? 1 : 2, save_.bins[0]);
 		}
 
 		// Record 0 of store 0: the ints, then bins[0].
