@@ -376,7 +376,8 @@ namespace form
 		public static int HenkaMode;
 		public static readonly object HiScoreSave_lock = new object();
 
-		public static string[] HoukouName = new string[8];
+		// The eight directions of form 51; 0-4 are the leanings the fans notice (event 15 cases 30-34).
+		public static string[] HoukouName = { "マニアック", "可愛さ", "手軽さ", "世界観", "作りこみ", "爽快さ", "リアルさ", "斬新さ" };
 		public static int[] HoukouPoint = new int[8];
 		public static int HoukouPointMax;
 		public static int HoukouPointNow;
@@ -680,7 +681,8 @@ namespace form
 		public static int TimeHour;
 		// Clock ticks in one week: the week dot in the date header moves in tenths of it.
 		public static int TimeDayWidth = 100;
-		public static int TimeWeekHanbai;
+		// Sale days in a week: release counts sale lengths in days (GameForm.9 "1ヶ月先から" is length - 30).
+		public static int TimeWeekHanbai = 7;
 		public static int Shikin;
 		public static int[][][] SyusiList = Rows3(7, 2, 3);
 		// One entry per SyusiList period column.
@@ -787,7 +789,8 @@ namespace form
 		public static int NaiyoIndex;
 		public static int NaiyoMax;
 
-		public static string[] ParaName = new string[4];
+		// The product parameters KikakuPara[0..3], named as SubForm.dev_category names them.
+		public static string[] ParaName = { "おもしろさ", "独創性", "ｸﾞﾗﾌｨｯｸ", "ｻｳﾝﾄﾞ" };
 		public static int[] ParaHonou = new int[7];
 		public static int[][] ParaTime = Rows<int>(7, 2);
 		public static int[] NewParaBest = new int[7];

@@ -2,7 +2,7 @@ namespace form
 {
 	public partial class GameForm : MyFormBase
 	{
-		// One game step on the office screen: key repeat, events, the info bar, messages and the clock.
+		// One game step on the office screen: key repeat, events, the expo floor, the info bar, messages and the clock.
 		public void MainProcess()
 		{
 			if (KeyFlag > 0 && KeyFlag != 107 && PanelMode == 0)
@@ -21,6 +21,7 @@ namespace form
 			}
 
 			DoEvent();
+			ExpoStep();
 			BuildInfoList();
 
 			if (InfoTime > 0)

@@ -290,7 +290,8 @@ namespace form
 			KaishaBestName[row] = GameTitle[g];
 			KaishaBestHonsu[row] = GameSyukka[g];
 		}
-			// The own console in sale slot s (HanbaiGame 999): MyHardNinki plus the lift its games give (HardUpNinki) sell
+
+		// The own console in sale slot s (HanbaiGame 999): MyHardNinki plus the lift its games give (HardUpNinki) sell
 		// 100 units each a week up to MyHardMaxSyukka; the launch popularity settles by one a week to MyHardNinkiLong.
 		void SellMyHard(int s)
 		{

@@ -4555,7 +4555,7 @@ namespace form
 					}
 					else
 					{
-						GameForm.ZyuchuIndex = GameForm.List[GameForm.FormY + GameForm.StatusY];
+						GameForm.ZyuchuIndex = GameForm.List[GameForm.StatusX];
 						GameForm.ZyuchuEnabled[GameForm.ZyuchuIndex] = 2;
 						GameForm.KikakuSigotoNow = 1;
 						GameForm.KikakuSeries = -1;

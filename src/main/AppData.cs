@@ -102,7 +102,8 @@ namespace main {
 			GameForm.TimeHour = 0;
 			GameForm.ObjecMax = 0;
 			GameForm.OfficeObjecMax = 0;
-			GameForm.HoukouPointMax = 0;
+			// Direction points to spread on form 51 (a genre's level-ups add 2, up to 80).
+			GameForm.HoukouPointMax = 10;
 			GameForm.GameDexHuman = 0;
 			GameForm.GameDexSaiko = 0;
 			GameForm.InfoIndex = 0;
