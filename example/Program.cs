@@ -66,7 +66,7 @@ public static class Program
 				Frame(game, 1);
 				break;
 			case "frames":
-				Frame(game, int.Parse(w[1]));
+				Frame(game, w.Length > 1 ? int.Parse(w[1]) : 1);
 				break;
 			case "screen":
 				PrintScreen();

@@ -140,7 +140,8 @@ namespace form
 		// game show / awards: 5 award categories, 5 option rows (row 0 free)
 		public static int DexIndex;
 		public static int DexGuest;
-		public static int[] DexHiyou = new int[5];
+		// Expo booth costs (万円) of form 44's rows: none, no guest, mascots, companions, star guest.
+		public static int[] DexHiyou = { 0, 100, 300, 500, 1000 };
 		public static int DexPanelMode;
 		public static int DexPanelTime;
 		public static int DexRndIndex;
