@@ -58,6 +58,41 @@ public sealed class GameProcess : IDisposable
 		return Send("tap " + x + " " + y);
 	}
 
+	// A new game (company テスト社) past the secretary's greeting, on the office screen.
+	public static GameProcess NewGame(string dataDir = null)
+	{
+		var game = new GameProcess(dataDir);
+		game.Send("key fire");
+		game.Send("text テスト社");
+		game.Send("frames 30");
+		game.Talk();
+		return game;
+	}
+
+	// Each key ("up", "fire", ...) pressed and released, then 3 frames; gives the last screen.
+	public string Keys(params string[] keys)
+	{
+		foreach (string k in keys)
+		{
+			Send("key " + k);
+			Send("frames 3");
+		}
+		return Screen();
+	}
+
+	// Pages through the dialogue window until it closes; gives the screen after it.
+	public string Talk()
+	{
+		string screen = Screen();
+		for (int i = 0; i < 40 && screen.Contains("会話ウィンドウ"); i++)
+		{
+			Send("key fire");
+			Send("frames 20");
+			screen = Screen();
+		}
+		return screen;
+	}
+
 	public void Dispose()
 	{
 		if (!proc.HasExited) {

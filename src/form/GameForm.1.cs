@@ -115,7 +115,8 @@ namespace form
 		public static int[] CrossTen = new int[4];
 		public static string[] CrossText = new string[4];
 
-		public static int[] DebugMode = new int[1];
+		// The debug keys (form 99 on key 1, GameForm.11) are on in a debug build.
+		public static int[] DebugMode = new int[] { cfg.MyConfig.DEBUG ? 1 : 0 };
 		public static int[] DM_On = new int[5];
 		public static int DebugBackForm;
 		public static int DebugBodyIndex;
@@ -191,7 +192,7 @@ namespace form
 		public static int EventNextShikinMode;
 		public static int EventStringCenter;
 		public static int EventTextTime;
-		public static int EventYesNo;
+		public static int EventYesNo = -1;
 
 		public static int FormPageNow;
 		public static int FormTime;

@@ -3378,6 +3378,8 @@ namespace form
 				{
 					GameForm.ModeForm = 32;
 					GameForm.StatusY = GameForm.StatusX;
+					// The period (FormY) is form 32's list offset again.
+					GameForm.FormY = 0;
 				}
 			}
 			else if (GameForm.ModeForm == 21)

@@ -1,0 +1,243 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+// The main menu's 開発 jobs and the office screen's own keys (issue 8 points 1 and 6).
+public class MenuDevTests
+{
+	static int Funds(string screen)
+	{
+		return int.Parse(Regex.Match(screen, @"text \d+,5 ([\d,]+)万円").Groups[1].Value.Replace(",", ""));
+	}
+
+	[Fact]
+	public void NewPlanTakesGenreContentAndPolicyAndPaysOnDecide()
+	{
+		using var game = GameProcess.NewGame();
+		// 開発, 新規企画: the first time, the secretary explains the sheet.
+		game.Keys("soft2", "fire", "fire");
+		string screen = game.Talk();
+		Assert.Contains("新規企画書", screen);
+		// ｼﾞｬﾝﾙ: the second genre; 内容: the fourth content; 方針: the third policy.
+		game.Keys("down", "fire", "down", "fire");
+		game.Keys("down", "fire", "down", "down", "down", "fire");
+		screen = game.Keys("down", "fire", "down", "down", "fire");
+		Assert.Contains("text 126,112 パズル", screen);
+		Assert.Contains("text 126,131 ロボット", screen);
+		Assert.Contains("text 126,150 じっくり開発", screen);
+		int cost = int.Parse(Regex.Match(screen, @"text \d+,70 (\d+)万").Groups[1].Value);
+		// 決定: the cost is paid and the direction points open with their eight directions.
+		screen = game.Keys("down", "fire");
+		Assert.Equal(500 - cost, Funds(screen));
+		Assert.Contains("残りの方向性ポイント", screen);
+		Assert.Contains("マニアック", screen);
+		// Back returns the money to the sheet; 決定 again and 決定 on the points starts the first game.
+		Assert.Equal(500, Funds(game.Keys("soft2")));
+		game.Keys("fire", "up", "fire");
+		Assert.Contains("一作目の開発", game.Screen());
+	}
+
+	// 開発, 受注開発, the first offer's detail, the next one, 受注決定: gives the offer's name.
+	static string AcceptSecondOffer(GameProcess game)
+	{
+		game.Keys("soft2", "fire", "down", "fire", "fire");
+		string screen = game.Keys("right");
+		Assert.Contains("詳細 2/", screen);
+		string shown = Regex.Match(screen, @"text \d+,71 (.+)").Groups[1].Value;
+		game.Keys("fire");
+		game.Send("frames 20");
+		Assert.Contains(shown + "を受注しました", game.Screen().Replace("\ntext 36,106 ", ""));
+		game.Talk();
+		game.Send("frames 20");
+		return shown;
+	}
+
+	[Fact]
+	public void ContractAcceptedIsTheOfferShown()
+	{
+		using var game = GameProcess.NewGame();
+		string shown = AcceptSecondOffer(game);
+		// The info bar's cursor is on the contract; fire opens it.
+		string screen = game.Keys("fire");
+		Assert.Contains("受注開発中", screen);
+		Assert.Contains(shown, screen);
+	}
+
+	[Fact]
+	public void InfoBarScrollsAndOpensTheRowUnderItsCursor()
+	{
+		using var game = GameProcess.NewGame();
+		AcceptSecondOffer(game);
+		// Up scrolls to the company row; a tap on the bar opens the market research.
+		game.Keys("up");
+		game.Send("frames 10");
+		Assert.Contains("年間販売", game.Screen());
+		game.Send("tap 120 220");
+		Assert.Contains("市場リサーチ", game.Screen());
+		// Back, down to the contract, a tap: the contract in development.
+		game.Keys("soft2", "down");
+		game.Send("frames 10");
+		Assert.Contains("納期", game.Screen());
+		game.Send("tap 120 220");
+		Assert.Contains("受注開発中", game.Screen());
+	}
+
+	[Fact]
+	public void QuickSaveIsLoadedFromTheTitle()
+	{
+		string dir;
+		using (var game = GameProcess.NewGame())
+		{
+			dir = game.DataDir;
+			game.Send("frames 300");
+			Assert.Contains("1年 1月 4週", game.Screen());
+			game.Keys("soft1");
+		}
+		using (var again = new GameProcess(dir))
+		{
+			// ゲームロード; with an autosave too, the slot list's セーブデータを読込.
+			if (again.Keys("down", "fire").Contains("セーブデータを読込"))
+			{
+				again.Keys("down", "fire");
+			}
+			again.Send("frames 5");
+			Assert.Contains("1年 1月 4週", again.Screen());
+		}
+	}
+
+	// The debug menu (form 99, key 1 on the office screen): page 0 or 1, the row, right presses, confirm.
+	static void Debug(GameProcess game, int row, int page = 0, int right = 0)
+	{
+		game.Keys("1");
+		for (int i = 0; i < row + 11 * page; i++)
+		{
+			game.Keys("down");
+		}
+		for (int i = 0; i < right; i++)
+		{
+			game.Keys("right");
+		}
+		game.Keys("fire");
+		game.Send("frames 5");
+	}
+
+	// Runs the office until the screen shows text: idle weeks pass, a member's challenge is declined,
+	// the item seller and hiring lists are closed, anything else goes on with confirm.
+	static string RunUntil(GameProcess game, string text)
+	{
+		string screen = game.Screen();
+		for (int i = 0; i < 300 && !screen.Contains(text); i++)
+		{
+			if (screen.Contains("[セーブ] [メニュー]") && screen.Contains("kind 4 at 0,-50"))
+			{
+				game.Send("frames 50");
+			}
+			else
+			{
+				if (screen.Contains("アップに挑戦"))
+				{
+					game.Send("key right");
+				}
+				game.Send(Regex.IsMatch(screen, "アイテム一覧|新規雇用") ? "key soft2" : "key fire");
+				game.Send("frames 20");
+			}
+			screen = game.Screen();
+		}
+		return screen;
+	}
+
+	[Fact]
+	public void LicenceIsRefusedBeforeTheFirstGameAndBoughtAfterIt()
+	{
+		using var game = GameProcess.NewGame();
+		// The plan sheet's hardware, the second console: no game released yet, so no licence.
+		game.Keys("soft2", "fire", "fire");
+		game.Talk();
+		game.Keys("fire", "right");
+		game.Send("frames 20");
+		Assert.Contains("ライセンス交渉", game.Screen());
+		game.Keys("fire");
+		game.Send("frames 20");
+		Assert.Contains("まだゲームを発売したこと", game.Screen());
+		game.Talk();
+		game.Keys("soft2", "soft2");
+		// With funds and a released game (the debug menu's), the third console's licence is bought.
+		Debug(game, 7);
+		Debug(game, 0, 1);
+		int funds = Funds(game.Screen());
+		game.Keys("soft2", "fire", "fire", "fire", "right", "right");
+		Assert.Contains("600万", game.Screen());
+		Assert.Contains("ライセンス交渉に向かいます", game.Keys("fire"));
+		game.Keys("fire");
+		Assert.Contains("できるようになりました", RunUntil(game, "できるようになりました"));
+		string screen = game.Keys("fire");
+		Assert.Contains("text 108,198 決定", screen);
+		Assert.Equal(funds - 600, Funds(screen));
+		Assert.Contains("text 126,93 ポケットプレイ", game.Keys("fire"));
+	}
+
+	[Fact]
+	public void SequelOfAHallOfFameGameStartsFromItsSheet()
+	{
+		using var game = GameProcess.NewGame();
+		// Funds, a released hall-of-fame game and the third office, from the debug menu.
+		Debug(game, 7);
+		Debug(game, 0, 1);
+		Debug(game, 10, 0, 2);
+		RunUntil(game, "[セーブ] [メニュー]");
+		// 開発, 続編開発: the sheet without a previous title; 前作 lists the game, confirm takes it.
+		game.Keys("soft2", "fire", "down", "down", "fire");
+		Assert.Contains("続編企画書", game.Screen());
+		Assert.Contains("どの続編か選択", game.Keys("down", "fire"));
+		Assert.Contains("text 114,119 てすとう1", game.Keys("fire"));
+		// 決定 pays the plan; 決定 on the direction points starts the sequel.
+		int funds = Funds(game.Screen());
+		string screen = game.Keys("down", "down", "fire");
+		Assert.True(Funds(screen) < funds, screen);
+		game.Keys("up", "fire");
+		game.Send("frames 20");
+		Assert.Contains("てすとう1の続編", game.Screen());
+	}
+
+	[Fact]
+	public void OwnConsoleIsDesignedBuiltShippedAndShownFromTheInfoBar()
+	{
+		using var game = GameProcess.NewGame();
+		// Funds and the third office from the debug menu; its hiring list gives the hardware engineer.
+		Debug(game, 7);
+		Debug(game, 10, 0, 2);
+		RunUntil(game, "[セーブ] [メニュー]");
+		Debug(game, 8);
+		for (int i = 0; i < 12 && !game.Screen().Contains("ハードエンジニア"); i++)
+		{
+			game.Keys("right");
+		}
+		game.Keys("fire");
+		RunUntil(game, "[セーブ] [メニュー]");
+		// 開発, ﾊｰﾄﾞ開発: CPU 16ビット, メディア CD, 形態 携帯, 決定.
+		game.Keys("soft2", "fire", "up", "fire");
+		Assert.Contains("自社ハード開発", game.Screen());
+		game.Keys("fire", "down", "fire");
+		game.Keys("down", "fire", "down", "down", "fire");
+		string screen = game.Keys("down", "fire", "down", "fire");
+		Assert.Contains("16ビット", screen);
+		Assert.Contains("text 114,119 CD", screen);
+		Assert.Contains("携帯", screen);
+		game.Keys("down", "fire");
+		game.Send("frames 20");
+		Assert.Contains("ハードの開発に着手", game.Screen());
+		// The two halves of the work, then the finished console is named and ships.
+		screen = RunUntil(game, "text 72,50 自社ハードが完成");
+		Assert.Contains("1台目のｹﾞｰﾑ機", screen);
+		game.Keys("left", "fire");
+		game.Send("text マイハード");
+		game.Keys("right", "fire");
+		RunUntil(game, "[セーブ] [メニュー]");
+		// The info bar's last row is the console; fire shows its card.
+		game.Keys("down", "down", "down");
+		game.Send("frames 10");
+		screen = game.Keys("fire");
+		Assert.Contains("ハード情報", screen);
+		Assert.Contains("マイハード", screen);
+		Assert.Contains("text 186,94 自社", screen);
+	}
+}

@@ -1,0 +1,291 @@
+using System;
+using System.Buffers.Binary;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+// The main menu's 情報 and ｼｽﾃﾑ jobs, the debug menu and the sprite viewer (issue 8 points 4, 5 and 7).
+public class MenuInfoTests
+{
+	static string Date(string screen)
+	{
+		return Regex.Match(screen, @"text 8,5 (\d+年 \d+月 \d+週)").Groups[1].Value;
+	}
+
+	static int Weeks(string screen)
+	{
+		Match m = Regex.Match(screen, @"text 8,5 (\d+)年 (\d+)月 (\d+)週");
+		return ((int.Parse(m.Groups[1].Value) - 1) * 12 + int.Parse(m.Groups[2].Value) - 1) * 4 + int.Parse(m.Groups[3].Value) - 1;
+	}
+
+	static bool AtOffice(string screen)
+	{
+		return screen.Contains("[セーブ] [メニュー]") && !screen.Contains("大賞");
+	}
+
+	// Goes on with confirm through dialogues, events and the awards until the office shows.
+	static string ToOffice(GameProcess game)
+	{
+		string screen = game.Screen();
+		for (int i = 0; i < 80 && !AtOffice(screen); i++)
+		{
+			// The fans' change takes its animation's frames before it closes.
+			game.Keys(Regex.IsMatch(screen, "会話ウィンドウ|イベント|大賞|ファンの|雇用を終了します") ? "fire" : "soft2");
+			game.Send("frames 20");
+			screen = game.Screen();
+		}
+		Assert.True(AtOffice(screen), screen);
+		return screen;
+	}
+
+	// Weeks the office's clock runs in 100 frames that no event interrupts.
+	static int WeeksIn100Frames(GameProcess game)
+	{
+		for (int i = 0; i < 5; i++)
+		{
+			int weeks = Weeks(ToOffice(game));
+			game.Send("frames 100");
+			string screen = game.Screen();
+			if (AtOffice(screen))
+			{
+				return Weeks(screen) - weeks;
+			}
+		}
+		return -1;
+	}
+
+	// The main menu's entry (0x190000 + entry), then the row of its submenu.
+	static string Menu(GameProcess game, int entry, int row)
+	{
+		ToOffice(game);
+		game.Keys("soft2");
+		game.TapValue(0x190000 + entry);
+		for (int i = 0; i < row; i++)
+		{
+			game.Keys("down");
+		}
+		return game.Keys("fire");
+	}
+
+	// The debug menu (key 1): page 0 or 1, its row, right presses, confirm.
+	static string Debug(GameProcess game, int row, int page = 0, int right = 0)
+	{
+		ToOffice(game);
+		game.Keys("1");
+		for (int i = 0; i < row + 11 * page; i++)
+		{
+			game.Keys("down");
+		}
+		for (int i = 0; i < right; i++)
+		{
+			game.Keys("right");
+		}
+		return game.Keys("fire");
+	}
+
+	[Fact]
+	public void PastProductsListTheReleasedGameAndOpenItsDetail()
+	{
+		using var game = GameProcess.NewGame();
+		Assert.Contains("まだ発売した製品がありません", Menu(game, 3, 0));
+		game.Talk();
+		// The debug menu's first entry on its second page releases a test game.
+		Debug(game, 0, 1);
+		game.Send("frames 100");
+		string screen = Menu(game, 3, 0);
+		Assert.Contains("過去製品 1/1", screen);
+		Assert.Contains("てすとう1", screen);
+		screen = game.Keys("fire");
+		Assert.Contains("製品詳細 1/1", screen);
+		Assert.Contains("text 30,70 てすとう1", screen);
+	}
+
+	[Fact]
+	public void StaffListShowsTheHiredMemberAndOpensTheCard()
+	{
+		using var game = GameProcess.NewGame();
+		Assert.Contains("0人", Menu(game, 3, 1));
+		game.Keys("soft2");
+		// The debug menu's candidate list; the first is hired.
+		Assert.Contains("新規雇用 1/", Debug(game, 8));
+		game.Keys("fire");
+		game.Send("frames 10");
+		string screen = Menu(game, 3, 1);
+		Assert.Contains("社員一覧 1/2", screen);
+		Assert.Contains("text 47,94 山田", screen);
+		Assert.Contains("1人", screen);
+		screen = game.Keys("fire");
+		Assert.Contains("社員選択 1/1", screen);
+		Assert.Contains("山田一郎", screen);
+	}
+
+	[Fact]
+	public void MarketResearchPagesOpenTheYearbookAndTheHardwareCard()
+	{
+		using var game = GameProcess.NewGame();
+		string screen = Menu(game, 3, 2);
+		Assert.Contains("市場リサーチ 1/3", screen);
+		Assert.Contains("テスト社 会社情報", screen);
+		Assert.Contains("歴代売上ﾄｯﾌﾟ10", game.Keys("fire"));
+		Assert.Contains("市場リサーチ 1/3", game.Keys("soft2"));
+		screen = game.Keys("down", "fire");
+		Assert.Contains("収支一覧表 1/3", screen);
+		Assert.Contains("週間", screen);
+		Assert.Contains("月間", game.Keys("right"));
+		Assert.Contains("年間", game.Keys("right"));
+		game.Keys("soft2", "right");
+		Assert.Contains("テスト社のファン", game.Screen());
+		screen = game.Keys("right");
+		Assert.Contains("市場リサーチ 3/3", screen);
+		// The share list from its top (the yearbook's period does not scroll it); its first row opens the card.
+		string top = Regex.Match(screen, @"text 26,94 (\S+)").Groups[1].Value;
+		Assert.NotEqual("", top);
+		game.TapValue(0xE0000);
+		screen = game.Screen();
+		Assert.Contains("ハード情報 1/", screen);
+		Assert.Contains(top, screen);
+		Assert.Contains("市場リサーチ 3/3", game.Keys("soft2"));
+	}
+
+	[Fact]
+	public void TrophiesShowTheAwardWon()
+	{
+		using var game = GameProcess.NewGame();
+		Assert.Contains("まだ受賞していません", Menu(game, 3, 3));
+		game.Keys("soft2");
+		// A released test game, then the debug menu's awards (event 12): it wins a prize.
+		Debug(game, 0, 1);
+		game.Send("frames 100");
+		ToOffice(game);
+		Debug(game, 9, 0, 12);
+		ToOffice(game);
+		string screen = Menu(game, 3, 3);
+		int won = 0;
+		for (int i = 0; i < 5; i++, screen = game.Keys("right"))
+		{
+			Assert.Contains("受賞トロフィー " + (i + 1) + "/5", screen);
+			if (screen.Contains("過去 1回 受賞しました"))
+			{
+				won++;
+				Assert.Contains("1年目", screen);
+				Assert.Contains("てすとう1", screen);
+			}
+		}
+		Assert.Equal(1, won);
+	}
+
+	[Fact]
+	public void SaveRowWritesTheGameThatTheTitleLoads()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
+		string date;
+		using (var game = GameProcess.NewGame(dir))
+		{
+			game.Send("frames 300");
+			date = Date(ToOffice(game));
+			Assert.NotEqual("1年 1月 1週", date);
+			Menu(game, 4, 0);
+		}
+		using var again = new GameProcess(dir);
+		// ゲームロード on the title.
+		again.Keys("down", "fire");
+		again.Send("frames 5");
+		Assert.Equal(date, Date(again.Screen()));
+	}
+
+	[Fact]
+	public void SettingsChangeSpeedVolumesAndSmoothingAndAreStored()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
+		using (var game = GameProcess.NewGame(dir))
+		{
+			Assert.Contains("設定変更", Menu(game, 4, 1));
+			// 高速; BGM two up (its plus button); 効果音 one up by key; 描画優先.
+			game.TapValue(0x70001);
+			game.TapValue(0x150001);
+			game.TapValue(0x150002);
+			game.Keys("down", "right");
+			string screen = game.TapValue(0x170001);
+			screen = game.Screen();
+			Assert.Contains("text 79,95 2", screen);
+			Assert.Contains("text 79,127 1", screen);
+			// At 高速 the clock runs two weeks in 100 frames (tried again if an event stops it).
+			Assert.Equal(2, WeeksIn100Frames(game));
+			Menu(game, 4, 0);
+		}
+		// Stored: the system record's smoothing (int 14 after the count) and the volumes at the next start.
+		byte[] sys = File.ReadAllBytes(Directory.GetFiles(dir, "0.rec", SearchOption.AllDirectories).Single(f => f.EndsWith(Path.Combine("RecordStore", "0", "0.rec"))));
+		Assert.Equal(1, BinaryPrimitives.ReadInt32BigEndian(sys.AsSpan(4 + 4 * 14)));
+		using (var again = GameProcess.NewGame(dir))
+		{
+			string screen = Menu(again, 4, 1);
+			Assert.Contains("text 79,95 2", screen);
+			Assert.Contains("text 79,127 1", screen);
+		}
+	}
+
+	[Fact]
+	public void HowToPlayPagesThroughAllItsPages()
+	{
+		using var game = GameProcess.NewGame();
+		string screen = Menu(game, 4, 2);
+		Assert.Contains("遊び方 1/29", screen);
+		for (int i = 2; i <= 29; i++)
+		{
+			screen = game.Keys("right");
+			Assert.Contains("遊び方 " + i + "/29", screen);
+			Assert.Matches(@"text 48,67 ▼|このゲームについて", screen);
+		}
+		// A tap on the page turns it; left goes back round.
+		game.TapValue(0);
+		Assert.Contains("遊び方 1/29", game.Screen());
+		Assert.Contains("遊び方 29/29", game.Keys("left"));
+	}
+
+	[Fact]
+	public void HighScoreRecordsTheFunds()
+	{
+		using var game = GameProcess.NewGame();
+		// The debug menu's funds increase (10億).
+		Debug(game, 7);
+		string screen = Menu(game, 4, 3);
+		Assert.Contains("ハイスコア 1/2", screen);
+		Assert.Contains("記録がありません", screen);
+		screen = game.Keys("right");
+		Assert.Contains("20年までの最高資産", screen);
+		Assert.Contains("テスト社", screen);
+		Assert.Contains("100,500万円", screen);
+	}
+
+	[Fact]
+	public void QuitAsksAndEndsTheProgram()
+	{
+		using var game = GameProcess.NewGame();
+		string screen = Menu(game, 4, 4);
+		Assert.Contains("ゲームを終了します", screen);
+		// いいえ (the cursor's first place) goes back to the office; はい ends the program.
+		Assert.True(AtOffice(game.Keys("fire")));
+		Menu(game, 4, 4);
+		game.Keys("left");
+		game.Send("key fire");
+		Assert.True(game.Ended);
+	}
+
+	[Fact]
+	public void DebugMenuSetsStateAndOpensTheSpriteViewer()
+	{
+		using var game = GameProcess.NewGame();
+		string screen = game.Keys("1");
+		Assert.Contains("资金增加", screen);
+		Assert.True(AtOffice(game.Keys("soft2")));
+		Assert.Contains("100,500万円", Debug(game, 7));
+		// The sprite viewer: face and body pick.
+		screen = Debug(game, 6);
+		Assert.Contains("顔 0", screen);
+		screen = game.Keys("down", "right", "right", "down", "right");
+		Assert.Contains("顔 2", screen);
+		Assert.Contains("体 1", screen);
+		Assert.True(AtOffice(game.Keys("soft2")));
+	}
+}
