@@ -7,7 +7,7 @@ namespace kairo.unity.surface {
 		public int[] values;
 		// Arguments given to Drag(...).
 		public int[] drag;
-		// Extra touch margin around the area: left, top, right, bottom.
+		// Extra touch margin around the area: left, right, top, bottom (the callers' order).
 		public int[] margin;
 
 		public static TouchOption Create() {
@@ -32,8 +32,8 @@ namespace kairo.unity.surface {
 			return o;
 		}
 
-		public TouchOption Margin(int left, int top, int right, int bottom) {
-			margin = new int[] { left, top, right, bottom };
+		public TouchOption Margin(int left, int right, int top, int bottom) {
+			margin = new int[] { left, right, top, bottom };
 			return this;
 		}
 
