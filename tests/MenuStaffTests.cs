@@ -346,6 +346,9 @@ public class MenuStaffTests
 		screen = Menu(game, 2, 1);
 		Assert.Contains("栄養ドリンク", screen);
 		Assert.Contains("1個", screen);
+		// No member yet: ﾚﾍﾞﾙｱｯﾌﾟ shows the president, whatever list was open before.
+		Assert.Contains(",70 社長", Menu(game, 1, 1));
+		Menu(game, 2, 1);
 		Assert.Contains("栄養ドリンクを使いました", game.Keys("fire"));
 		screen = game.Talk();
 		Assert.Contains("全社員の体力が回復しました", screen);

@@ -160,6 +160,8 @@ namespace form
 						// slot numbers. Slot 0 is skipped and negative (empty) slots are dropped.
 						// Example: slots 1–4 holding 7, -1, 3, 12 give KoyoList 7, 3, 12 and
 						// KoyoListMax 3. Form 19 page 4 then walks this list with StatusX.
+						// With no staff yet the card shows the president, as in a new game (a stale entry may be no member).
+						GameForm.KoyoList[0] = GameForm.ZisyaSyain[0];
 						GameForm.KoyoListMax = 0;
 						int num = 1;
 						while (num < GameForm.KaishaZisyaMax)
@@ -181,6 +183,7 @@ namespace form
 					{
 						// Unlike row 0, List here gets the slot numbers of filled slots, counted
 						// from 1, and form 19 page 0 reads them that way.
+						GameForm.List[0] = 0;
 						GameForm.ListMax = 0;
 						int num = 1;
 						while (num < GameForm.KaishaZisyaMax)
@@ -240,6 +243,7 @@ namespace form
 						GameForm.StatusY = 0;
 						GameForm.FormPageNow = 1;
 						GameForm.KaikoMode = 0;
+						GameForm.List[0] = 0;
 						GameForm.ListMax = 0;
 						int num = 1;
 						while (num < GameForm.KaishaZisyaMax)
