@@ -26,6 +26,10 @@ public static class Program
 				kairo.unity.native.KairoPlugin.NotificationEnabled = kv[1] != "off";
 			else if (kv[0] == "keys")
 				startKeys = int.Parse(kv[1]);
+			else if (kv[0] == "seed") {
+				java.util.Rnd.SetSeed(int.Parse(kv[1]));
+				UnityEngine.Random.InitState(int.Parse(kv[1]));
+			}
 		}
 		main.Main game = new main.Main();
 		game.Awake();

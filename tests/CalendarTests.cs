@@ -1,40 +1,71 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class CalendarTests
 {
-	// Pages through the dialogue window until it closes.
-	static string Talk(GameProcess game)
+	// Weeks since 1年 1月 1週 of the header's date.
+	static int Weeks(string screen)
 	{
-		string screen = game.Screen();
-		for (int i = 0; i < 20 && screen.Contains("会話ウィンドウ"); i++)
-		{
-			game.Send("key fire");
-			game.Send("frames 20");
-			screen = game.Screen();
-		}
-		return screen;
+		Match m = Regex.Match(screen, @"text 8,5 (\d+)年 (\d+)月 (\d+)週");
+		return ((int.Parse(m.Groups[1].Value) - 1) * 12 + int.Parse(m.Groups[2].Value) - 1) * 4 + int.Parse(m.Groups[3].Value) - 1;
 	}
 
 	[Fact]
 	public void HiringAdBringsCandidatesAfterItsWeeks()
 	{
-		using var game = new GameProcess();
-		game.Send("key fire");
-		game.Send("text テスト社");
-		game.Send("frames 30");
-		Assert.Contains("1年 1月 1週", Talk(game));
+		using var game = GameProcess.NewGame();
+		Assert.Contains("1年 1月 1週", game.Screen());
 		// Menu, 社員, 雇用, 知人の紹介 (10万円, 2 weeks).
-		foreach (string c in new[] { "key soft2", "key down", "key fire", "key down", "key down", "key fire", "key fire" })
-		{
-			game.Send(c);
-			game.Send("frames 3");
-		}
-		Assert.Contains("490万円", Talk(game));
+		game.Keys("soft2", "down", "fire", "down", "down", "fire", "fire");
+		Assert.Contains("490万円", game.Talk());
 		game.Send("frames 150");
 		Assert.Contains("1年 1月 2週", game.Screen());
 		game.Send("frames 100");
 		string screen = game.Screen();
 		Assert.Contains("1年 1月 3週", screen);
 		Assert.Contains("入社希望者の結果", screen);
+	}
+
+	[Fact]
+	public void SalariesArePaidInMarchsLastWeek()
+	{
+		using var game = GameProcess.NewGame();
+		// The debug menu's salary event (its 14th) spends the first year's, which the state pays.
+		game.Debug(9, 0, 13);
+		game.Talk();
+		// A member from the debug menu's candidates, with the card's salary (年俸); back ends the hiring.
+		string card = game.Debug(8);
+		int salary = int.Parse(Regex.Match(card, @"text \d+,70 (\d+)万").Groups[1].Value);
+		game.Keys("fire");
+		game.Talk();
+		game.Keys("soft2", "fire");
+		int funds = GameProcess.Funds(game.RunUntil("1年 3月 3週"));
+		string screen = game.RunUntil("年度末になりました");
+		Assert.Contains("1年 3月 4週", screen);
+		Assert.Equal(funds, GameProcess.Funds(screen));
+		Assert.Equal(funds - salary, GameProcess.Funds(game.Talk()));
+	}
+
+	[Fact]
+	public void ContractDeadlineComesAfterItsWeeks()
+	{
+		using var game = GameProcess.NewGame();
+		// 開発, 受注開発, the first offer's weeks (納期), 受注決定; with no staff nothing is made.
+		string offer = game.Keys("soft2", "fire", "down", "fire", "fire");
+		int weeks = int.Parse(Regex.Match(offer, @"text \d+,160 (\d+)週").Groups[1].Value);
+		game.Keys("fire");
+		game.Send("frames 20");
+		int start = Weeks(game.Talk());
+		Assert.Equal(start + weeks, Weeks(game.RunUntil("納期がきてしまいました")));
+	}
+
+	[Fact]
+	public void YearsEndHoldsTheAwardsForTheYearsGame()
+	{
+		using var game = GameProcess.NewGame();
+		// This year's game: the debug menu's test release.
+		game.Debug(0, 1);
+		Assert.Contains("1年 12月 4週", game.RunUntil("いよいよ日本ゲーム発展大賞"));
+		game.RunUntil("1作がエントリー");
 	}
 }

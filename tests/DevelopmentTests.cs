@@ -4,41 +4,20 @@ using Xunit;
 
 public class DevelopmentTests
 {
-	static string Keys(GameProcess game, params string[] keys)
-	{
-		foreach (string k in keys)
-		{
-			game.Send(k);
-			game.Send("frames 3");
-		}
-		return game.Screen();
-	}
-
-	// Pages through the dialogue window until it closes.
-	static string Talk(GameProcess game)
-	{
-		string screen = game.Screen();
-		for (int i = 0; i < 20 && screen.Contains("会話ウィンドウ"); i++)
-		{
-			screen = Keys(game, "key fire", "frames 10");
-		}
-		return screen;
-	}
-
 	[Fact]
 	public void PlannedGameRunsThroughItsPhasesToTheFinishedGame()
 	{
-		using var game = new GameProcess();
-		game.Send("key fire");
-		game.Send("text テスト社");
-		game.Send("frames 10");
-		Talk(game);
+		using var game = GameProcess.NewGame();
 		// Menu, 開発, 新規企画: the sheet's first choices (パソコン, アクション, 忍者, 標準), 決定;
 		// the direction points as they are, 決定; then the outside planner.
-		Keys(game, "key soft2", "key fire", "key fire", "frames 10");
-		Talk(game);
-		Keys(game, "key down", "key down", "key down", "key down", "key fire", "frames 10");
-		string screen = Keys(game, "key up", "key fire", "frames 10");
+		game.Keys("soft2", "fire", "fire");
+		game.Send("frames 10");
+		game.Talk();
+		game.Keys("down", "down", "down", "down", "fire");
+		game.Send("frames 10");
+		game.Keys("up", "fire");
+		game.Send("frames 10");
+		string screen = game.Screen();
 		Assert.Contains("一作目の開発", screen);
 
 		// The office runs; dialogues, the designer's and the composer's choice and the brainstorms go on with
@@ -52,7 +31,9 @@ public class DevelopmentTests
 				// The info bar's first row reads 新作開発中 NN%.
 				if (!screen.Contains("新作開発中"))
 				{
-					screen = Keys(game, "key up", "frames 10");
+					game.Keys("up");
+					game.Send("frames 10");
+					screen = game.Screen();
 				}
 				Match m = Regex.Match(screen, @"(\d+)%");
 				if (screen.Contains("新作開発中") && m.Success)
@@ -64,11 +45,13 @@ public class DevelopmentTests
 			else if (Regex.IsMatch(screen, "会話ウィンドウ|を頼む人|まとめ中|デザイン中|制作中|イベント"))
 			{
 				seen += screen;
-				Keys(game, "key fire", "frames 40");
+				game.Keys("fire");
+				game.Send("frames 40");
 			}
 			else
 			{
-				Keys(game, "key soft2", "frames 10");
+				game.Keys("soft2");
+				game.Send("frames 10");
 			}
 			screen = game.Screen();
 		}
@@ -77,6 +60,87 @@ public class DevelopmentTests
 		Assert.True(progress.Count >= 3 && progress[0] < progress[progress.Count - 1], string.Join(",", progress));
 		// Form 17 with the finished game: 出荷する releases it to the magazine review.
 		Assert.Contains("ゲームソフトが完成", screen);
-		Assert.Contains("雑誌レビュー", Keys(game, "key fire", "frames 20"));
+		game.Keys("fire");
+		game.Send("frames 20");
+		Assert.Contains("雑誌レビュー", game.Screen());
+	}
+
+	// 開発, 受注開発, the first offer's detail, 受注決定: gives the detail.
+	static string AcceptFirstOffer(GameProcess game)
+	{
+		string offer = game.Keys("soft2", "fire", "down", "fire", "fire");
+		Assert.Contains("受注開発-詳細 1/", offer);
+		game.Keys("fire");
+		game.Send("frames 20");
+		game.Talk();
+		return offer;
+	}
+
+	[Fact]
+	public void ContractDoneInTimeIsDeliveredAndPaid()
+	{
+		using var game = GameProcess.NewGame();
+		// Funds, the third office and eight members (every seat) from the debug menu; back ends the hiring.
+		game.Debug(7);
+		game.Debug(10, 0, 2);
+		game.ToOffice();
+		game.Debug(8);
+		for (int i = 0; i < 8; i++)
+		{
+			game.Keys("fire");
+			game.Talk();
+		}
+		game.Keys("soft2", "fire");
+		int fee = int.Parse(Regex.Match(AcceptFirstOffer(game), @"text \d+,177 (\d+)万").Groups[1].Value);
+		// Form 52 shows the fee (報酬); 受け取る pays it.
+		string screen = game.RunUntil("納品完了");
+		Assert.Contains("+" + fee + "万円", screen);
+		Assert.Equal(GameProcess.Funds(screen) + fee, GameProcess.Funds(game.Keys("fire")));
+		Assert.Contains("新規開発なし", game.Screen());
+	}
+
+	[Fact]
+	public void MissedContractFailsAndIsGone()
+	{
+		using var game = GameProcess.NewGame();
+		// No staff: nothing is made before the deadline (event 4).
+		string name = Regex.Match(AcceptFirstOffer(game), @"text \d+,71 (.+)").Groups[1].Value;
+		game.RunUntil(name + "の納期がきてしまいました");
+		game.RunUntil("間に合ってないじゃないか");
+		game.RunUntil("受注開発に失敗しました");
+		// The work is dropped and the offer is no longer listed.
+		Assert.Contains("新規開発なし", game.ToOffice());
+		Assert.DoesNotContain(name, game.Keys("soft2", "fire", "down", "fire"));
+	}
+
+	[Fact]
+	public void TrainingThatFindsAContentMakesItSelectable()
+	{
+		using var game = GameProcess.NewGame();
+		// 開発, 新規企画, the content list: 恐竜 (para.txt: found by a programmer's プログラム研修) is not there yet.
+		game.Keys("soft2", "fire", "fire");
+		game.Talk();
+		Assert.DoesNotContain("恐竜", game.Keys("down", "down", "fire"));
+		game.ToOffice();
+		// The debug menu's first candidate is a programmer; 社員, 教育する, the member, プログラム研修.
+		Assert.Contains("プログラマー", game.Debug(8));
+		game.Keys("fire");
+		game.Talk();
+		game.Keys("soft2", "fire", "soft2");
+		game.TapValue(0x190001);
+		game.Keys("fire", "fire", "fire");
+		game.Send("frames 60");
+		Assert.Contains("恐竜", game.Screen());
+		game.Keys("fire");
+		game.ToOffice();
+		// 開発, 新規企画, the content list: 恐竜 is there and taken.
+		game.Keys("soft2");
+		game.TapValue(0x190000);
+		game.Keys("fire");
+		game.Talk();
+		string list = game.Keys("down", "down", "fire");
+		Assert.Contains("恐竜", list);
+		Assert.Contains("text 126,131 恐竜", game.Keys("down", "down", "down", "down", "fire"));
 	}
 }
+

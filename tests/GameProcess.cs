@@ -12,11 +12,11 @@ public sealed class GameProcess : IDisposable
 	readonly Process proc;
 	public readonly string DataDir;
 
-	// options: the example's further arguments (notify=off, keys=N).
+	// options: the example's further arguments (notify=off, keys=N); the random numbers are seeded, so a run repeats.
 	public GameProcess(string dataDir = null, params string[] options)
 	{
 		DataDir = dataDir ?? Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
-		var psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Example.dll") + "\" \"" + DataDir + "\" " + string.Join(" ", options)) {
+		var psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Example.dll") + "\" \"" + DataDir + "\" seed=1 " + string.Join(" ", options)) {
 			RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false,
 			StandardOutputEncoding = Encoding.UTF8,
 		};
@@ -91,6 +91,66 @@ public sealed class GameProcess : IDisposable
 			screen = Screen();
 		}
 		return screen;
+	}
+
+	// The debug menu (key 1 on the office screen): page 0 or 1, its row, right presses, confirm; gives the screen.
+	public string Debug(int row, int page = 0, int right = 0)
+	{
+		Keys("1");
+		for (int i = 0; i < row + 11 * page; i++)
+		{
+			Keys("down");
+		}
+		for (int i = 0; i < right; i++)
+		{
+			Keys("right");
+		}
+		Keys("fire");
+		Send("frames 5");
+		return Screen();
+	}
+
+	// The funds in the header (万円).
+	public static int Funds(string screen)
+	{
+		return int.Parse(Regex.Match(screen, @"text \d+,5 (-?[\d,]+)万円").Groups[1].Value.Replace(",", ""));
+	}
+
+	// Runs the office until the screen (a dialogue's lines read as one) shows what is awaited: idle weeks pass a week
+	// at a time, a member's paid challenge is declined, the seller's and the candidates' lists are closed, dialogues,
+	// events and invitations go on with confirm (the expo's first row declines), anything else is backed out of.
+	public string RunUntil(string awaited, int steps = 800)
+	{
+		string screen = Screen();
+		for (int i = 0; i < steps && !Regex.Replace(screen, @"\ntext 36,(106|122|138) ", "").Contains(awaited); i++)
+		{
+			if (screen.Contains("[セーブ] [メニュー]") && screen.Contains("kind 4 at 0,-50"))
+			{
+				Send("frames 100");
+			}
+			else if (screen.Contains("アップに挑戦"))
+			{
+				Keys("right", "fire");
+			}
+			else if (Regex.IsMatch(screen, "アイテム一覧|新規雇用"))
+			{
+				Keys("soft2");
+			}
+			else if (Regex.IsMatch(screen, "会話ウィンドウ|イベント|大賞|発表会|ゲームデックス|ファンの|雇用を終了します|雑誌レビュー") || Keys("soft2") == screen)
+			{
+				Keys("fire");
+				Send("frames 10");
+			}
+			screen = Screen();
+		}
+		Assert.True(Regex.Replace(screen, @"\ntext 36,(106|122|138) ", "").Contains(awaited), "not reached: " + awaited + "\n" + screen);
+		return screen;
+	}
+
+	// Backs out of menus and goes on through dialogues until the office shows.
+	public string ToOffice()
+	{
+		return RunUntil("kind 4 at 0,-50");
 	}
 
 	public void Dispose()

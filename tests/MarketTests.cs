@@ -3,27 +3,6 @@ using Xunit;
 
 public class MarketTests
 {
-	static string Talk(GameProcess game)
-	{
-		string screen = game.Screen();
-		for (int i = 0; i < 40 && screen.Contains("会話ウィンドウ"); i++)
-		{
-			game.Send("key fire");
-			game.Send("frames 20");
-			screen = game.Screen();
-		}
-		return screen;
-	}
-
-	static void Keys(GameProcess game, params string[] keys)
-	{
-		foreach (string k in keys)
-		{
-			game.Send("key " + k);
-			game.Send("frames 3");
-		}
-	}
-
 	static int Number(string screen, string pattern)
 	{
 		Match m = Regex.Match(screen, pattern);
@@ -33,25 +12,21 @@ public class MarketTests
 	[Fact]
 	public void ReleasedGameSellsAndTheFundsRiseByItsIncome()
 	{
-		using var game = new GameProcess();
-		game.Send("key fire");
-		game.Send("text テスト社");
-		game.Send("frames 30");
-		Talk(game);
+		using var game = GameProcess.NewGame();
 		// Staff from 知人の紹介: the ad's two weeks, then each candidate's card (新規雇用) hires on fire.
-		Keys(game, "soft2", "down", "fire", "down", "down", "fire", "fire");
-		Talk(game);
+		game.Keys("soft2", "down", "fire", "down", "down", "fire", "fire");
+		game.Talk();
 		game.Send("frames 250");
-		for (int i = 0; i < 5 && Talk(game).Contains("新規雇用"); i++)
+		for (int i = 0; i < 5 && game.Talk().Contains("新規雇用"); i++)
 		{
-			Keys(game, "fire");
+			game.Keys("fire");
 		}
 		// 開発, 新規企画, 決定 on the plan sheet, 決定 on the direction points: development starts.
-		Keys(game, "soft2", "up", "fire", "fire");
-		Talk(game);
-		Keys(game, "down", "down", "down", "down", "fire");
-		Talk(game);
-		Keys(game, "down", "down", "down", "down", "down", "down", "down", "down", "fire");
+		game.Keys("soft2", "up", "fire", "fire");
+		game.Talk();
+		game.Keys("down", "down", "down", "down", "fire");
+		game.Talk();
+		game.Keys("down", "down", "down", "down", "down", "down", "down", "down", "fire");
 
 		// Through development, release and review: idle weeks pass, dialogues and choices are answered.
 		int fundsAtRelease = -1;
@@ -97,14 +72,60 @@ public class MarketTests
 		// One copy brings 1000円: the first week's income is copies / 10 万円.
 		Assert.Equal(fundsAtRelease + copies / 10, Number(screen, @"text \d+,5 ([\d,]+)万円"));
 		// The first week's report (event 11), after the first fans (event 28), tells the same copies.
-		string sold = string.Format("{0:#,0}本でした", copies);
-		bool report = false;
-		for (int i = 0; i < 60 && !report; i++)
-		{
-			report = screen.Contains(sold);
-			game.Send(screen.Contains("soft keys: [セーブ] [メニュー]") ? "frames 20" : "key fire");
-			screen = game.Screen();
-		}
-		Assert.True(report, "no first-week report: " + screen);
+		game.RunUntil(string.Format("{0:#,0}本でした", copies), 60);
+	}
+
+	// The office's main menu: 情報, 市場ﾘｻｰﾁ, 収支一覧表: the 人件費 row's expense this week (週間) and this month (月間).
+	static string[] StaffCost(GameProcess game)
+	{
+		game.Keys("soft2");
+		game.TapValue(0x190003);
+		game.Keys("down", "down", "fire");
+		var row = new Regex(@"人件費\ntext \d+,164 \S+\ntext \d+,164 (\S+)");
+		string week = game.Keys("down", "fire");
+		Assert.Contains("週間", week);
+		string month = game.Keys("right");
+		Assert.Contains("月間", month);
+		game.ToOffice();
+		return new[] { row.Match(week).Groups[1].Value, row.Match(month).Groups[1].Value };
+	}
+
+	[Fact]
+	public void IncomeTableWeekColumnStartsAgainEachWeek()
+	{
+		using var game = GameProcess.NewGame();
+		// A member from the debug menu's candidates: the signing fee (契約金 50万) is a staff cost of this week and month.
+		game.Debug(8);
+		game.Keys("fire");
+		game.Talk();
+		game.Keys("soft2", "fire");
+		Assert.Equal(new[] { "50万", "50万" }, StaffCost(game));
+		// The next week: the week's column starts from 0, the month's keeps it.
+		game.Send("frames 100");
+		Assert.Contains("1年 1月 2週", game.Screen());
+		Assert.Equal(new[] { "0万", "50万" }, StaffCost(game));
+	}
+
+	// 情報, 市場ﾘｻｰﾁ, its third page: the consoles on sale with their shares; back to the office.
+	static string Consoles(GameProcess game)
+	{
+		game.Keys("soft2");
+		game.TapValue(0x190003);
+		game.Keys("down", "down", "fire");
+		string screen = game.Keys("right", "right");
+		Assert.Contains("市場シェア", screen);
+		game.ToOffice();
+		return screen;
+	}
+
+	[Fact]
+	public void ConsoleIsAnnouncedAtItsDateAndGoesOnSale()
+	{
+		using var game = GameProcess.NewGame();
+		// para.txt: ホームステーション2 is announced in year 3, month 4.
+		Assert.DoesNotContain("ホームステーション2", Consoles(game));
+		Assert.Contains("3年 4月 1週", game.RunUntil("新しいハードを発表"));
+		game.ToOffice();
+		Assert.Contains("ホームステーション2", Consoles(game));
 	}
 }
