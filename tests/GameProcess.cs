@@ -96,6 +96,7 @@ public sealed class GameProcess : IDisposable
 	// The debug menu (key 1 on the office screen): page 0 or 1, its row, right presses, confirm; gives the screen.
 	public string Debug(int row, int page = 0, int right = 0)
 	{
+		ToOffice();
 		Keys("1");
 		for (int i = 0; i < row + 11 * page; i++)
 		{
@@ -118,8 +119,9 @@ public sealed class GameProcess : IDisposable
 
 	// Runs the office until the screen (a dialogue's lines read as one) shows what is awaited: idle weeks pass a week
 	// at a time, a member's paid challenge is declined, the seller's and the candidates' lists are closed, dialogues,
-	// events and invitations go on with confirm (the expo's first row declines), anything else is backed out of.
-	public string RunUntil(string awaited, int steps = 800)
+	// events and invitations go on with confirm (the expo's first row declines), and so do screens matching confirm;
+	// anything else is backed out of.
+	public string RunUntil(string awaited, int steps = 800, string confirm = null)
 	{
 		string screen = Screen();
 		for (int i = 0; i < steps && !Regex.Replace(screen, @"\ntext 36,(106|122|138) ", "").Contains(awaited); i++)
@@ -136,7 +138,7 @@ public sealed class GameProcess : IDisposable
 			{
 				Keys("soft2");
 			}
-			else if (Regex.IsMatch(screen, "会話ウィンドウ|イベント|大賞|発表会|ゲームデックス|ファンの|雇用を終了します|雑誌レビュー") || Keys("soft2") == screen)
+			else if (Regex.IsMatch(screen, "会話ウィンドウ|イベント|大賞|発表会|ゲームデックス|ファンの|雇用を終了します|雑誌レビュー") || (confirm != null && Regex.IsMatch(screen, confirm)) || Keys("soft2") == screen)
 			{
 				Keys("fire");
 				Send("frames 10");
@@ -144,6 +146,91 @@ public sealed class GameProcess : IDisposable
 			screen = Screen();
 		}
 		Assert.True(Regex.Replace(screen, @"\ntext 36,(106|122|138) ", "").Contains(awaited), "not reached: " + awaited + "\n" + screen);
+		return screen;
+	}
+
+	// The main menu's entry (0x190000 + entry), then the row of its submenu; from the office, gives the screen.
+	public string Menu(int entry, int row)
+	{
+		ToOffice();
+		Keys("soft2");
+		TapValue(0x190000 + entry);
+		for (int i = 0; i < row; i++)
+		{
+			Keys("down");
+		}
+		return Keys("fire");
+	}
+
+	// Staff from 知人の紹介 (the ad's two weeks, then each candidate hired on fire), then 開発, 新規企画 with the
+	// sheet's and the direction points' defaults: the first game's development starts.
+	public void HireAndDevelopFirstGame()
+	{
+		Keys("soft2", "down", "fire", "down", "down", "fire", "fire");
+		Talk();
+		Send("frames 250");
+		for (int i = 0; i < 5 && Talk().Contains("新規雇用"); i++)
+		{
+			Keys("fire");
+		}
+		Keys("soft2", "up", "fire", "fire");
+		Talk();
+		Keys("down", "down", "down", "down", "fire");
+		Talk();
+		Keys("down", "down", "down", "down", "down", "down", "down", "down", "fire");
+	}
+
+	// The first group of the pattern as a number (its commas dropped), or -1 where it does not match.
+	public static int Number(string screen, string pattern)
+	{
+		Match m = Regex.Match(screen, pattern);
+		return m.Success ? int.Parse(m.Groups[1].Value.Replace(",", "")) : -1;
+	}
+
+	// Runs the office through development, release and review until the first game has sold (idle weeks pass,
+	// a member's challenge is declined, the item seller is closed, anything else goes on with confirm).
+	// fundsAtRelease: the funds on the office when the chart first shows (--位); copies: the info bar's first sales,
+	// read on any screen, or with atOffice only on the office. Gives the screen that showed them.
+	public string RunUntilFirstSale(out int fundsAtRelease, out int copies, bool atOffice = false)
+	{
+		fundsAtRelease = -1;
+		copies = -1;
+		string screen = "";
+		for (int i = 0; i < 1500 && copies <= 0; i++)
+		{
+			screen = Screen();
+			bool office = screen.Contains("soft keys: [セーブ] [メニュー]");
+			if (office && fundsAtRelease < 0 && screen.Contains("ﾁｬｰﾄ --位"))
+			{
+				fundsAtRelease = Number(screen, @"text \d+,5 ([\d,]+)万円");
+			}
+			if ((fundsAtRelease >= 0 || atOffice) && (office || !atOffice))
+			{
+				// The info bar's game row: its copies, then its title.
+				copies = Number(screen, @"([\d,]+)本\ntext \d+,\d+ ゲーム 第1作");
+			}
+			if (copies > 0)
+			{
+				break;
+			}
+			if (office)
+			{
+				Send("frames 50");
+			}
+			else if (screen.Contains("アイテム一覧"))
+			{
+				Send("key soft2");
+			}
+			else
+			{
+				// A member's challenge (event 5) is declined: いいえ, then confirm.
+				if (screen.Contains("アップに挑戦"))
+				{
+					Send("key right");
+				}
+				Send("key fire");
+			}
+		}
 		return screen;
 	}
 

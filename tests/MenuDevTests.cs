@@ -4,11 +4,6 @@ using Xunit;
 // The main menu's 開発 jobs and the office screen's own keys (issue 8 points 1 and 6).
 public class MenuDevTests
 {
-	static int Funds(string screen)
-	{
-		return int.Parse(Regex.Match(screen, @"text \d+,5 ([\d,]+)万円").Groups[1].Value.Replace(",", ""));
-	}
-
 	[Fact]
 	public void NewPlanTakesGenreContentAndPolicyAndPaysOnDecide()
 	{
@@ -27,11 +22,11 @@ public class MenuDevTests
 		int cost = int.Parse(Regex.Match(screen, @"text \d+,70 (\d+)万").Groups[1].Value);
 		// 決定: the cost is paid and the direction points open with their eight directions.
 		screen = game.Keys("down", "fire");
-		Assert.Equal(500 - cost, Funds(screen));
+		Assert.Equal(500 - cost, GameProcess.Funds(screen));
 		Assert.Contains("残りの方向性ポイント", screen);
 		Assert.Contains("マニアック", screen);
 		// Back returns the money to the sheet; 決定 again and 決定 on the points starts the first game.
-		Assert.Equal(500, Funds(game.Keys("soft2")));
+		Assert.Equal(500, GameProcess.Funds(game.Keys("soft2")));
 		game.Keys("fire", "up", "fire");
 		Assert.Contains("一作目の開発", game.Screen());
 	}
@@ -104,47 +99,6 @@ public class MenuDevTests
 		}
 	}
 
-	// The debug menu (form 99, key 1 on the office screen): page 0 or 1, the row, right presses, confirm.
-	static void Debug(GameProcess game, int row, int page = 0, int right = 0)
-	{
-		game.Keys("1");
-		for (int i = 0; i < row + 11 * page; i++)
-		{
-			game.Keys("down");
-		}
-		for (int i = 0; i < right; i++)
-		{
-			game.Keys("right");
-		}
-		game.Keys("fire");
-		game.Send("frames 5");
-	}
-
-	// Runs the office until the screen shows text: idle weeks pass, a member's challenge is declined,
-	// the item seller and hiring lists are closed, anything else goes on with confirm.
-	static string RunUntil(GameProcess game, string text)
-	{
-		string screen = game.Screen();
-		for (int i = 0; i < 300 && !screen.Contains(text); i++)
-		{
-			if (screen.Contains("[セーブ] [メニュー]") && screen.Contains("kind 4 at 0,-50"))
-			{
-				game.Send("frames 50");
-			}
-			else
-			{
-				if (screen.Contains("アップに挑戦"))
-				{
-					game.Send("key right");
-				}
-				game.Send(Regex.IsMatch(screen, "アイテム一覧|新規雇用") ? "key soft2" : "key fire");
-				game.Send("frames 20");
-			}
-			screen = game.Screen();
-		}
-		return screen;
-	}
-
 	[Fact]
 	public void LicenceIsRefusedBeforeTheFirstGameAndBoughtAfterIt()
 	{
@@ -161,17 +115,17 @@ public class MenuDevTests
 		game.Talk();
 		game.Keys("soft2", "soft2");
 		// With funds and a released game (the debug menu's), the third console's licence is bought.
-		Debug(game, 7);
-		Debug(game, 0, 1);
-		int funds = Funds(game.Screen());
+		game.Debug(7);
+		game.Debug(0, 1);
+		int funds = GameProcess.Funds(game.Screen());
 		game.Keys("soft2", "fire", "fire", "fire", "right", "right");
 		Assert.Contains("600万", game.Screen());
 		Assert.Contains("ライセンス交渉に向かいます", game.Keys("fire"));
 		game.Keys("fire");
-		Assert.Contains("できるようになりました", RunUntil(game, "できるようになりました"));
+		Assert.Contains("できるようになりました", game.RunUntil("できるようになりました", 300));
 		string screen = game.Keys("fire");
 		Assert.Contains("text 108,198 決定", screen);
-		Assert.Equal(funds - 600, Funds(screen));
+		Assert.Equal(funds - 600, GameProcess.Funds(screen));
 		Assert.Contains("text 126,93 ポケットプレイ", game.Keys("fire"));
 	}
 
@@ -180,19 +134,19 @@ public class MenuDevTests
 	{
 		using var game = GameProcess.NewGame();
 		// Funds, a released hall-of-fame game and the third office, from the debug menu.
-		Debug(game, 7);
-		Debug(game, 0, 1);
-		Debug(game, 10, 0, 2);
-		RunUntil(game, "[セーブ] [メニュー]");
+		game.Debug(7);
+		game.Debug(0, 1);
+		game.Debug(10, 0, 2);
+		game.RunUntil("[セーブ] [メニュー]", 300);
 		// 開発, 続編開発: the sheet without a previous title; 前作 lists the game, confirm takes it.
 		game.Keys("soft2", "fire", "down", "down", "fire");
 		Assert.Contains("続編企画書", game.Screen());
 		Assert.Contains("どの続編か選択", game.Keys("down", "fire"));
 		Assert.Contains("text 114,119 てすとう1", game.Keys("fire"));
 		// 決定 pays the plan; 決定 on the direction points starts the sequel.
-		int funds = Funds(game.Screen());
+		int funds = GameProcess.Funds(game.Screen());
 		string screen = game.Keys("down", "down", "fire");
-		Assert.True(Funds(screen) < funds, screen);
+		Assert.True(GameProcess.Funds(screen) < funds, screen);
 		game.Keys("up", "fire");
 		game.Send("frames 20");
 		Assert.Contains("てすとう1の続編", game.Screen());
@@ -203,16 +157,16 @@ public class MenuDevTests
 	{
 		using var game = GameProcess.NewGame();
 		// Funds and the third office from the debug menu; its hiring list gives the hardware engineer.
-		Debug(game, 7);
-		Debug(game, 10, 0, 2);
-		RunUntil(game, "[セーブ] [メニュー]");
-		Debug(game, 8);
+		game.Debug(7);
+		game.Debug(10, 0, 2);
+		game.RunUntil("[セーブ] [メニュー]", 300);
+		game.Debug(8);
 		for (int i = 0; i < 12 && !game.Screen().Contains("ハードエンジニア"); i++)
 		{
 			game.Keys("right");
 		}
 		game.Keys("fire");
-		RunUntil(game, "[セーブ] [メニュー]");
+		game.RunUntil("[セーブ] [メニュー]", 300);
 		// 開発, ﾊｰﾄﾞ開発: CPU 16ビット, メディア CD, 形態 携帯, 決定.
 		game.Keys("soft2", "fire", "up", "fire");
 		Assert.Contains("自社ハード開発", game.Screen());
@@ -226,12 +180,12 @@ public class MenuDevTests
 		game.Send("frames 20");
 		Assert.Contains("ハードの開発に着手", game.Screen());
 		// The two halves of the work, then the finished console is named and ships.
-		screen = RunUntil(game, "text 72,50 自社ハードが完成");
+		screen = game.RunUntil("text 72,50 自社ハードが完成", 300);
 		Assert.Contains("1台目のｹﾞｰﾑ機", screen);
 		game.Keys("left", "fire");
 		game.Send("text マイハード");
 		game.Keys("right", "fire");
-		RunUntil(game, "[セーブ] [メニュー]");
+		game.RunUntil("[セーブ] [メニュー]", 300);
 		// The info bar's last row is the console; fire shows its card.
 		game.Keys("down", "down", "down");
 		game.Send("frames 10");

@@ -24,27 +24,12 @@ public class MenuInfoTests
 		return screen.Contains("[セーブ] [メニュー]") && !screen.Contains("大賞");
 	}
 
-	// Goes on with confirm through dialogues, events and the awards until the office shows.
-	static string ToOffice(GameProcess game)
-	{
-		string screen = game.Screen();
-		for (int i = 0; i < 80 && !AtOffice(screen); i++)
-		{
-			// The fans' change takes its animation's frames before it closes.
-			game.Keys(Regex.IsMatch(screen, "会話ウィンドウ|イベント|大賞|ファンの|雇用を終了します") ? "fire" : "soft2");
-			game.Send("frames 20");
-			screen = game.Screen();
-		}
-		Assert.True(AtOffice(screen), screen);
-		return screen;
-	}
-
 	// Weeks the office's clock runs in 100 frames that no event interrupts.
 	static int WeeksIn100Frames(GameProcess game)
 	{
 		for (int i = 0; i < 5; i++)
 		{
-			int weeks = Weeks(ToOffice(game));
+			int weeks = Weeks(game.ToOffice());
 			game.Send("frames 100");
 			string screen = game.Screen();
 			if (AtOffice(screen))
@@ -55,45 +40,16 @@ public class MenuInfoTests
 		return -1;
 	}
 
-	// The main menu's entry (0x190000 + entry), then the row of its submenu.
-	static string Menu(GameProcess game, int entry, int row)
-	{
-		ToOffice(game);
-		game.Keys("soft2");
-		game.TapValue(0x190000 + entry);
-		for (int i = 0; i < row; i++)
-		{
-			game.Keys("down");
-		}
-		return game.Keys("fire");
-	}
-
-	// The debug menu (key 1): page 0 or 1, its row, right presses, confirm.
-	static string Debug(GameProcess game, int row, int page = 0, int right = 0)
-	{
-		ToOffice(game);
-		game.Keys("1");
-		for (int i = 0; i < row + 11 * page; i++)
-		{
-			game.Keys("down");
-		}
-		for (int i = 0; i < right; i++)
-		{
-			game.Keys("right");
-		}
-		return game.Keys("fire");
-	}
-
 	[Fact]
 	public void PastProductsListTheReleasedGameAndOpenItsDetail()
 	{
 		using var game = GameProcess.NewGame();
-		Assert.Contains("まだ発売した製品がありません", Menu(game, 3, 0));
+		Assert.Contains("まだ発売した製品がありません", game.Menu(3, 0));
 		game.Talk();
 		// The debug menu's first entry on its second page releases a test game.
-		Debug(game, 0, 1);
+		game.Debug(0, 1);
 		game.Send("frames 100");
-		string screen = Menu(game, 3, 0);
+		string screen = game.Menu(3, 0);
 		Assert.Contains("過去製品 1/1", screen);
 		Assert.Contains("てすとう1", screen);
 		screen = game.Keys("fire");
@@ -105,13 +61,13 @@ public class MenuInfoTests
 	public void StaffListShowsTheHiredMemberAndOpensTheCard()
 	{
 		using var game = GameProcess.NewGame();
-		Assert.Contains("0人", Menu(game, 3, 1));
+		Assert.Contains("0人", game.Menu(3, 1));
 		game.Keys("soft2");
 		// The debug menu's candidate list; the first is hired.
-		Assert.Contains("新規雇用 1/", Debug(game, 8));
+		Assert.Contains("新規雇用 1/", game.Debug(8));
 		game.Keys("fire");
 		game.Send("frames 10");
-		string screen = Menu(game, 3, 1);
+		string screen = game.Menu(3, 1);
 		Assert.Contains("社員一覧 1/2", screen);
 		Assert.Contains("text 47,94 山田", screen);
 		Assert.Contains("1人", screen);
@@ -124,7 +80,7 @@ public class MenuInfoTests
 	public void MarketResearchPagesOpenTheYearbookAndTheHardwareCard()
 	{
 		using var game = GameProcess.NewGame();
-		string screen = Menu(game, 3, 2);
+		string screen = game.Menu(3, 2);
 		Assert.Contains("市場リサーチ 1/3", screen);
 		Assert.Contains("テスト社 会社情報", screen);
 		Assert.Contains("歴代売上ﾄｯﾌﾟ10", game.Keys("fire"));
@@ -152,15 +108,15 @@ public class MenuInfoTests
 	public void TrophiesShowTheAwardWon()
 	{
 		using var game = GameProcess.NewGame();
-		Assert.Contains("まだ受賞していません", Menu(game, 3, 3));
+		Assert.Contains("まだ受賞していません", game.Menu(3, 3));
 		game.Keys("soft2");
 		// A released test game, then the debug menu's awards (event 12): it wins a prize.
-		Debug(game, 0, 1);
+		game.Debug(0, 1);
 		game.Send("frames 100");
-		ToOffice(game);
-		Debug(game, 9, 0, 12);
-		ToOffice(game);
-		string screen = Menu(game, 3, 3);
+		game.ToOffice();
+		game.Debug(9, 0, 12);
+		game.ToOffice();
+		string screen = game.Menu(3, 3);
 		int won = 0;
 		for (int i = 0; i < 5; i++, screen = game.Keys("right"))
 		{
@@ -183,9 +139,9 @@ public class MenuInfoTests
 		using (var game = GameProcess.NewGame(dir))
 		{
 			game.Send("frames 300");
-			date = Date(ToOffice(game));
+			date = Date(game.ToOffice());
 			Assert.NotEqual("1年 1月 1週", date);
-			Menu(game, 4, 0);
+			game.Menu(4, 0);
 		}
 		using var again = new GameProcess(dir);
 		// ゲームロード on the title.
@@ -200,7 +156,7 @@ public class MenuInfoTests
 		string dir = Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
 		using (var game = GameProcess.NewGame(dir))
 		{
-			Assert.Contains("設定変更", Menu(game, 4, 1));
+			Assert.Contains("設定変更", game.Menu(4, 1));
 			// 高速; BGM two up (its plus button); 効果音 one up by key; 描画優先.
 			game.TapValue(0x70001);
 			game.TapValue(0x150001);
@@ -212,14 +168,14 @@ public class MenuInfoTests
 			Assert.Contains("text 79,127 1", screen);
 			// At 高速 the clock runs two weeks in 100 frames (tried again if an event stops it).
 			Assert.Equal(2, WeeksIn100Frames(game));
-			Menu(game, 4, 0);
+			game.Menu(4, 0);
 		}
 		// Stored: the system record's smoothing (int 14 after the count) and the volumes at the next start.
 		byte[] sys = File.ReadAllBytes(Directory.GetFiles(dir, "0.rec", SearchOption.AllDirectories).Single(f => f.EndsWith(Path.Combine("RecordStore", "0", "0.rec"))));
 		Assert.Equal(1, BinaryPrimitives.ReadInt32BigEndian(sys.AsSpan(4 + 4 * 14)));
 		using (var again = GameProcess.NewGame(dir))
 		{
-			string screen = Menu(again, 4, 1);
+			string screen = again.Menu(4, 1);
 			Assert.Contains("text 79,95 2", screen);
 			Assert.Contains("text 79,127 1", screen);
 		}
@@ -229,7 +185,7 @@ public class MenuInfoTests
 	public void HowToPlayPagesThroughAllItsPages()
 	{
 		using var game = GameProcess.NewGame();
-		string screen = Menu(game, 4, 2);
+		string screen = game.Menu(4, 2);
 		Assert.Contains("遊び方 1/29", screen);
 		for (int i = 2; i <= 29; i++)
 		{
@@ -248,8 +204,8 @@ public class MenuInfoTests
 	{
 		using var game = GameProcess.NewGame();
 		// The debug menu's funds increase (10億).
-		Debug(game, 7);
-		string screen = Menu(game, 4, 3);
+		game.Debug(7);
+		string screen = game.Menu(4, 3);
 		Assert.Contains("ハイスコア 1/2", screen);
 		Assert.Contains("記録がありません", screen);
 		screen = game.Keys("right");
@@ -262,11 +218,11 @@ public class MenuInfoTests
 	public void QuitAsksAndEndsTheProgram()
 	{
 		using var game = GameProcess.NewGame();
-		string screen = Menu(game, 4, 4);
+		string screen = game.Menu(4, 4);
 		Assert.Contains("ゲームを終了します", screen);
 		// いいえ (the cursor's first place) goes back to the office; はい ends the program.
 		Assert.True(AtOffice(game.Keys("fire")));
-		Menu(game, 4, 4);
+		game.Menu(4, 4);
 		game.Keys("left");
 		game.Send("key fire");
 		Assert.True(game.Ended);
@@ -279,9 +235,9 @@ public class MenuInfoTests
 		string screen = game.Keys("1");
 		Assert.Contains("资金增加", screen);
 		Assert.True(AtOffice(game.Keys("soft2")));
-		Assert.Contains("100,500万円", Debug(game, 7));
+		Assert.Contains("100,500万円", game.Debug(7));
 		// The sprite viewer: face and body pick.
-		screen = Debug(game, 6);
+		screen = game.Debug(6);
 		Assert.Contains("顔 0", screen);
 		screen = game.Keys("down", "right", "right", "down", "right");
 		Assert.Contains("顔 2", screen);

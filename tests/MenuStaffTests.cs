@@ -4,91 +4,17 @@ using Xunit;
 // The main menu's 社員 and 行動 jobs (issue 8 points 2 and 3).
 public class MenuStaffTests
 {
-	static int Funds(string screen)
-	{
-		return int.Parse(Regex.Match(screen, @"text \d+,5 ([\d,]+)万円").Groups[1].Value.Replace(",", ""));
-	}
-
-	static bool AtOffice(string screen)
-	{
-		return screen.Contains("[セーブ] [メニュー]") && !screen.Contains("大賞");
-	}
-
-	// One answer to what the calendar or the work brought: pages and confirms, declines a paid challenge,
-	// backs out of anything else (confirms where back does nothing).
-	static void Answer(GameProcess game, string screen)
-	{
-		if (screen.Contains("に挑戦"))
-		{
-			game.Keys("right", "fire");
-		}
-		else if (Regex.IsMatch(screen, "会話ウィンドウ|イベント|大賞|ゲームデックス|雑誌レビュー|ファンの|雇用を終了します|を頼む人|まとめ中|デザイン中|制作中"))
-		{
-			game.Keys("fire");
-		}
-		else if (game.Keys("soft2") == screen)
-		{
-			game.Keys("fire");
-		}
-		game.Send("frames 10");
-	}
-
-	static string ToOffice(GameProcess game)
-	{
-		string screen = game.Screen();
-		for (int i = 0; i < 60 && !AtOffice(screen); i++)
-		{
-			Answer(game, screen);
-			screen = game.Screen();
-		}
-		Assert.True(AtOffice(screen), screen);
-		return screen;
-	}
-
-	// Runs the office, answering what comes, until the screen shows what is awaited.
-	static string RunUntil(GameProcess game, string awaited, int steps = 600)
-	{
-		string screen = game.Screen();
-		for (int i = 0; i < steps && !screen.Contains(awaited); i++)
-		{
-			if (AtOffice(screen))
-			{
-				game.Send("frames 50");
-			}
-			else
-			{
-				Answer(game, screen);
-			}
-			screen = game.Screen();
-		}
-		Assert.True(screen.Contains(awaited), screen);
-		return screen;
-	}
-
-	// The main menu's entry (0x190000 + entry) and the row of its submenu.
-	static string Menu(GameProcess game, int entry, int row)
-	{
-		ToOffice(game);
-		game.Keys("soft2");
-		game.TapValue(0x190000 + entry);
-		for (int i = 0; i < row; i++)
-		{
-			game.Keys("down");
-		}
-		return game.Keys("fire");
-	}
-
 	// 社員, 雇用 by a method (0 知人の紹介, 2 求人雑誌); when the candidates come, the first `count` are hired.
 	static void Hire(GameProcess game, int method, int count)
 	{
-		Assert.Contains("何で探しますか", Menu(game, 1, 2));
+		Assert.Contains("何で探しますか", game.Menu(1, 2));
 		for (int i = 0; i < method; i++)
 		{
 			game.Keys("down");
 		}
 		game.Keys("fire");
 		game.Talk();
-		RunUntil(game, "新規雇用");
+		game.RunUntil("新規雇用");
 		for (int i = 0; i < count; i++)
 		{
 			game.Keys("fire");
@@ -100,25 +26,26 @@ public class MenuStaffTests
 			Assert.Contains("雇用を終了します", game.Keys("soft2"));
 			game.Keys("fire");
 		}
-		ToOffice(game);
+		game.ToOffice();
 	}
 
 	// 開発, 新規企画: the sheet's choices as they are, 決定, the points as they are, 決定; the office runs
 	// until the game is done, and it ships.
 	static void DevelopAndShip(GameProcess game)
 	{
-		Menu(game, 0, 0);
+		game.Menu(0, 0);
 		game.Talk();
 		game.Keys("up", "fire", "up", "fire");
-		RunUntil(game, "ゲームソフトが完成");
+		// The work's own windows (を頼む人, まとめ中, デザイン中, 制作中) go on with confirm.
+		game.RunUntil("ゲームソフトが完成", confirm: "を頼む人|まとめ中|デザイン中|制作中");
 		Assert.Contains("雑誌レビュー", game.Keys("fire"));
-		ToOffice(game);
+		game.ToOffice();
 	}
 
 	// The members' names in the order form 19 page 0 (ﾚﾍﾞﾙｱｯﾌﾟ) shows them.
 	static string[] Members(GameProcess game)
 	{
-		string screen = Menu(game, 1, 1);
+		string screen = game.Menu(1, 1);
 		int count = int.Parse(Regex.Match(screen, @"社員選択 1/(\d+)").Groups[1].Value);
 		var names = new string[count];
 		for (int i = 0; i < count; i++)
@@ -126,7 +53,7 @@ public class MenuStaffTests
 			names[i] = Regex.Match(screen, @"text \d{1,2},70 (.+)").Groups[1].Value;
 			screen = game.Keys("right");
 		}
-		ToOffice(game);
+		game.ToOffice();
 		return names;
 	}
 
@@ -136,10 +63,10 @@ public class MenuStaffTests
 		using var game = GameProcess.NewGame();
 		Hire(game, 0, 1);
 		// 教育する: the member's card, then the courses with the member's stats.
-		Assert.Contains("教育する人を選びます", Menu(game, 1, 0));
+		Assert.Contains("教育する人を選びます", game.Menu(1, 0));
 		string screen = game.Keys("fire");
 		Assert.Contains("教育方法", screen);
-		int funds = Funds(screen);
+		int funds = GameProcess.Funds(screen);
 		var stat = new Regex(@"^text 1[89]\d,94 (\d+)$", RegexOptions.Multiline);
 		int before = int.Parse(stat.Match(screen).Groups[1].Value);
 		// プログラム研修 (20万): the animation shows the gain; confirm returns to the courses.
@@ -148,7 +75,7 @@ public class MenuStaffTests
 		Assert.Contains("了解", game.Screen());
 		screen = game.Keys("fire");
 		Assert.Contains("教育方法", screen);
-		Assert.Equal(funds - 20, Funds(screen));
+		Assert.Equal(funds - 20, GameProcess.Funds(screen));
 		Assert.True(int.Parse(stat.Match(screen).Groups[1].Value) > before, screen);
 	}
 
@@ -164,7 +91,7 @@ public class MenuStaffTests
 		for (int round = 0; round < 4 && screen == null; round++)
 		{
 			DevelopAndShip(game);
-			string card = Menu(game, 1, 1);
+			string card = game.Menu(1, 1);
 			for (int i = 0; i < 2 && screen == null; i++)
 			{
 				string after = game.Keys("fire");
@@ -182,7 +109,7 @@ public class MenuStaffTests
 			}
 			if (screen == null)
 			{
-				ToOffice(game);
+				game.ToOffice();
 			}
 		}
 		Assert.NotNull(screen);
@@ -203,10 +130,10 @@ public class MenuStaffTests
 	{
 		using var game = GameProcess.NewGame();
 		// 雇用, 求人雑誌 (80万, four weeks).
-		Menu(game, 1, 2);
-		Assert.Equal(420, Funds(game.Keys("down", "down", "fire")));
+		game.Menu(1, 2);
+		Assert.Equal(420, GameProcess.Funds(game.Keys("down", "down", "fire")));
 		game.Talk();
-		string screen = RunUntil(game, "新規雇用");
+		string screen = game.RunUntil("新規雇用");
 		// The first is hired; key 5 shows the company's staff and back returns to the candidates.
 		game.Keys("fire");
 		screen = game.Talk();
@@ -221,10 +148,10 @@ public class MenuStaffTests
 		{
 			if (round > 0)
 			{
-				Menu(game, 1, 2);
+				game.Menu(1, 2);
 				game.Keys("down", "down", "fire");
 				game.Talk();
-				RunUntil(game, "新規雇用");
+				game.RunUntil("新規雇用");
 			}
 			for (int i = 0; i < 6 && newcomer == null && game.Screen().Contains("新規雇用"); i++)
 			{
@@ -241,7 +168,7 @@ public class MenuStaffTests
 			}
 			if (newcomer == null)
 			{
-				ToOffice(game);
+				game.ToOffice();
 			}
 		}
 		Assert.NotNull(newcomer);
@@ -252,7 +179,7 @@ public class MenuStaffTests
 		game.Keys("left", "fire");
 		Assert.Contains(fired, game.Screen());
 		game.Talk();
-		ToOffice(game);
+		game.ToOffice();
 		string[] members = Members(game);
 		Assert.Equal(4, members.Length);
 		Assert.Contains(newcomer, members);
@@ -265,7 +192,7 @@ public class MenuStaffTests
 		using var game = GameProcess.NewGame();
 		Hire(game, 0, 2);
 		// 解雇する: the first member, はい.
-		string screen = Menu(game, 1, 3);
+		string screen = game.Menu(1, 3);
 		Assert.Contains("社員解雇 1/2", screen);
 		string fired = Regex.Match(screen, @"text \d{1,2},70 (.+)").Groups[1].Value;
 		screen = game.Keys("fire");
@@ -277,7 +204,7 @@ public class MenuStaffTests
 		Assert.Single(members);
 		Assert.NotEqual(fired, members[0]);
 		// The last one cannot be fired.
-		Assert.Contains("社員解雇 1/1", Menu(game, 1, 3));
+		Assert.Contains("社員解雇 1/1", game.Menu(1, 3));
 		Assert.Contains("解雇できません", game.Keys("fire"));
 	}
 
@@ -288,7 +215,7 @@ public class MenuStaffTests
 		Hire(game, 0, 2);
 		string[] members = Members(game);
 		// 情報, 社員一覧: names (short), jobs and salaries; the other tab the stamina.
-		string screen = Menu(game, 3, 1);
+		string screen = game.Menu(3, 1);
 		Assert.Contains("社員一覧 1/2", screen);
 		Assert.Matches(",198 2人", screen);
 		string first = Regex.Match(screen, @"text 47,94 (.+)").Groups[1].Value;
@@ -307,16 +234,16 @@ public class MenuStaffTests
 	{
 		using var game = GameProcess.NewGame();
 		// The item seller calls now and then: 転職の教科書 (300万), the last of the list.
-		RunUntil(game, "アイテム一覧");
+		game.RunUntil("アイテム一覧");
 		string screen = game.Keys("left");
 		Assert.Contains("転職の教科書", screen);
-		int funds = Funds(screen);
-		Assert.Equal(funds - 300, Funds(game.Keys("fire")));
+		int funds = GameProcess.Funds(screen);
+		Assert.Equal(funds - 300, GameProcess.Funds(game.Keys("fire")));
 		game.Talk();
-		ToOffice(game);
+		game.ToOffice();
 		Hire(game, 0, 1);
 		// ｱｲﾃﾑ使用: the book, the member, the first job offered.
-		screen = Menu(game, 2, 1);
+		screen = game.Menu(2, 1);
 		Assert.Contains("転職の教科書", screen);
 		Assert.Contains("転職する人を選びます", game.Keys("fire"));
 		screen = game.Keys("fire");
@@ -325,8 +252,8 @@ public class MenuStaffTests
 		Assert.Contains("今後は" + job, game.Keys("fire").Replace("\ntext 36,106 ", ""));
 		game.Talk();
 		// The list shows the new job; the book is used up.
-		Assert.Contains("text 83,94 " + job, Menu(game, 3, 1));
-		Assert.Contains("アイテムをひとつも持って", Menu(game, 2, 1));
+		Assert.Contains("text 83,94 " + job, game.Menu(3, 1));
+		Assert.Contains("アイテムをひとつも持って", game.Menu(2, 1));
 	}
 
 	[Fact]
@@ -334,27 +261,27 @@ public class MenuStaffTests
 	{
 		using var game = GameProcess.NewGame();
 		// The item seller: 栄養ドリンク (100万), the second last of the list.
-		RunUntil(game, "アイテム一覧");
+		game.RunUntil("アイテム一覧");
 		string screen = game.Keys("left", "left");
 		Assert.Contains("栄養ドリンク", screen);
-		int funds = Funds(screen);
-		Assert.Equal(funds - 100, Funds(game.Keys("fire")));
+		int funds = GameProcess.Funds(screen);
+		Assert.Equal(funds - 100, GameProcess.Funds(game.Keys("fire")));
 		Assert.Contains("アイテム一覧", game.Talk());
 		game.Keys("soft2");
 		game.Talk();
 		// ｱｲﾃﾑ使用: one held; used, its event has no yes/no and the drink is gone.
-		screen = Menu(game, 2, 1);
+		screen = game.Menu(2, 1);
 		Assert.Contains("栄養ドリンク", screen);
 		Assert.Contains("1個", screen);
 		// No member yet: ﾚﾍﾞﾙｱｯﾌﾟ shows the president, whatever list was open before.
-		Assert.Contains(",70 社長", Menu(game, 1, 1));
-		Menu(game, 2, 1);
+		Assert.Contains(",70 社長", game.Menu(1, 1));
+		game.Menu(2, 1);
 		Assert.Contains("栄養ドリンクを使いました", game.Keys("fire"));
 		screen = game.Talk();
 		Assert.Contains("全社員の体力が回復しました", screen);
 		Assert.DoesNotContain("いいえ", screen);
 		game.Keys("fire");
-		Assert.Contains("アイテムをひとつも持って", Menu(game, 2, 1));
+		Assert.Contains("アイテムをひとつも持って", game.Menu(2, 1));
 	}
 
 	[Fact]
@@ -363,12 +290,12 @@ public class MenuStaffTests
 		using var game = GameProcess.NewGame();
 		DevelopAndShip(game);
 		// 宣伝広告, チラシ配布 (20万): the fans it brought, then the ads again.
-		string screen = Menu(game, 2, 0);
+		string screen = game.Menu(2, 0);
 		Assert.Contains("宣伝方法", screen);
-		int funds = Funds(screen);
+		int funds = GameProcess.Funds(screen);
 		screen = game.Keys("fire");
 		Assert.Contains("チラシ配布を行いました", screen);
-		Assert.Equal(funds - 20, Funds(screen));
+		Assert.Equal(funds - 20, GameProcess.Funds(screen));
 		game.Talk();
 		game.Send("frames 100");
 		screen = game.Screen();
@@ -384,7 +311,7 @@ public class MenuStaffTests
 		Hire(game, 0, 2);
 		string[] members = Members(game);
 		// 席替え: the desks with their members' short names.
-		string screen = Menu(game, 2, 2);
+		string screen = game.Menu(2, 2);
 		Assert.Contains("誰を移動しますか", screen);
 		int a = int.Parse(Regex.Match(screen, @"text \d+,(\d+) " + members[0].Substring(0, 2) + "\n").Groups[1].Value);
 		int b = int.Parse(Regex.Match(screen, @"text \d+,(\d+) " + members[1].Substring(0, 2) + "\n").Groups[1].Value);

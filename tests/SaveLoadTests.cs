@@ -18,17 +18,6 @@ public class SaveLoadTests
 		return screen.Contains("soft keys: [セーブ] [メニュー]");
 	}
 
-	// Answers what the week brought (dialogues, the item seller) until the office shows; the clock stands still meanwhile.
-	static string ToOffice(GameProcess game)
-	{
-		string screen = game.Screen();
-		for (int i = 0; i < 30 && !Office(screen); i++)
-		{
-			screen = game.Keys(screen.Contains("アイテム一覧") ? "soft2" : "fire");
-		}
-		return screen;
-	}
-
 	[Fact]
 	public void SystemSaveThenRestartLoadsTheSameCompany()
 	{
@@ -57,7 +46,7 @@ public class SaveLoadTests
 		{
 			// Only the manual slot exists: ゲームロード loads it at once.
 			game.Keys("down", "fire");
-			string screen = ToOffice(game);
+			string screen = game.ToOffice();
 			Assert.Equal(before, DateAndFunds(screen));
 			// 情報, 社員一覧: the president's hire is there.
 			game.Send("key soft2");
@@ -88,10 +77,10 @@ public class SaveLoadTests
 		{
 			// Only the auto slot: ゲームロード resumes it at once, on the week it was saved before.
 			game.Keys("down", "fire");
-			string screen = ToOffice(game);
+			string screen = game.ToOffice();
 			Assert.Equal("1年 2月 1週 500万円", DateAndFunds(screen));
 			game.Send("frames 200");
-			ToOffice(game);
+			game.ToOffice();
 			// Quick save (key 5).
 			screen = game.Keys("soft1");
 			Assert.Equal("1年 2月 3週 500万円", DateAndFunds(screen));
@@ -106,13 +95,13 @@ public class SaveLoadTests
 			Assert.Contains("1年 2月 3週", screen);
 			// Row 0 is the auto slot.
 			game.Keys("fire");
-			screen = ToOffice(game);
+			screen = game.ToOffice();
 			Assert.Equal("1年 2月 1週 500万円", DateAndFunds(screen));
 		}
 		using (var game = new GameProcess(dir))
 		{
 			game.Keys("down", "fire", "down", "fire");
-			Assert.Equal("1年 2月 3週 500万円", DateAndFunds(ToOffice(game)));
+			Assert.Equal("1年 2月 3週 500万円", DateAndFunds(game.ToOffice()));
 		}
 	}
 
@@ -125,44 +114,8 @@ public class SaveLoadTests
 		{
 			dir = game.DataDir;
 			// Hire from 知人の紹介, plan a game with the defaults, and answer everything until it has sold.
-			game.Keys("soft2", "down", "fire", "down", "down", "fire", "fire");
-			game.Talk();
-			game.Send("frames 250");
-			for (int i = 0; i < 5 && game.Talk().Contains("新規雇用"); i++)
-			{
-				game.Keys("fire");
-			}
-			game.Keys("soft2", "up", "fire", "fire");
-			game.Talk();
-			game.Keys("down", "down", "down", "down", "fire");
-			game.Talk();
-			game.Keys("down", "down", "down", "down", "down", "down", "down", "down", "fire");
-			string screen = "";
-			for (int i = 0; i < 1500 && copies <= 0; i++)
-			{
-				screen = game.Screen();
-				Match m = Regex.Match(screen, @"([\d,]+)本\ntext \d+,\d+ ゲーム 第1作");
-				if (Office(screen) && m.Success && int.Parse(m.Groups[1].Value.Replace(",", "")) > 0)
-				{
-					copies = int.Parse(m.Groups[1].Value.Replace(",", ""));
-				}
-				else if (Office(screen))
-				{
-					game.Send("frames 50");
-				}
-				else if (screen.Contains("アイテム一覧"))
-				{
-					game.Send("key soft2");
-				}
-				else
-				{
-					if (screen.Contains("アップに挑戦"))
-					{
-						game.Send("key right");
-					}
-					game.Send("key fire");
-				}
-			}
+			game.HireAndDevelopFirstGame();
+			string screen = game.RunUntilFirstSale(out _, out copies, atOffice: true);
 			Assert.True(copies > 0, "no sales: " + screen);
 			// Quick save: HiScoreSave keeps the best-selling game with the system data.
 			game.Keys("soft1");
@@ -177,7 +130,7 @@ public class SaveLoadTests
 			// The game on sale comes back with the manual slot (form 101's second row).
 			game.Keys("soft2");
 			game.Keys("up", "fire", "down", "fire");
-			screen = ToOffice(game);
+			screen = game.ToOffice();
 			Assert.Contains(string.Format("{0:#,0}本\ntext 24,206 ゲーム 第1作", copies), screen);
 		}
 	}
