@@ -769,7 +769,8 @@ namespace form
 		public static int[] ZyanruLevel = new int[24];
 		public static int[] ZyanruHaveHoukou = new int[24];
 		public static int[] ZyanruListNinki = new int[24];
-		public static int[] ZyanruHoukouLevel = new int[5];
+		// Direction points a genre/content at Lv i (level / 10) must gather to reach Lv i+1 (planning caps at it; Lv 0 jumps to 1 unasked; 10 points to spend at first): also NaiyoHoukouLevel.
+		public static int[] ZyanruHoukouLevel = { 0, 10, 20, 30, 40 };
 		public static int ZyanruIndex;
 		public static int ZyanruMax;
 		public static int ZyanruNaiyoNextCheck;
@@ -787,7 +788,7 @@ namespace form
 		public static int[] NaiyoLevel = new int[96];
 		public static int[] NaiyoHaveHoukou = new int[96];
 		public static int[] NaiyoListNinki = new int[24];
-		public static int[] NaiyoHoukouLevel = new int[5];
+		public static int[] NaiyoHoukouLevel = { 0, 10, 20, 30, 40 };
 		public static int NaiyoIndex;
 		public static int NaiyoMax;
 

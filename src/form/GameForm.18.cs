@@ -82,6 +82,12 @@ namespace form
 				week += SaleDay(s, g, HanbaiTime[s] + d);
 			}
 			HanbaiTime[s] += TimeWeekHanbai;
+			if (HanbaiTime[s] == 4 * TimeWeekHanbai && GameEnabled[g] == 2 && Rndm(3) == 0)
+			{
+				// A month after its release, a fan may write about the game (event 21 case 45: "この前発売された").
+				FanLetterLists();
+				AddEvent(21, 45, g);
+			}
 			if (week == 0 && GameEnabled[g] == 2)
 			{
 				GameEnabled[g] = 3;
@@ -131,6 +137,7 @@ namespace form
 					AddHanbaiSyokaiNinki(s, (11 - rank) * 3);
 				}
 				Repeats(g);
+				LevelUp(g);
 			}
 			else if (HanbaiEvent[s][1] >= 0)
 			{
@@ -167,6 +174,60 @@ namespace form
 			if (before < 2000000 && GameSyukka[g] >= 2000000)
 			{
 				AddEvent(21, 4, g);
+			}
+		}
+
+		// A genre or content grows a level at the release of a game made with it once it has gathered its direction points
+		// (planning adds them up to ZyanruHoukouLevel / NaiyoHoukouLevel of its level; from Lv 1 to 5): event 23 tells the new level.
+		void LevelUp(int g)
+		{
+			int z = GameZyanru[g];
+			int lv = ZyanruLevel[z] / 10;
+			if (lv >= 1 && lv <= 4 && ZyanruHaveHoukou[z] >= ZyanruHoukouLevel[lv])
+			{
+				ZyanruLevel[z] = (lv + 1) * 10;
+				ZyanruHaveHoukou[z] = 0;
+				AddEvent(23, 0, z);
+			}
+			int n = GameNaiyo[g];
+			lv = NaiyoLevel[n] / 10;
+			if (lv >= 1 && lv <= 4 && NaiyoHaveHoukou[n] >= NaiyoHoukouLevel[lv])
+			{
+				NaiyoLevel[n] = (lv + 1) * 10;
+				NaiyoHaveHoukou[n] = 0;
+				AddEvent(23, 1, n);
+			}
+		}
+
+		// The released games newest first (GameDayListGame) and best-selling first (GameBestListGame), -1 past the last:
+		// the fan letter (event 21 case 45) speaks of the newest and compares it with the best.
+		void FanLetterLists()
+		{
+			int m = 0;
+			for (int i = 0; i < GameEnabled.Length && m < GameDayListGame.Length; i++)
+			{
+				if (GameEnabled[i] >= 1)
+				{
+					GameDayListGame[m] = i;
+					GameBestListGame[m] = i;
+					m++;
+				}
+			}
+			for (int i = m; i < GameDayListGame.Length; i++)
+			{
+				GameDayListGame[i] = -1;
+				GameBestListGame[i] = -1;
+			}
+			for (int i = 1; i < m; i++)
+			{
+				for (int j = i; j > 0 && GameDay[GameDayListGame[j]] > GameDay[GameDayListGame[j - 1]]; j--)
+				{
+					(GameDayListGame[j], GameDayListGame[j - 1]) = (GameDayListGame[j - 1], GameDayListGame[j]);
+				}
+				for (int j = i; j > 0 && GameSyukka[GameBestListGame[j]] > GameSyukka[GameBestListGame[j - 1]]; j--)
+				{
+					(GameBestListGame[j], GameBestListGame[j - 1]) = (GameBestListGame[j - 1], GameBestListGame[j]);
+				}
 			}
 		}
 
@@ -573,6 +634,66 @@ namespace form
 					AddEvent(21, k, 0);
 					return;
 				}
+			}
+			// Once each (NewsTalk[k] 2 once printed), at the moment its text tells of: the summer season ahead in the
+			// newcomer's first May (5); a fourth console on the market (0: consoles with a unit figure, other makers');
+			// a member who has mastered (Lv 5) three jobs (1); the move to the medium office (6, a member speaks);
+			// the own console's development begun (18).
+			int consoles = 0;
+			for (int h = 0; h < HardMax; h++)
+			{
+				if (HardEnabled[h] == 2 && HardMaker[h] != -1 && HardSyukka[h] >= 0)
+				{
+					consoles++;
+				}
+			}
+			int master = -1;
+			int member = -1;
+			for (int i = 0; i < KaishaZisyaMax; i++)
+			{
+				int p = ZisyaSyain[i];
+				if (p < 0)
+				{
+					continue;
+				}
+				if (i > 0 && NewsTalk[6] == 0 && KaishaOffice == 1 && (member < 0 || Rndm(2) == 0))
+				{
+					member = p;
+				}
+				int jobs = 0;
+				for (int j = 0; j < SyainJobLevel[p].Length; j++)
+				{
+					jobs += SyainJobLevel[p][j] >= 5 ? 1 : 0;
+				}
+				if (jobs >= 3 && master < 0)
+				{
+					master = p;
+				}
+			}
+			if (NewsTalk[5] == 0 && TimeDay == 16)
+			{
+				NewsTalk[5] = 2;
+				AddEvent(21, 5, 0);
+			}
+			else if (NewsTalk[0] == 0 && consoles >= 4)
+			{
+				NewsTalk[0] = 2;
+				AddEvent(21, 0, 0);
+			}
+			else if (NewsTalk[1] == 0 && master >= 0)
+			{
+				NewsTalk[1] = 2;
+				AddEvent(21, 1, master);
+			}
+			else if (NewsTalk[6] == 0 && KaishaOffice == 1 && member >= 0)
+			{
+				NewsTalk[6] = 2;
+				AddEvent(21, 6, member);
+			}
+			else if (NewsTalk[18] == 0 && KikakuMode == 7)
+			{
+				NewsTalk[18] = 2;
+				AddEvent(21, 18, 0);
 			}
 		}
 
