@@ -68,4 +68,30 @@ public class CalendarTests
 		Assert.Contains("1年 12月 4週", game.RunUntil("いよいよ日本ゲーム発展大賞"));
 		game.RunUntil("1作がエントリー");
 	}
+
+	[Fact]
+	public void PowerCutIsToldTheWeekAfter()
+	{
+		using var game = GameProcess.NewGame();
+		// The debug menu's power cut (its 9th event) darkens the office; within a week event 16 tells of it.
+		game.Debug(9, 0, 8);
+		Assert.Contains("1年 1月 2週", game.RunUntil("停電が発生しました", 30));
+	}
+
+	[Fact]
+	public void SpecialHireComesOnceTheNewsOfThemIsOut()
+	{
+		using var game = GameProcess.NewGame();
+		// Funds from the debug menu, then its office-move offer (its 8th event), taken: the medium office opens 就職説明会.
+		game.Debug(7);
+		game.Debug(9, 0, 7);
+		game.RunUntil("新しい事務所に引っ越しました", 30, ".");
+		game.RunUntil("謎の覆面男", 30);
+		// Menu, 社員, 雇用, 就職説明会 (four weeks): the masked man comes last among the candidates.
+		game.ToOffice();
+		game.Keys("soft2", "down", "fire", "down", "down", "fire", "down", "down", "down", "fire");
+		game.Talk();
+		game.RunUntil("新規雇用", 20);
+		Assert.Contains("覆面男", game.Keys("left"));
+	}
 }

@@ -302,6 +302,11 @@ public class MenuStaffTests
 		Assert.Contains("自社ファンの変化", screen);
 		Assert.True(int.Parse(Regex.Match(screen, @"\+ (\d+)人").Groups[1].Value) > 0, screen);
 		Assert.Contains("宣伝方法", game.Keys("fire"));
+		// The first radio ad (the third row; the debug menu's funds pay it) is talked of the week after (event 15).
+		game.Debug(7);
+		game.Menu(2, 0);
+		game.Keys("down", "down", "fire");
+		game.RunUntil("ラジオ広告が好評", 30);
 	}
 
 	[Fact]

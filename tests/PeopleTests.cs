@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class PeopleTests
@@ -71,5 +72,38 @@ public class PeopleTests
 			ToOffice(game);
 		}
 		Assert.Contains("100%", StaffStamina(game));
+	}
+
+	// The staff list's stamina of the member of this short name (the development's choices go on); -1 when not listed.
+	static int StaminaOf(GameProcess game, string name)
+	{
+		game.RunUntil("kind 4 at 0,-50", 800, ".");
+		game.Keys("soft2");
+		game.TapValue(0x190003);
+		string screen = game.Keys("down", "fire", "right");
+		game.ToOffice();
+		Match row = Regex.Match(screen, @"text 47,(\d+) " + name + "\n");
+		return row.Success ? GameProcess.Number(screen, @"text \d+," + row.Groups[1].Value + @" (\d+)%") : -1;
+	}
+
+	[Fact]
+	public void ReceivedVisitorTakesTheMemberAwayAndSendsThemBackRested()
+	{
+		using var game = GameProcess.NewGame();
+		game.HireAndDevelopFirstGame();
+		// A visitor at the reception asks for a member at the desk; はい (the first choice) lets them meet.
+		string ask = game.RunUntil("少し休ませてあげますか", 800, ".");
+		string name = Regex.Match(ask, @"text 36,16\d (\S{2})").Groups[1].Value;
+		game.Keys("fire");
+		int last = StaminaOf(game, name);
+		// Away from the desk the member does not tire, whatever the game in development asks; back, they are rested.
+		for (int i = 0; i < 20 && last < 100; i++)
+		{
+			game.Send("frames 25");
+			int now = StaminaOf(game, name);
+			Assert.True(now >= last, name + " tired while away: " + last + "% -> " + now + "%");
+			last = now;
+		}
+		Assert.Equal(100, last);
 	}
 }

@@ -1,3 +1,5 @@
+using kairo.unity.util;
+
 namespace form
 {
 	public partial class GameForm : MyFormBase
@@ -45,6 +47,104 @@ namespace form
 				}
 				PlaceHuman(t);
 			}
+			Visitors();
+		}
+
+		// A visitor (VisitorHuman, HumanSyurui 2) waits outside at waypoint 101 (VisitorMode 2). Now and then one comes to the
+		// reception (waypoint 10, VisitorMode 1) to see a member at the desk, and form 25 asks (EventActionMode 1): received
+		// (VisitorMode 0), the member meets them there and comes back rested; else the visitor waits a while and goes.
+		private const int VISIT_WAIT = 300, VISIT_TALK = 200;
+
+		public void VisitorCome()
+		{
+			for (int v = 0; v < VisitorHuman.Length; v++)
+			{
+				int h = VisitorHuman[v];
+				if (VisitorMode[v] == 2 && HumanNowPoint[h] == 101 && Rndm(4) == 0)
+				{
+					VisitorMode[v] = 1;
+					VisitorTime[v] = 0;
+					HumanNowPoint[h] = DLGID_TESTLIMIT;
+					HumanGoalPoint[h] = 10;
+					return;
+				}
+			}
+		}
+
+		private void Visitors()
+		{
+			for (int v = 0; v < VisitorHuman.Length; v++)
+			{
+				int h = VisitorHuman[v];
+				if (VisitorMode[v] == 2 && HumanNowPoint[h] == 101)
+				{
+					HumanGoalPoint[h] = 101;
+				}
+				if (VisitorMode[v] == 1 && HumanStop[h] == 1 && HumanNowPoint[h] == 10)
+				{
+					if (VisitorTime[v] > 0)
+					{
+						if (++VisitorTime[v] > VISIT_WAIT)
+						{
+							VisitorLeave(v);
+						}
+					}
+					else if (ModeForm == 0)
+					{
+						VisitorAsk(v);
+					}
+				}
+				if (VisitorMode[v] != 0)
+				{
+					continue;
+				}
+				for (int t = 0; t < HumanMax; t++)
+				{
+					if (HumanEnabled[t] > 0 && HumanMode[t] == 8 && HumanVisitor[t] == v && HumanStop[t] == 1 && HumanNowPoint[t] == 10 && ++VisitorTime[v] >= VISIT_TALK)
+					{
+						HumanMode[t] = 0;
+						HumanTairyoku[t] = SyainTaikyu[HumanSyain[t]];
+						HumanGoalPoint[t] = SyainMyDesk[HumanSyain[t]];
+						HumanMeetMode[t] = 1;
+						VisitorLeave(v);
+					}
+				}
+			}
+		}
+
+		// The visitor asks for a member who sits at the desk; with nobody there, they go again.
+		private void VisitorAsk(int v)
+		{
+			int n = 0;
+			int[] seated = new int[HumanMax];
+			for (int t = 0; t < HumanMax; t++)
+			{
+				if (HumanEnabled[t] > 0 && HumanSyurui[t] == 0 && HumanZisya[t] > 0 && HumanGoHome[t] == 0 && HumanStop[t] == 1 && HumanNowPoint[t] == SyainMyDesk[HumanSyain[t]])
+				{
+					seated[n++] = t;
+				}
+			}
+			if (n == 0)
+			{
+				VisitorLeave(v);
+				return;
+			}
+			int m = seated[Rndm(n)];
+			HumanVisitor[m] = v;
+			SyainIndex = HumanSyain[m];
+			VisitorTime[v] = 1;
+			AddKaiwa(StringUtil.Replace(LT("<0>さんに<1>が会いに来ています。|少し休ませてあげますか？"), SyainName[SyainIndex] + "\t" + SyainName[HumanSyain[VisitorHuman[v]]]), 0, 0, 14, 3);
+			EventYesNo = 0;
+			EventGraphic = 0;
+			EventActionMode = 1;
+			EventGChange(4, EventGraphic);
+			ModeForm = 25;
+		}
+
+		private void VisitorLeave(int v)
+		{
+			VisitorMode[v] = 2;
+			HumanGoalPoint[VisitorHuman[v]] = DLGID_TESTLIMIT;
 		}
 
 		// One step toward the waypoint HumanPX/HumanPY; on arrival NextPoint picks the next one (or stops at the goal).

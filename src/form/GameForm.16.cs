@@ -41,6 +41,8 @@ namespace form
 			{
 				// Each month: the contract offers are renewed.
 				CallZyuchuList();
+				// A visitor comes by one month in four.
+				VisitorCome();
 				// The item seller calls now and then: one month in four on average.
 				if (Rndm(4) == 0)
 				{
@@ -51,6 +53,24 @@ namespace form
 				{
 					AddEvent(10, 0, 0);
 				}
+			}
+
+			// A power cut one week in a hundred: EventCall[3] 1 darkens the office, and the next week event 16 tells of it
+			// (action 6 brings the light back).
+			if (EventCall[3] == 1)
+			{
+				EventCall[3] = 2;
+				AddEvent(16, 0, 0);
+			}
+			else if (EventCall[3] == 0 && Rndm(100) == 0)
+			{
+				EventCall[3] = 1;
+			}
+			// The first radio ad (SendenPoint 2, EventCall[1] 1) wins fans the week after (event 15 case 1).
+			if (EventCall[1] == 1)
+			{
+				EventCall[1] = 2;
+				AddEvent(15, 1, 0);
 			}
 
 			// March's first week: if the funds will not cover the salaries, the one-time warning (HelpTalk[7] 2).

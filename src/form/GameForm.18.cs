@@ -695,6 +695,20 @@ namespace form
 				NewsTalk[18] = 2;
 				AddEvent(21, 18, 0);
 			}
+			else if (TimeDay % 4 == 0)
+			{
+				// The special hires (staff points 90-94), one a month once the ad that can find them (grade 3, 4, 5, 5, 5)
+				// is open: their news (cases 11-15) sets EventCall[70 + k] to 2, and event 3 brings them.
+				for (int k = 0; k < 5; k++)
+				{
+					if (EventCall[70 + k] == 0 && BosyuEnabled[System.Math.Min(3 + k, 5)] == 1)
+					{
+						EventCall[70 + k] = 2;
+						AddEvent(21, 11 + k, 0);
+						break;
+					}
+				}
+			}
 		}
 
 		// The expo floor (MainMode 4), one frame: visitors come at the booth's popularity (GameDexNinki) times the

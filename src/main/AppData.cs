@@ -205,6 +205,14 @@ namespace main {
 			GameForm.DeskSyain[0] = president;
 			GameForm.SyainMyDesk[president] = 0;
 			GameForm.HumanGoalPoint[GameForm.SyainHuman[president]] = 0;
+			// The two visitors (staff points 95, 96) wait outside at waypoint 101 until one comes by.
+			for (int v = 0; v < GameForm.VisitorHuman.Length; v++) {
+				gf.CallSyain(0, GameForm.SyainPointIndex[95 + v], 2);
+				GameForm.VisitorHuman[v] = GameForm.HumanIndex;
+				GameForm.VisitorMode[v] = 2;
+				GameForm.HumanNowPoint[GameForm.HumanIndex] = GameForm.HumanGoalPoint[GameForm.HumanIndex] = 101;
+				gf.NextTarget(101, GameForm.HumanIndex, 0);
+			}
 
 			gf.CallZyuchuList();
 			gf.AddEvent(14, 0, 0);
