@@ -17,6 +17,8 @@ public class MarketTests
 		Assert.Equal(fundsAtRelease + copies / 10, GameProcess.Number(screen, @"text \d+,5 ([\d,]+)万円"));
 		// The first week's report (event 11), after the first fans (event 28), tells the same copies.
 		game.RunUntil(string.Format("{0:#,0}本でした", copies), 60);
+		// With the first game out, the news tells how contents are found (event 21 case 8).
+		game.RunUntil("内容の発見方法", 60);
 	}
 
 	// The office's main menu: 情報, 市場ﾘｻｰﾁ, 収支一覧表: the 人件費 row's expense this week (週間) and this month (月間).
@@ -107,5 +109,29 @@ public class MarketTests
 		game.Menu(0, 0);
 		DevelopGame(game, 0);
 		Assert.Contains("Lv2に成長しました", game.RunUntil("に成長しました", 1500, ""));
+	}
+
+	[Fact]
+	public void BrainTrainingGameGetsItsOwnFanLetter()
+	{
+		using var game = GameProcess.NewGame();
+		// Every genre open (the debug menu's 6th grant), staff from 知人の紹介, then 新規企画 with the genre 脳トレ.
+		game.Debug(7, 0, 5);
+		game.Keys("soft2", "down", "fire", "down", "down", "fire", "fire");
+		game.Talk();
+		game.Send("frames 250");
+		for (int i = 0; i < 5 && game.Talk().Contains("新規雇用"); i++)
+		{
+			game.Keys("fire");
+		}
+		game.Keys("soft2", "up", "fire", "fire");
+		game.Talk();
+		Assert.Contains("脳トレ", game.Keys("down", "fire", "down", "down", "down", "down", "fire"));
+		game.Keys("down", "down", "down", "fire");
+		game.Talk();
+		game.Keys("down", "down", "down", "down", "down", "down", "down", "down", "fire");
+		game.RunUntilFirstSale(out _, out _);
+		// A month on, the fan writes of the brain training (event 21 case 41), not the general letter.
+		game.RunUntil("御社の脳トレのゲーム", 1500, "");
 	}
 }

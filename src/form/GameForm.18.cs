@@ -84,9 +84,19 @@ namespace form
 			HanbaiTime[s] += TimeWeekHanbai;
 			if (HanbaiTime[s] == 4 * TimeWeekHanbai && GameEnabled[g] == 2 && Rndm(3) == 0)
 			{
-				// A month after its release, a fan may write about the game (event 21 case 45: "この前発売された").
-				FanLetterLists();
-				AddEvent(21, 45, g);
+				// A month after its release, a fan may write about the game (event 21 case 45: "この前発売された"); the first of
+				// the kinds with their own letter (脳トレ, レース, シューティング, 素材集: genre points 4-7) gets that one (cases 41-44).
+				int kind = 37 + ZyanruPoint[GameZyanru[g]];
+				if (kind >= 41 && kind <= 44 && NewsTalk[kind] == 0)
+				{
+					NewsTalk[kind] = 2;
+					AddEvent(21, kind, g);
+				}
+				else
+				{
+					FanLetterLists();
+					AddEvent(21, 45, g);
+				}
 			}
 			if (week == 0 && GameEnabled[g] == 2)
 			{
@@ -638,7 +648,8 @@ namespace form
 			// Once each (NewsTalk[k] 2 once printed), at the moment its text tells of: the summer season ahead in the
 			// newcomer's first May (5); a fourth console on the market (0: consoles with a unit figure, other makers');
 			// a member who has mastered (Lv 5) three jobs (1); the move to the medium office (6, a member speaks);
-			// the own console's development begun (18).
+			// the own console's development begun (18); how contents are found, once the first game is out (8); the
+			// technologies' prices, once one is owned (19: a kept item, ItemHeruka 0).
 			int consoles = 0;
 			for (int h = 0; h < HardMax; h++)
 			{
@@ -695,6 +706,16 @@ namespace form
 				NewsTalk[18] = 2;
 				AddEvent(21, 18, 0);
 			}
+			else if (NewsTalk[8] == 0 && GameMax > 0)
+			{
+				NewsTalk[8] = 2;
+				AddEvent(21, 8, 0);
+			}
+			else if (NewsTalk[19] == 0 && Technology())
+			{
+				NewsTalk[19] = 2;
+				AddEvent(21, 19, 0);
+			}
 			else if (TimeDay % 4 == 0)
 			{
 				// The special hires (staff points 90-94), one a month once the ad that can find them (grade 3, 4, 5, 5, 5)
@@ -709,6 +730,18 @@ namespace form
 					}
 				}
 			}
+		}
+
+		bool Technology()
+		{
+			for (int i = 0; i < ItemMax; i++)
+			{
+				if (ItemHeruka[i] == 0 && ItemHave[i] > 0)
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		// The expo floor (MainMode 4), one frame: visitors come at the booth's popularity (GameDexNinki) times the
