@@ -64,7 +64,9 @@ namespace form
 				{
 					VisitorMode[v] = 1;
 					VisitorTime[v] = 0;
+					// In at the entrance (DLGID_TESTLIMIT): a move leaves waypoint 101 at (0,0), off the drawn floor.
 					HumanNowPoint[h] = DLGID_TESTLIMIT;
+					NextTarget(DLGID_TESTLIMIT, h, 0);
 					HumanGoalPoint[h] = 10;
 					return;
 				}
@@ -76,8 +78,10 @@ namespace form
 			for (int v = 0; v < VisitorHuman.Length; v++)
 			{
 				int h = VisitorHuman[v];
-				if (VisitorMode[v] == 2 && HumanNowPoint[h] == 101)
+				// Outside again (an office move sends a visitor out too).
+				if (HumanNowPoint[h] == 101)
 				{
+					VisitorMode[v] = 2;
 					HumanGoalPoint[h] = 101;
 				}
 				if (VisitorMode[v] == 1 && HumanStop[h] == 1 && HumanNowPoint[h] == 10)
@@ -94,21 +98,23 @@ namespace form
 						VisitorAsk(v);
 					}
 				}
-				if (VisitorMode[v] != 0)
+			}
+			// A member who went to meet a visitor (HumanMode 8) talks there VISIT_TALK frames, then goes back rested.
+			for (int t = 0; t < HumanMax; t++)
+			{
+				int v = HumanVisitor[t];
+				if (HumanEnabled[t] == 0 || HumanMode[t] != 8 || (VisitorMode[v] == 0 && !(HumanStop[t] == 1 && HumanNowPoint[t] == 10 && ++VisitorTime[v] >= VISIT_TALK)))
 				{
 					continue;
 				}
-				for (int t = 0; t < HumanMax; t++)
+				if (VisitorMode[v] == 0)
 				{
-					if (HumanEnabled[t] > 0 && HumanMode[t] == 8 && HumanVisitor[t] == v && HumanStop[t] == 1 && HumanNowPoint[t] == 10 && ++VisitorTime[v] >= VISIT_TALK)
-					{
-						HumanMode[t] = 0;
-						HumanTairyoku[t] = SyainTaikyu[HumanSyain[t]];
-						HumanGoalPoint[t] = SyainMyDesk[HumanSyain[t]];
-						HumanMeetMode[t] = 1;
-						VisitorLeave(v);
-					}
+					HumanTairyoku[t] = SyainTaikyu[HumanSyain[t]];
+					VisitorLeave(v);
 				}
+				HumanMode[t] = 0;
+				HumanGoalPoint[t] = SyainMyDesk[HumanSyain[t]];
+				HumanMeetMode[t] = 1;
 			}
 		}
 
