@@ -162,9 +162,8 @@ public sealed class GameProcess : IDisposable
 		return Keys("fire");
 	}
 
-	// Staff from 知人の紹介 (the ad's two weeks, then each candidate hired on fire), then 開発, 新規企画 with the
-	// sheet's and the direction points' defaults: the first game's development starts.
-	public void HireAndDevelopFirstGame()
+	// Menu, 社員, 雇用, 知人の紹介: two weeks on, each candidate is hired (fire).
+	public void HireAcquaintances()
 	{
 		Keys("soft2", "down", "fire", "down", "down", "fire", "fire");
 		Talk();
@@ -173,6 +172,13 @@ public sealed class GameProcess : IDisposable
 		{
 			Keys("fire");
 		}
+	}
+
+	// Staff from 知人の紹介 (the ad's two weeks, then each candidate hired on fire), then 開発, 新規企画 with the
+	// sheet's and the direction points' defaults: the first game's development starts.
+	public void HireAndDevelopFirstGame()
+	{
+		HireAcquaintances();
 		Keys("soft2", "up", "fire", "fire");
 		Talk();
 		Keys("down", "down", "down", "down", "fire");

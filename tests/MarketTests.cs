@@ -94,13 +94,7 @@ public class MarketTests
 		using var game = GameProcess.NewGame();
 		// Staff from 知人の紹介, then the first game with the 10 direction points on the first one, which the default
 		// genre (アクション) needs: the genre is at Lv 1 after it.
-		game.Keys("soft2", "down", "fire", "down", "down", "fire", "fire");
-		game.Talk();
-		game.Send("frames 250");
-		for (int i = 0; i < 5 && game.Talk().Contains("新規雇用"); i++)
-		{
-			game.Keys("fire");
-		}
+		game.HireAcquaintances();
 		game.Keys("soft2", "up", "fire", "fire");
 		DevelopGame(game, 10);
 		game.RunUntilFirstSale(out int funds, out int copies);
@@ -117,13 +111,7 @@ public class MarketTests
 		using var game = GameProcess.NewGame();
 		// Every genre open (the debug menu's 6th grant), staff from 知人の紹介, then 新規企画 with the genre 脳トレ.
 		game.Debug(7, 0, 5);
-		game.Keys("soft2", "down", "fire", "down", "down", "fire", "fire");
-		game.Talk();
-		game.Send("frames 250");
-		for (int i = 0; i < 5 && game.Talk().Contains("新規雇用"); i++)
-		{
-			game.Keys("fire");
-		}
+		game.HireAcquaintances();
 		game.Keys("soft2", "up", "fire", "fire");
 		game.Talk();
 		Assert.Contains("脳トレ", game.Keys("down", "fire", "down", "down", "down", "down", "fire"));
