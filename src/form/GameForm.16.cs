@@ -41,7 +41,7 @@ namespace form
 			{
 				// Each month: the contract offers are renewed.
 				CallZyuchuList();
-				// A visitor comes by one month in four.
+				// Each visitor waiting outside comes by one month in four, one a month at most.
 				VisitorCome();
 				// The item seller calls now and then: one month in four on average.
 				if (Rndm(4) == 0)
