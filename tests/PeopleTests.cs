@@ -80,4 +80,17 @@ public class PeopleTests
 		}
 		Assert.Equal(100, last);
 	}
+
+	[Fact]
+	public void AnsweredQuestionIsNotAnsweredAgainLater()
+	{
+		using var game = GameProcess.NewGame();
+		game.HireAcquaintances();
+		game.RunUntil("1年 6月");
+		game.RunUntil("少し休ませてあげますか");
+		// One confirm answers the visitor; the office does not take that key again a thousand frames on.
+		game.Send("key fire");
+		game.Send("frames 1100");
+		Assert.DoesNotContain("市場リサーチ", game.Screen());
+	}
 }

@@ -5,20 +5,7 @@ namespace form
 		// One game step on the office screen: key repeat, events, the expo floor, the info bar, messages and the clock.
 		public void MainProcess()
 		{
-			if (KeyFlag > 0 && KeyFlag != 107 && PanelMode == 0)
-			{
-				KeyTime++;
-				if (KeyTime == 1 || (KeyTime >= 10 && KeyFlag != 5 && KeyFlag != 6 && KeyFlag != 7))
-				{
-					KeyRunOK++;
-					SubKeyEvent();
-				}
-				if (KeyPress <= 0 && KeyRunOK > 0)
-				{
-					KeyFlag = 0;
-					KeyTime = 0;
-				}
-			}
+			SubForm.KeyRepeat(SubKeyEvent);
 
 			DoEvent();
 			ExpoStep();

@@ -4,12 +4,6 @@ namespace form
 	{
 		public void  MainProcess()
 		{
-			int cnt;
-			int T1;
-			int L1;
-			int cflag;
-			int j;
-
 			if (GameForm.ModeForm == 14 || GameForm.ModeForm == 25 || GameForm.ModeForm == 27 || GameForm.ModeForm == 43 || (GameForm.ModeForm == 47 && GameForm.FormPageNow == 1) || GameForm.ModeForm == 49 || GameForm.ModeForm == 7)
 			{
 			}
@@ -42,26 +36,7 @@ namespace form
 				}
 			}
 
-			if (GameForm.KeyFlag > 0 && GameForm.KeyFlag != 107 && GameForm.PanelMode == 0)
-			{
-				GameForm.KeyTime++;
-				L1 = 0;
-				cnt = 0;
-				if (GameForm.KeyTime == 1 || (GameForm.KeyTime >= 10 && GameForm.KeyFlag != 5 && GameForm.KeyFlag != 6 && GameForm.KeyFlag != 7))
-				{
-					cnt = 1;
-				}
-				if (cnt == 1)
-				{
-					GameForm.KeyRunOK++;
-					SubKeyEvent();
-				}
-				if (GameForm.KeyPress <= 0 && GameForm.KeyRunOK > 0)
-				{
-					GameForm.KeyFlag = 0;
-					GameForm.KeyTime = 0;
-				}
-			}
+			KeyRepeat(SubKeyEvent);
 
 			apdat_.frmGame_.DoEvent();
 
@@ -77,6 +52,34 @@ namespace form
 			}
 
 			apdat_.frmGame_.SoftKeyChange();
+		}
+
+		// A key acts on its press; the arrows repeat from its tenth frame. The office screen's game step runs it too.
+		public static void KeyRepeat(System.Action subKeyEvent)
+		{
+			int cnt;
+			int L1;
+
+			if (GameForm.KeyFlag > 0 && GameForm.KeyFlag != 107 && GameForm.PanelMode == 0)
+			{
+				GameForm.KeyTime++;
+				L1 = 0;
+				cnt = 0;
+				if (GameForm.KeyTime == 1 || (GameForm.KeyTime >= 10 && GameForm.KeyFlag != 5 && GameForm.KeyFlag != 6 && GameForm.KeyFlag != 7))
+				{
+					cnt = 1;
+				}
+				if (cnt == 1)
+				{
+					GameForm.KeyRunOK++;
+					subKeyEvent();
+				}
+				if (GameForm.KeyPress <= 0 && GameForm.KeyRunOK > 0)
+				{
+					GameForm.KeyFlag = 0;
+					GameForm.KeyTime = 0;
+				}
+			}
 		}
 	}
 }

@@ -613,9 +613,12 @@ namespace form
 				apdat_.frmGame_.SoftKeyChange();
 				formMan_.DrawAllForms();
 				
-				// Once both the form mode and the menu mode return to 0, the host pops itself.
-				if (GameForm.ModeForm == 0 && GameForm.ModeMenu == 0)
+				// Once both the form mode and the menu mode return to 0, the host pops itself; the key it took
+				// stays with it, so the screen under it does not act on that key again.
+				if (GameForm.ModeForm == 0 && GameForm.ModeMenu == 0) {
+					GameForm.KeyFlag = 0;
 					return base.Pop();
+				}
 			} else if (type_ == TYPE_TWITTED) {
 				if (dialog_ != null) {
 					// The dialog reference is dropped before acting, so its result is handled
