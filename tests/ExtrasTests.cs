@@ -3,8 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using Assets.MonkeyScript.CS_Script;
 using kairo.unity.ui;
+using ThirdPartyAPI_Gamenext;
 using Xunit;
 
 // Sharing, save upload, links, notifications, purchase, analytics and debug flags (issue 10).
@@ -145,12 +145,21 @@ public class ExtrasTests
 	}
 
 	[Fact]
+	public void PurchaseCancelledOffersAgainOnTheNextTry()
+	{
+		using var game = new GameProcess();
+		game.Keys("down", "down", "down");
+		Assert.Contains("(dialog: 去广告", game.Send("key fire"));
+		game.Send("text 取消");
+		Assert.Contains("(dialog: 去广告", game.Send("key fire")); // the login offers the price anew
+	}
+
+	[Fact]
 	public void PurchasePaidRemovesTheRowAndKeepsIt()
 	{
 		string dir = Temp();
 		UnityEngine.Application.persistentDataPath = Path.Combine(dir, "Android", "data", UnityEngine.Application.identifier, "files");
-		Dialog.Answer = d => 0; // 购买, then OK
-		CYReceiver.paid_ = true;
+		Dialog.Answer = d => 0; // OK
 		try {
 			var game = new main.Main();
 			game.Awake();
@@ -162,11 +171,13 @@ public class ExtrasTests
 				c.SetKey(key, false);
 				game.Update();
 			}
+			// The billing stand-in never pays: the test itself sets the purchase's step to bought.
+			ThirdPartyPlatform.iBuyGameNextPlayer = 5;
 			for (int i = 0; i < 8; i++)
 				game.Update();
 			Assert.Equal(1, main.AppData.m_IsPaySuccess_removeAD);
 		} finally {
-			CYReceiver.paid_ = false;
+			ThirdPartyPlatform.iBuyGameNextPlayer = 0;
 			main.AppData.b_isClickToPurchase = false;
 			Dialog.Answer = null;
 		}

@@ -1,22 +1,12 @@
-// Stand-in for the publisher's order server client: unpaid billing fails every order; paid billing confirms it.
-using ThirdPartyAPI_Gamenext;
-
+// Stand-in for the publisher's order server client: billing is unpaid, so every order fails.
 namespace Assets.MonkeyScript.CS_Script {
 	public class NetSender : Singleton<NetSender> {
-		private int orderCount_;
-
 		public void RequestPayAddOrder(string productId, int payChannelId, string channelId) {
-			if (!CYReceiver.paid_) {
-				CYReceiver.PayFailed = true;
-				return;
-			}
-			CYReceiver.orders_[productId] = "order" + ++orderCount_;
+			CYReceiver.PayFailed = true;
 		}
 
+		// Called only once a payment has finished, which never happens here.
 		public void SendGetPayIsBuy() {
-			if (CYReceiver.paid_) {
-				ThirdPartyPlatform.iBuyGameNextPlayer = 5;
-			}
 		}
 	}
 }
