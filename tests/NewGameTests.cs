@@ -23,6 +23,18 @@ public class NewGameTests
 	}
 
 	[Fact]
+	public void CompanyNameIsCutTo14Characters()
+	{
+		using var game = new GameProcess();
+		game.Send("key fire");
+		game.Send("text ABCDEFGHIJKLMNOPQRSTUVWXYZ1234");
+		game.Send("frames 30");
+		game.Send("key fire");
+		game.Send("frames 20");
+		Assert.Contains("これからABCDEFGHIJKLMNの秘書", game.Screen());
+	}
+
+	[Fact]
 	public void BannedNameIsRefusedAndNoGameStarts()
 	{
 		using var game = new GameProcess();

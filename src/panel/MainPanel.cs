@@ -24,9 +24,12 @@ namespace panel {
 			open_ = this;
 		}
 
-		// Host: the typed text on confirm, null on cancel.
+		// Host: the typed text on confirm (cut to maxLines_ characters, as a phone's text panel keeps it), null on cancel.
 		public void Answer(string text) {
 			open_ = null;
+			if (text != null && text.Length > maxLines_) {
+				text = text.Substring(0, maxLines_);
+			}
 			result_ = text;
 			callback_(text);
 		}
