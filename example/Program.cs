@@ -36,8 +36,9 @@ public static class Program
 		Canvas.GetInstance().SetKey(startKeys, true);
 		game.Start();
 		Canvas.GetInstance().SetKey(startKeys, false);
+		testButton button = new testButton();
 		Frame(game, 1);
-		Console.WriteLine("Commands: tap X Y | key up/down/left/right/fire/soft1/soft2 | text WORDS | frames N | screen | quit");
+		Console.WriteLine("Commands: tap X Y | key up/down/left/right/fire/soft1/soft2 | text WORDS | frames N | button | screen | quit");
 		while (!Ended()) {
 			Console.Write("> ");
 			string line = input.ReadLine();
@@ -71,6 +72,9 @@ public static class Program
 				break;
 			case "frames":
 				Frame(game, w.Length > 1 ? int.Parse(w[1]) : 1);
+				break;
+			case "button":
+				button.OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
 				break;
 			case "screen":
 				PrintScreen();

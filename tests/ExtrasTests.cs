@@ -186,6 +186,17 @@ public class ExtrasTests
 	}
 
 	[Fact]
+	public void ButtonCommandClicksTestButtonAfterTouch0x1D0000()
+	{
+		// The click's effect (flags, orientation) prints nothing: the example takes it and the game goes on.
+		using var game = GameProcess.NewGame();
+		game.Keys("soft2");
+		game.TapValue(0x1D0000);
+		Assert.DoesNotContain("(unknown command)", game.Send("button"));
+		Assert.Contains("撮影", game.Screen());
+	}
+
+	[Fact]
 	public void PageViewsAreJoinedWithSlashes()
 	{
 		analytics.AnalyticsTracker.TrackPageView(false, "title", "start", "1");
