@@ -301,7 +301,11 @@ public class MenuStaffTests
 		screen = game.Screen();
 		Assert.Contains("自社ファンの変化", screen);
 		Assert.True(int.Parse(Regex.Match(screen, @"\+ (\d+)人").Groups[1].Value) > 0, screen);
+		string total = Regex.Match(screen, @"のファン 合計 (\S+)").Groups[1].Value;
 		Assert.Contains("宣伝方法", game.Keys("fire"));
+		// 市場ﾘｻｰﾁ's fans page tells the same company total at once.
+		game.Menu(3, 2);
+		Assert.Contains("テスト社のファン 合計 " + total + "\n", game.Keys("right"));
 		// The first radio ad (the third row; the debug menu's funds pay it) is talked of the week after (event 15).
 		game.Debug(7);
 		game.Menu(2, 0);

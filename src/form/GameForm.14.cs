@@ -2,7 +2,7 @@ namespace form
 {
 	public partial class GameForm : MyFormBase
 	{
-		// One game step on the office screen: key repeat, events, the expo floor, the info bar, messages and the clock.
+		// One game step on the office screen: key repeat, events, the expo floor, the info bar, the fan total, messages and the clock.
 		public void MainProcess()
 		{
 			SubForm.KeyRepeat(SubKeyEvent);
@@ -10,6 +10,7 @@ namespace form
 			DoEvent();
 			ExpoStep();
 			BuildInfoList();
+			FanTotal();
 
 			if (InfoTime > 0)
 			{

@@ -451,17 +451,22 @@ namespace form
 			return false;
 		}
 
-		// The fans: their total (KaishaFanMax) and last year's (GameKakoZinko); the new school year's generation change
-		// each April from the second year (event 22); a year without a release (event 24 case 4, once: EventCall[20], cleared at release);
-		// the company's leaning (KaishaHoukouData) noticed each half year (event 15 cases 30-34). Genre and content
-		// fashions fade back by one a month toward where they began (Ninki Moto).
-		void Fans()
+		// The company's fans (KaishaFanMax): the sum of its groups, kept with them at each game step.
+		public void FanTotal()
 		{
 			KaishaFanMax = 0;
 			for (int i = 0; i < 10; i++)
 			{
 				KaishaFanMax += GameZinko[i % 5][i / 5];
 			}
+		}
+
+		// The fans: last year's total (GameKakoZinko); the new school year's generation change
+		// each April from the second year (event 22); a year without a release (event 24 case 4, once: EventCall[20], cleared at release);
+		// the company's leaning (KaishaHoukouData) noticed each half year (event 15 cases 30-34). Genre and content
+		// fashions fade back by one a month toward where they began (Ninki Moto).
+		void Fans()
+		{
 			int week = TimeDay % DebugFaceMax;
 			if (week == 0)
 			{

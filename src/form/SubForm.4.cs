@@ -41,6 +41,7 @@ namespace form
 			apdat_.frmGame_.DoEvent();
 
 			apdat_.frmGame_.BuildInfoList();
+			apdat_.frmGame_.FanTotal();
 
 			if (GameForm.KaishaNinki < 0)
 			{
