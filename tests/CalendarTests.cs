@@ -82,12 +82,12 @@ public class CalendarTests
 	public void SpecialHireComesOnceTheNewsOfThemIsOut()
 	{
 		using var game = GameProcess.NewGame();
-		// Funds from the debug menu, then its office-move offer (its 8th event), taken: the medium office opens 就職説明会.
+		// Funds from the debug menu, then its office-move offer (its 8th event), taken: the medium office opens 専門学校.
 		game.Debug(7);
 		game.Debug(9, 0, 7);
 		game.RunUntil("新しい事務所に引っ越しました", 30, ".");
 		game.RunUntil("謎の覆面男", 30);
-		// Menu, 社員, 雇用, 就職説明会 (four weeks): the masked man comes last among the candidates.
+		// Menu, 社員, 雇用, 専門学校 (four weeks): the masked man comes last among the candidates.
 		game.ToOffice();
 		game.Keys("soft2", "down", "fire", "down", "down", "fire", "down", "down", "down", "fire");
 		game.Talk();

@@ -4,7 +4,7 @@ using Xunit;
 // The main menu's 社員 and 行動 jobs (issue 8 points 2 and 3).
 public class MenuStaffTests
 {
-	// 社員, 雇用 by a method (0 知人の紹介, 2 求人雑誌); when the candidates come, the first `count` are hired.
+	// 社員, 雇用 by a method (0 知人の紹介, 2 求人サイト); when the candidates come, the first `count` are hired.
 	static void Hire(GameProcess game, int method, int count)
 	{
 		Assert.Contains("何で探しますか", game.Menu(1, 2));
@@ -129,10 +129,11 @@ public class MenuStaffTests
 	public void HiringUntilTheOfficeIsFullAsksWhoToFire()
 	{
 		using var game = GameProcess.NewGame();
-		// 雇用, 求人雑誌 (80万, four weeks).
+		// 雇用, 求人サイト (80万, four weeks): the secretary posts on a job site; its results come under that name.
 		game.Menu(1, 2);
 		Assert.Equal(420, GameProcess.Funds(game.Keys("down", "down", "fire")));
 		game.Talk();
+		Assert.Contains("先日の『求人サイト』", game.RunUntil("で募った"));
 		string screen = game.RunUntil("新規雇用");
 		// The first is hired; key 5 shows the company's staff and back returns to the candidates.
 		game.Keys("fire");
