@@ -1,16 +1,6 @@
 // Stand-in for the framework's form base class: the members a form overrides, with do-nothing defaults.
 namespace kairo.unity.form {
 	public abstract class FormBase {
-		private readonly int id_;
-
-		protected FormBase() {
-		}
-
-		// id is what GetId returns.
-		protected FormBase(int id) {
-			id_ = id;
-		}
-
 		public virtual bool Init() {
 			return true;
 		}
@@ -42,7 +32,7 @@ namespace kairo.unity.form {
 		}
 
 		public virtual int GetId() {
-			return id_;
+			return 0;
 		}
 	}
 }

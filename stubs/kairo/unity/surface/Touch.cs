@@ -1,4 +1,4 @@
-// Stand-in for the framework's touch types: TouchOption (how a touch area behaves), TouchComponent, TouchEvent and KeyEvent.
+// Stand-in for the framework's touch types: TouchOption (how a touch area behaves), TouchComponent and TouchEvent.
 namespace kairo.unity.surface {
 	public class TouchOption {
 		// Flags given to Create(int) or Flag(int).
@@ -63,9 +63,5 @@ namespace kairo.unity.surface {
 			this.type = type;
 			this.component = component;
 		}
-	}
-
-	// Named by the program's usings only.
-	public class KeyEvent {
 	}
 }

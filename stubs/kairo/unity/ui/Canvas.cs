@@ -38,8 +38,6 @@ namespace kairo.unity.ui {
 		private int touchY_;
 
 		private readonly string[] softLabels_ = new string[4];
-		private int background_;
-		private bool linearFilter_;
 		private Graphics screen_;
 		private kairo.unity.surface.SurfaceManager surfaceManager_;
 
@@ -142,10 +140,6 @@ namespace kairo.unity.ui {
 			return touchDown_ && !touchPrev_;
 		}
 
-		public bool IsTouchReleased() {
-			return !touchDown_ && touchPrev_;
-		}
-
 		public void SetSoftLabel(int index, string label) {
 			softLabels_[index] = label;
 		}
@@ -158,20 +152,11 @@ namespace kairo.unity.ui {
 		public void UpdateSoftLabel() {
 		}
 
+		// Nothing is rendered, so the background and the filter change nothing.
 		public void SetBackground(int color) {
-			background_ = color;
-		}
-
-		public int GetBackground() {
-			return background_;
 		}
 
 		public void SetLinearFilterEnable(bool enable) {
-			linearFilter_ = enable;
-		}
-
-		public bool IsLinearFilterEnabled() {
-			return linearFilter_;
 		}
 
 		public int GetWidth() {

@@ -1,4 +1,4 @@
-// Stand-in for the framework's renderer Graphics: keeps origin, clip, color and font as called and records every visible string drawn (nothing is rendered).
+// Stand-in for the framework's renderer Graphics: keeps origin, clip and font as called and records every visible string drawn (nothing is rendered).
 using System.Collections.Generic;
 
 namespace kairo.unity.ui {
@@ -13,7 +13,6 @@ namespace kairo.unity.ui {
 			public string text;
 			public int x;
 			public int y;
-			public int color;
 			public bool screen;
 
 			public override string ToString() {
@@ -33,7 +32,6 @@ namespace kairo.unity.ui {
 		private float clipW_;
 		private float clipH_;
 		private bool clipEnable_ = true;
-		private int color_ = unchecked((int)0xff000000);
 		private Font font_ = new Font();
 		private int flipMode_;
 		private int renderMode_;
@@ -48,12 +46,11 @@ namespace kairo.unity.ui {
 			return unchecked((int)0xff000000) | (r & 0xff) << 16 | (g & 0xff) << 8 | (b & 0xff);
 		}
 
+		// Nothing is rendered, so the color changes nothing.
 		public void SetColor(int color) {
-			color_ = color;
 		}
 
 		public void SetColor(int r, int g, int b) {
-			color_ = GetColorOfRGB(r, g, b);
 		}
 
 		public void SetOrigin(int x, int y) {
@@ -136,15 +133,15 @@ namespace kairo.unity.ui {
 		}
 
 		public void DrawString(string text, float x, float y) {
-			Record(text, x, y, LEFT, color_);
+			Record(text, x, y, LEFT);
 		}
 
 		public void DrawString(string text, float x, float y, int anchor) {
-			Record(text, x, y, anchor, color_);
+			Record(text, x, y, anchor);
 		}
 
 		public void DrawStringBold(string text, float x, float y, int color, int anchor) {
-			Record(text, x, y, anchor, color);
+			Record(text, x, y, anchor);
 		}
 
 		public void Dispose() {
@@ -156,7 +153,7 @@ namespace kairo.unity.ui {
 			}
 		}
 
-		private void Record(string text, float x, float y, int anchor, int color) {
+		private void Record(string text, float x, float y, int anchor) {
 			if (text == null) {
 				return;
 			}
@@ -177,7 +174,6 @@ namespace kairo.unity.ui {
 			s.text = text;
 			s.x = (int)left;
 			s.y = (int)top;
-			s.color = color;
 			s.screen = target_ == null;
 			Drawn.Add(s);
 		}

@@ -1,12 +1,7 @@
-// Stand-in for the framework's Language: the device language (set by the host) and LT, which gives the text back (no translation tables ship).
+// Stand-in for the framework's Language: the device language (Japanese) and LT, which gives the text back (no translation tables ship).
 namespace kairo.unity.util {
 	public static class Language {
 		private static string code_ = "ja-JP";
-
-		// Host: the device language, e.g. "ja-JP" or "en-US".
-		public static void SetLanguageCode(string code) {
-			code_ = code;
-		}
 
 		public static string GetLanguageCode() {
 			return code_;
