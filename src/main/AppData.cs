@@ -327,12 +327,17 @@ namespace main {
 			return Image.CreateImage(240, 240);
 		}
 
+		// A jingle is music: it plays on channel 0 at the music volume.
 		public void PlayJingle(int jingle) {
-			throw new NotImplementedException();
+			frmGame_.SoundPlay(0, jingle);
 		}
 
+		// The command's label at x,y by anchor; returns its rectangle {x, y, width, height}, margin wider on each side.
 		public int[] DrawCommand(Graphics g, string str, int x, int y, int anchor, bool active, int margin, bool cursor, FormBase form, int loopCounter) {
-			throw new NotImplementedException();
+			int w = g.GetFont(null).StringWidth(str);
+			g.DrawString(str, x, y, anchor);
+			x -= (anchor & Graphics.HCENTER) != 0 ? w / 2 : (anchor & Graphics.RIGHT) != 0 ? w : 0;
+			return new int[] { x - margin, y - margin, w + 2 * margin, g.GetFont(null).GetSize() + 2 * margin };
 		}
 	}
 }
