@@ -210,11 +210,12 @@ namespace form
 			ParaTime[6][0] = 1;
 		}
 
-		private bool EventQueued(int mode)
+		// Whether an event of mode waits in the queue; temp -1 is any.
+		private bool EventQueued(int mode, int temp = -1)
 		{
 			for (int i = 0; i < EventMode.Length; i++)
 			{
-				if (EventMode[i] == mode)
+				if (EventMode[i] == mode && (temp == -1 || EventTemp[i] == temp))
 				{
 					return true;
 				}

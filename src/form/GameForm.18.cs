@@ -407,7 +407,7 @@ namespace form
 				{
 					continue;
 				}
-				if (HardEnabled[h] == 1 && TimeDay >= HardYoteiDay[h] && !Queued(2, h))
+				if (HardEnabled[h] == 1 && TimeDay >= HardYoteiDay[h] && !EventQueued(2, h))
 				{
 					AddEvent(2, h, 0);
 				}
@@ -437,18 +437,6 @@ namespace form
 					}
 				}
 			}
-		}
-
-		bool Queued(int mode, int temp)
-		{
-			for (int i = 0; i < EventMode.Length; i++)
-			{
-				if (EventMode[i] == mode && EventTemp[i] == temp)
-				{
-					return true;
-				}
-			}
-			return false;
 		}
 
 		// The fans: their total (KaishaFanMax) and last year's (GameKakoZinko); the new school year's generation change

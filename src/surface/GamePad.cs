@@ -1,4 +1,4 @@
-// The on-screen game pad: its display mode and which of its keys are touched.
+// The on-screen game pad: its display mode; no pad key is drawn here, so none is ever touched.
 namespace surface {
 	public class GamePad {
 		public static bool versionVisible_;
@@ -6,8 +6,6 @@ namespace surface {
 		private static GamePad instance_;
 
 		private int mode_;
-		// Bit n set while pad key n is touched.
-		public int touchKeys_;
 
 		public static GamePad GetInstance() {
 			if (instance_ == null) {
@@ -25,7 +23,7 @@ namespace surface {
 		}
 
 		public bool CheckTouch(int key) {
-			return (touchKeys_ & (1 << key)) != 0;
+			return false;
 		}
 	}
 }
