@@ -65,7 +65,7 @@ public class MarketTests
 	}
 
 	[Fact]
-	public void ConsoleIsAnnouncedAtItsDateAndGoesOnSale()
+	public void ConsolesComeAndGoAtTheirDates()
 	{
 		using var game = GameProcess.NewGame();
 		// para.txt: ホームステーション2 is announced in year 3, month 4.
@@ -73,6 +73,13 @@ public class MarketTests
 		Assert.Contains("3年 4月 1週", game.RunUntil("新しいハードを発表"));
 		game.ToOffice();
 		Assert.Contains("ホームステーション2", Consoles(game));
+		// ﾌｧﾐｵﾝ (year 6, month 4) is the fourth with unit figures, told of in the magazine, and ships its millionth unit.
+		Assert.Contains("6年 4月", game.RunUntil("ｹﾞｰﾑ戦国時代の幕開け", 1500));
+		Assert.Contains("ﾌｧﾐｵﾝ", game.RunUntil("ついに100万台突破", 1500));
+		// ホームステーション's sale ends in year 9, month 1: told three months before, then gone from the share list.
+		Assert.Contains("8年 10月 1週", game.RunUntil("ホームステーションの販売が", 1500));
+		game.RunUntil("9年 1月 2週", 1500);
+		Assert.DoesNotContain(" ホームステーション\n", Consoles(game));
 	}
 	// From 開発, 新規企画: starts the game with the sheet's defaults and the direction points as they stand (right presses
 	// first add points to the first direction).
