@@ -57,6 +57,8 @@ public class DevelopmentTests
 		}
 		Assert.Contains("α版", seen);
 		Assert.Contains("β版", seen);
+		// kumi.txt rates アクション with 忍者 a masterpiece (傑作です): the finished game's report tells of it.
+		Assert.Contains("組み合わせの良さは", seen);
 		Assert.True(progress.Count >= 3 && progress[0] < progress[progress.Count - 1], string.Join(",", progress));
 		// Form 17 with the finished game: 出荷する releases it to the magazine review.
 		Assert.Contains("ゲームソフトが完成", screen);

@@ -233,6 +233,15 @@ namespace main {
 			frmGame_.LoadPara(-1);
 			// The awards draw rival titles from the first TaisyoMotoCorpMax rows.
 			GameForm.TaisyoMotoCorpMax = GameForm.TaisyoCorpMax;
+			// The genre x content pairings (kumi.txt) as the debug editor prints them: "genres_contents_ratings",
+			// one digit a pair, content by content.
+			InputStream istr = new JarInflater(ReadRecord(1, 0)).GetInputStream("kumi.txt");
+			string[] kumi = System.Text.Encoding.UTF8.GetString(kairo.unity.util.StreamUtil.Read(istr)).Trim().Trim('"').Split('_');
+			istr.Close();
+			int genres = int.Parse(kumi[0]);
+			for (int i = 0; i < kumi[2].Length; i++) {
+				GameForm.KumiZyanruNaiyo[i % genres][i / genres] = (sbyte)(kumi[2][i] - '0');
+			}
 		}
 
 		// Zeroes each array; a jagged table passed alone is its rows, so its rows are zeroed.
