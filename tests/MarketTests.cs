@@ -19,6 +19,11 @@ public class MarketTests
 		game.RunUntil(string.Format("{0:#,0}本でした", copies), 60);
 		// With the first game out, the news tells how contents are found (event 21 case 8).
 		game.RunUntil("内容の発見方法", 60);
+		// 市場ﾘｻｰﾁ's share list: 過去開発 is the highlighted console's own (ホームステーション, none), not the PC's one.
+		game.ToOffice();
+		string shares = Consoles(game);
+		Assert.Contains("text 26,94 ホームステーション\n", shares);
+		Assert.Contains(" 0回\n", shares);
 	}
 
 	// The office's main menu: 情報, 市場ﾘｻｰﾁ, 収支一覧表: the 人件費 row's expense this week (週間) and this month (月間).

@@ -568,11 +568,11 @@ namespace form
 						// base has those low bits clear, so every row gets a distinct code.
 						surface.GameView.AddTouch(g, 11, 25, 106 + 16 * num18 - 13, 187, 14, 917504 | num18, (GameForm.FormY + num18 >= GameForm.HardListMax) ? null : kairo.unity.surface.TouchOption.Create(16).Margin(25, 0, 3, 2));
 					}
-					// Past development count for the highlighted machine, list entry FormY +
-					// StatusY. It is drawn only when that entry exists.
+					// Past development count of the highlighted machine, the console that list entry FormY +
+					// StatusY holds. It is drawn only when that entry exists.
 					if (GameForm.FormY + GameForm.StatusY < GameForm.HardListMax)
 					{
-						this.apdat_.frmGame_.DrawString(g, StringUtil.Replace(MyFormBase.LT("<0>回"), JString.ValueOf(GameForm.HardDevelop[GameForm.FormY + GameForm.StatusY])), 210, 210, 1);
+						this.apdat_.frmGame_.DrawString(g, StringUtil.Replace(MyFormBase.LT("<0>回"), JString.ValueOf(GameForm.HardDevelop[GameForm.HardList[GameForm.FormY + GameForm.StatusY]])), 210, 210, 1);
 					}
 					g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
 					this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("過去開発"), 132, 210);
