@@ -3,20 +3,14 @@ using Xunit;
 
 public class CalendarTests
 {
-	// Weeks since 1年 1月 1週 of the header's date.
-	static int Weeks(string screen)
-	{
-		Match m = Regex.Match(screen, @"text 8,5 (\d+)年 (\d+)月 (\d+)週");
-		return ((int.Parse(m.Groups[1].Value) - 1) * 12 + int.Parse(m.Groups[2].Value) - 1) * 4 + int.Parse(m.Groups[3].Value) - 1;
-	}
-
 	[Fact]
 	public void HiringAdBringsCandidatesAfterItsWeeks()
 	{
 		using var game = GameProcess.NewGame();
 		Assert.Contains("1年 1月 1週", game.Screen());
 		// Menu, 社員, 雇用, 知人の紹介 (10万円, 2 weeks).
-		game.Keys("soft2", "down", "fire", "down", "down", "fire", "fire");
+		game.Menu(1, 2);
+		game.Keys("fire");
 		Assert.Contains("490万円", game.Talk());
 		game.Send("frames 150");
 		Assert.Contains("1年 1月 2週", game.Screen());
@@ -51,12 +45,9 @@ public class CalendarTests
 	{
 		using var game = GameProcess.NewGame();
 		// 開発, 受注開発, the first offer's weeks (納期), 受注決定; with no staff nothing is made.
-		string offer = game.Keys("soft2", "fire", "down", "fire", "fire");
-		int weeks = int.Parse(Regex.Match(offer, @"text \d+,160 (\d+)週").Groups[1].Value);
-		game.Keys("fire");
-		game.Send("frames 20");
-		int start = Weeks(game.Talk());
-		Assert.Equal(start + weeks, Weeks(game.RunUntil("納期がきてしまいました")));
+		int weeks = int.Parse(Regex.Match(game.AcceptOffer(), @"text \d+,160 (\d+)週").Groups[1].Value);
+		int start = GameProcess.Weeks(game.Screen());
+		Assert.Equal(start + weeks, GameProcess.Weeks(game.RunUntil("納期がきてしまいました")));
 	}
 
 	[Fact]
@@ -88,8 +79,8 @@ public class CalendarTests
 		game.RunUntil("新しい事務所に引っ越しました", 30, ".");
 		game.RunUntil("謎の覆面男", 30);
 		// Menu, 社員, 雇用, 専門学校 (four weeks): the masked man comes last among the candidates.
-		game.ToOffice();
-		game.Keys("soft2", "down", "fire", "down", "down", "fire", "down", "down", "down", "fire");
+		game.Menu(1, 2);
+		game.Keys("down", "down", "down", "fire");
 		game.Talk();
 		game.RunUntil("新規雇用", 20);
 		Assert.Contains("覆面男", game.Keys("left"));

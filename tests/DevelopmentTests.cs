@@ -65,17 +65,6 @@ public class DevelopmentTests
 		Assert.Contains("雑誌レビュー", game.Screen());
 	}
 
-	// 開発, 受注開発, the first offer's detail, 受注決定: gives the detail.
-	static string AcceptFirstOffer(GameProcess game)
-	{
-		string offer = game.Keys("soft2", "fire", "down", "fire", "fire");
-		Assert.Contains("受注開発-詳細 1/", offer);
-		game.Keys("fire");
-		game.Send("frames 20");
-		game.Talk();
-		return offer;
-	}
-
 	[Fact]
 	public void ContractDoneInTimeIsDeliveredAndPaid()
 	{
@@ -91,7 +80,7 @@ public class DevelopmentTests
 			game.Talk();
 		}
 		game.Keys("soft2", "fire");
-		int fee = int.Parse(Regex.Match(AcceptFirstOffer(game), @"text \d+,177 (\d+)万").Groups[1].Value);
+		int fee = int.Parse(Regex.Match(game.AcceptOffer(), @"text \d+,177 (\d+)万").Groups[1].Value);
 		// Form 52 shows the fee (報酬); 受け取る pays it.
 		string screen = game.RunUntil("納品完了");
 		Assert.Contains("+" + fee + "万円", screen);
@@ -104,7 +93,7 @@ public class DevelopmentTests
 	{
 		using var game = GameProcess.NewGame();
 		// No staff: nothing is made before the deadline (event 4).
-		string name = Regex.Match(AcceptFirstOffer(game), @"text \d+,71 (.+)").Groups[1].Value;
+		string name = Regex.Match(game.AcceptOffer(), @"text \d+,71 (.+)").Groups[1].Value;
 		game.RunUntil(name + "の納期がきてしまいました");
 		game.RunUntil("間に合ってないじゃないか");
 		game.RunUntil("受注開発に失敗しました");

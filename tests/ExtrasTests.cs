@@ -10,20 +10,6 @@ using Xunit;
 // Sharing, save upload, links, notifications, purchase, analytics and debug flags (issue 10).
 public class ExtrasTests
 {
-	// A new game past the secretary's greeting, on the office screen.
-	static GameProcess NewGame(params string[] options)
-	{
-		var game = new GameProcess(null, options);
-		game.Send("key fire");
-		game.Send("text テスト社");
-		for (int i = 0; i < 6; i++) {
-			game.Send("frames 20");
-			game.Send("key fire");
-		}
-		game.Send("frames 5");
-		return game;
-	}
-
 	static string Temp()
 	{
 		return Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
@@ -32,7 +18,7 @@ public class ExtrasTests
 	[Fact]
 	public void ShareAsksAndSharesTheCapturedPicture()
 	{
-		using var game = NewGame();
+		using var game = GameProcess.NewGame();
 		game.Send("key soft1"); // quick save: the share's save writes the game block
 		game.Send("frames 20");
 		game.Send("key soft2");
@@ -119,12 +105,12 @@ public class ExtrasTests
 	public void PushIntroAsksOnceNotificationsAreOff()
 	{
 		// The intro follows the greeting; it starts on いいえ, which closes it.
-		using (var no = NewGame("notify=off")) {
+		using (var no = GameProcess.NewGame(null, "notify=off")) {
 			Assert.Contains("プッシュ通知", no.Screen());
 			Assert.DoesNotContain("jumpNotificationSettings", no.Send("key fire"));
 			Assert.DoesNotContain("プッシュ通知", no.Screen());
 		}
-		using var yes = NewGame("notify=off");
+		using var yes = GameProcess.NewGame(null, "notify=off");
 		yes.Send("key left");
 		Assert.Contains("(plugin: jumpNotificationSettings)", yes.Send("key fire"));
 	}
@@ -207,10 +193,10 @@ public class ExtrasTests
 	public void DebugFlag8RunsTwoStepsAFrame()
 	{
 		// A week is 100 steps: after 60 frames only the doubled clock has turned it.
-		using var normal = NewGame();
+		using var normal = GameProcess.NewGame();
 		normal.Send("frames 60");
 		Assert.Contains("1週", normal.Screen());
-		using var fast = NewGame("keys=256");
+		using var fast = GameProcess.NewGame(null, "keys=256");
 		fast.Send("frames 60");
 		Assert.Contains("2週", fast.Screen());
 	}

@@ -58,10 +58,10 @@ public sealed class GameProcess : IDisposable
 		return Send("tap " + x + " " + y);
 	}
 
-	// A new game (company テスト社) past the secretary's greeting, on the office screen.
-	public static GameProcess NewGame(string dataDir = null)
+	// A new game (company テスト社) past the secretary's greeting, on the office screen (options: as the constructor's).
+	public static GameProcess NewGame(string dataDir = null, params string[] options)
 	{
-		var game = new GameProcess(dataDir);
+		var game = new GameProcess(dataDir, options);
 		game.Send("key fire");
 		game.Send("text テスト社");
 		game.Send("frames 30");
@@ -162,28 +162,72 @@ public sealed class GameProcess : IDisposable
 		return Keys("fire");
 	}
 
-	// Menu, 社員, 雇用, 知人の紹介: two weeks on, each candidate is hired (fire).
-	public void HireAcquaintances()
+	// Menu, 社員, 雇用, 知人の紹介: when the candidates come (two weeks on), the first count (all by default) are hired
+	// on fire and back ends the hiring; back on the office.
+	public void HireAcquaintances(int count = 5)
 	{
-		Keys("soft2", "down", "fire", "down", "down", "fire", "fire");
+		Menu(1, 2);
+		Keys("fire");
 		Talk();
-		Send("frames 250");
-		for (int i = 0; i < 5 && Talk().Contains("新規雇用"); i++)
+		RunUntil("新規雇用");
+		for (int i = 0; i < count && Screen().Contains("新規雇用"); i++)
 		{
 			Keys("fire");
+			Talk();
 		}
+		if (Screen().Contains("新規雇用"))
+		{
+			Assert.Contains("雇用を終了します", Keys("soft2"));
+			Keys("fire");
+		}
+		ToOffice();
 	}
 
-	// Staff from 知人の紹介 (the ad's two weeks, then each candidate hired on fire), then 開発, 新規企画 with the
-	// sheet's and the direction points' defaults: the first game's development starts.
-	public void HireAndDevelopFirstGame()
+	// 開発, 新規企画: the sheet's defaults, 決定; the direction points as they stand (rights: right presses first add
+	// points to the first direction), 決定: the game's development starts.
+	public void DevelopGame(int rights = 0)
+	{
+		Menu(0, 0);
+		Talk();
+		Keys("up", "fire");
+		Talk();
+		for (int i = 0; i < rights; i++)
+		{
+			Keys("right");
+		}
+		Keys("up", "fire");
+	}
+
+	// Staff from 知人の紹介 (each candidate hired), then the first game's development (DevelopGame).
+	public void HireAndDevelopFirstGame(int rights = 0)
 	{
 		HireAcquaintances();
-		Keys("soft2", "up", "fire", "fire");
+		DevelopGame(rights);
+	}
+
+	// 開発, 受注開発, the offer's detail (next: right presses from the first), 受注決定: gives the detail.
+	public string AcceptOffer(int next = 0)
+	{
+		Menu(0, 1);
+		string offer = Keys("fire");
+		for (int i = 0; i < next; i++)
+		{
+			offer = Keys("right");
+		}
+		Assert.Contains("受注開発-詳細 " + (next + 1) + "/", offer);
+		string name = Regex.Match(offer, @"text \d+,71 (.+)").Groups[1].Value;
+		Keys("fire");
+		Send("frames 20");
+		Assert.Contains(name + "を受注しました", Screen().Replace("\ntext 36,106 ", ""));
 		Talk();
-		Keys("down", "down", "down", "down", "fire");
-		Talk();
-		Keys("down", "down", "down", "down", "down", "down", "down", "down", "fire");
+		return offer;
+	}
+
+	// Weeks since 1年 1月 1週 of the header's date.
+	public static int Weeks(string screen)
+	{
+		Match m = Regex.Match(screen, @"text 8,5 (\d+)年 (\d+)月 (\d+)週");
+		return ((int.Parse(m.Groups[1].Value) - 1) * 12 + int.Parse(m.Groups[2].Value) - 1) * 4 + int.Parse(m.Groups[3].Value) - 1;
 	}
 
 	// The first group of the pattern as a number (its commas dropped), or -1 where it does not match.

@@ -74,19 +74,6 @@ public class MarketTests
 		game.ToOffice();
 		Assert.Contains("ホームステーション2", Consoles(game));
 	}
-	// From 開発, 新規企画: starts the game with the sheet's defaults and the direction points as they stand (right presses
-	// first add points to the first direction).
-	static void DevelopGame(GameProcess game, int rights)
-	{
-		game.Talk();
-		game.Keys("down", "down", "down", "down", "fire");
-		game.Talk();
-		for (int i = 0; i < rights; i++)
-		{
-			game.Keys("right");
-		}
-		game.Keys("down", "down", "down", "down", "down", "down", "down", "down", "fire");
-	}
 
 	[Fact]
 	public void GenreGrowsALevelAtTheReleaseOfAGameThatGatheredItsDirectionPoints()
@@ -94,14 +81,11 @@ public class MarketTests
 		using var game = GameProcess.NewGame();
 		// Staff from 知人の紹介, then the first game with the 10 direction points on the first one, which the default
 		// genre (アクション) needs: the genre is at Lv 1 after it.
-		game.HireAcquaintances();
-		game.Keys("soft2", "up", "fire", "fire");
-		DevelopGame(game, 10);
+		game.HireAndDevelopFirstGame(10);
 		game.RunUntilFirstSale(out int funds, out int copies);
 		// The second game of the same genre gathers the 10 points Lv 1 needs: at its release the genre grows (event 23);
 		// its planner, release and review go on with confirm.
-		game.Menu(0, 0);
-		DevelopGame(game, 0);
+		game.DevelopGame();
 		Assert.Contains("Lv2に成長しました", game.RunUntil("に成長しました", 1500, ""));
 	}
 

@@ -31,26 +31,12 @@ public class MenuDevTests
 		Assert.Contains("一作目の開発", game.Screen());
 	}
 
-	// 開発, 受注開発, the first offer's detail, the next one, 受注決定: gives the offer's name.
-	static string AcceptSecondOffer(GameProcess game)
-	{
-		game.Keys("soft2", "fire", "down", "fire", "fire");
-		string screen = game.Keys("right");
-		Assert.Contains("詳細 2/", screen);
-		string shown = Regex.Match(screen, @"text \d+,71 (.+)").Groups[1].Value;
-		game.Keys("fire");
-		game.Send("frames 20");
-		Assert.Contains(shown + "を受注しました", game.Screen().Replace("\ntext 36,106 ", ""));
-		game.Talk();
-		game.Send("frames 20");
-		return shown;
-	}
-
 	[Fact]
 	public void ContractAcceptedIsTheOfferShown()
 	{
 		using var game = GameProcess.NewGame();
-		string shown = AcceptSecondOffer(game);
+		// The second offer is accepted.
+		string shown = Regex.Match(game.AcceptOffer(1), @"text \d+,71 (.+)").Groups[1].Value;
 		// The info bar's cursor is on the contract; fire opens it.
 		string screen = game.Keys("fire");
 		Assert.Contains("受注開発中", screen);
@@ -61,7 +47,7 @@ public class MenuDevTests
 	public void InfoBarScrollsAndOpensTheRowUnderItsCursor()
 	{
 		using var game = GameProcess.NewGame();
-		AcceptSecondOffer(game);
+		game.AcceptOffer(1);
 		// Up scrolls to the company row; a tap on the bar opens the market research.
 		game.Keys("up");
 		game.Send("frames 10");

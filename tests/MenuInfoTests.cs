@@ -13,12 +13,6 @@ public class MenuInfoTests
 		return Regex.Match(screen, @"text 8,5 (\d+年 \d+月 \d+週)").Groups[1].Value;
 	}
 
-	static int Weeks(string screen)
-	{
-		Match m = Regex.Match(screen, @"text 8,5 (\d+)年 (\d+)月 (\d+)週");
-		return ((int.Parse(m.Groups[1].Value) - 1) * 12 + int.Parse(m.Groups[2].Value) - 1) * 4 + int.Parse(m.Groups[3].Value) - 1;
-	}
-
 	static bool AtOffice(string screen)
 	{
 		return screen.Contains("[セーブ] [メニュー]") && !screen.Contains("大賞");
@@ -29,12 +23,12 @@ public class MenuInfoTests
 	{
 		for (int i = 0; i < 5; i++)
 		{
-			int weeks = Weeks(game.ToOffice());
+			int weeks = GameProcess.Weeks(game.ToOffice());
 			game.Send("frames 100");
 			string screen = game.Screen();
 			if (AtOffice(screen))
 			{
-				return Weeks(screen) - weeks;
+				return GameProcess.Weeks(screen) - weeks;
 			}
 		}
 		return -1;

@@ -4,38 +4,10 @@ using Xunit;
 // The main menu's 社員 and 行動 jobs (issue 8 points 2 and 3).
 public class MenuStaffTests
 {
-	// 社員, 雇用 by a method (0 知人の紹介, 2 求人サイト); when the candidates come, the first `count` are hired.
-	static void Hire(GameProcess game, int method, int count)
-	{
-		Assert.Contains("何で探しますか", game.Menu(1, 2));
-		for (int i = 0; i < method; i++)
-		{
-			game.Keys("down");
-		}
-		game.Keys("fire");
-		game.Talk();
-		game.RunUntil("新規雇用");
-		for (int i = 0; i < count; i++)
-		{
-			game.Keys("fire");
-			game.Talk();
-		}
-		// Back on the candidates ends the hiring (はい).
-		if (game.Screen().Contains("新規雇用"))
-		{
-			Assert.Contains("雇用を終了します", game.Keys("soft2"));
-			game.Keys("fire");
-		}
-		game.ToOffice();
-	}
-
-	// 開発, 新規企画: the sheet's choices as they are, 決定, the points as they are, 決定; the office runs
-	// until the game is done, and it ships.
+	// 開発, 新規企画 with the defaults; the office runs until the game is done, and it ships.
 	static void DevelopAndShip(GameProcess game)
 	{
-		game.Menu(0, 0);
-		game.Talk();
-		game.Keys("up", "fire", "up", "fire");
+		game.DevelopGame();
 		// The work's own windows (を頼む人, まとめ中, デザイン中, 制作中) go on with confirm.
 		game.RunUntil("ゲームソフトが完成", confirm: "を頼む人|まとめ中|デザイン中|制作中");
 		Assert.Contains("雑誌レビュー", game.Keys("fire"));
@@ -61,7 +33,7 @@ public class MenuStaffTests
 	public void TrainingPaysTheCourseAndRaisesTheStat()
 	{
 		using var game = GameProcess.NewGame();
-		Hire(game, 0, 1);
+		game.HireAcquaintances(1);
 		// 教育する: the member's card, then the courses with the member's stats.
 		Assert.Contains("教育する人を選びます", game.Menu(1, 0));
 		string screen = game.Keys("fire");
@@ -83,7 +55,7 @@ public class MenuStaffTests
 	public void LevelUpSpendsResearchDataAndRaisesTheSalary()
 	{
 		using var game = GameProcess.NewGame();
-		Hire(game, 0, 2);
+		game.HireAcquaintances(2);
 		// Research data comes from development: a game at a time until one member can level up.
 		var price = new Regex(@"研究ﾃﾞｰﾀを(\d+)使います");
 		string screen = null;
@@ -191,7 +163,7 @@ public class MenuStaffTests
 	public void FiringAsksAndKeepsTheLastMember()
 	{
 		using var game = GameProcess.NewGame();
-		Hire(game, 0, 2);
+		game.HireAcquaintances(2);
 		// 解雇する: the first member, はい.
 		string screen = game.Menu(1, 3);
 		Assert.Contains("社員解雇 1/2", screen);
@@ -213,7 +185,7 @@ public class MenuStaffTests
 	public void StaffListShowsTheMembersAndOpensTheirCard()
 	{
 		using var game = GameProcess.NewGame();
-		Hire(game, 0, 2);
+		game.HireAcquaintances(2);
 		string[] members = Members(game);
 		// 情報, 社員一覧: names (short), jobs and salaries; the other tab the stamina.
 		string screen = game.Menu(3, 1);
@@ -242,7 +214,7 @@ public class MenuStaffTests
 		Assert.Equal(funds - 300, GameProcess.Funds(game.Keys("fire")));
 		game.Talk();
 		game.ToOffice();
-		Hire(game, 0, 1);
+		game.HireAcquaintances(1);
 		// ｱｲﾃﾑ使用: the book, the member, the first job offered.
 		screen = game.Menu(2, 1);
 		Assert.Contains("転職の教科書", screen);
@@ -318,7 +290,7 @@ public class MenuStaffTests
 	public void SeatSwapExchangesTwoDesks()
 	{
 		using var game = GameProcess.NewGame();
-		Hire(game, 0, 2);
+		game.HireAcquaintances(2);
 		string[] members = Members(game);
 		// 席替え: the desks with their members' short names.
 		string screen = game.Menu(2, 2);

@@ -16,23 +16,9 @@ public class PeopleTests
 	[Fact]
 	public void TrainedStaffWalksToTheDeskAndRestsBackToFullStamina()
 	{
-		using var game = new GameProcess();
-		game.Send("key fire");
-		game.Send("text テスト社");
-		game.Send("frames 10");
-		game.ToOffice();
-		// Menu, 社員, 雇用, 知人の紹介; the candidates come two weeks later: hire the first, end hiring.
-		game.Keys("soft2");
-		game.TapValue(0x190001);
-		game.Keys("down", "down", "fire", "fire");
-		game.ToOffice();
-		game.Send("frames 250");
-		for (int i = 0; i < 10 && !game.Screen().Contains("雇用する"); i++)
-		{
-			game.Keys("fire");
-		}
-		game.Keys("fire");
-		game.ToOffice();
+		using var game = GameProcess.NewGame();
+		// The first candidate from 知人の紹介 is hired.
+		game.HireAcquaintances(1);
 		Assert.Contains("100%", StaffStamina(game));
 		// Menu, 社員, 教育する: the first course costs 20 of the member's 400 stamina.
 		game.Keys("soft2");

@@ -13,11 +13,6 @@ public class SaveLoadTests
 		return d.Groups[1].Value + " " + f.Groups[1].Value;
 	}
 
-	static bool Office(string screen)
-	{
-		return screen.Contains("soft keys: [セーブ] [メニュー]");
-	}
-
 	[Fact]
 	public void SystemSaveThenRestartLoadsTheSameCompany()
 	{
@@ -26,15 +21,8 @@ public class SaveLoadTests
 		using (var game = GameProcess.NewGame())
 		{
 			dir = game.DataDir;
-			// Menu, 社員, 雇用, 知人の紹介; two weeks on the candidates come: hire the first, end the hiring.
-			game.Keys("soft2", "down", "fire", "down", "down", "fire", "fire");
-			game.Talk();
-			game.Send("frames 250");
-			Assert.Contains("新規雇用", game.Talk());
-			game.Keys("fire");
-			game.Talk();
-			game.Keys("soft2", "fire");
-			Assert.True(Office(game.Screen()), game.Screen());
+			// The first candidate from 知人の紹介 is hired.
+			game.HireAcquaintances(1);
 			// Menu, ｼｽﾃﾑ, セーブ.
 			game.Send("key soft2");
 			game.Send("frames 3");
