@@ -41,16 +41,6 @@ public class CalendarTests
 	}
 
 	[Fact]
-	public void ContractDeadlineComesAfterItsWeeks()
-	{
-		using var game = GameProcess.NewGame();
-		// 開発, 受注開発, the first offer's weeks (納期), 受注決定; with no staff nothing is made.
-		int weeks = int.Parse(Regex.Match(game.AcceptOffer(), @"text \d+,160 (\d+)週").Groups[1].Value);
-		int start = GameProcess.Weeks(game.Screen());
-		Assert.Equal(start + weeks, GameProcess.Weeks(game.RunUntil("納期がきてしまいました")));
-	}
-
-	[Fact]
 	public void YearsEndHoldsTheAwardsForTheYearsGame()
 	{
 		using var game = GameProcess.NewGame();

@@ -89,12 +89,14 @@ public class DevelopmentTests
 	}
 
 	[Fact]
-	public void MissedContractFailsAndIsGone()
+	public void MissedContractFailsAtItsDeadlineAndIsGone()
 	{
 		using var game = GameProcess.NewGame();
-		// No staff: nothing is made before the deadline (event 4).
-		string name = Regex.Match(game.AcceptOffer(), @"text \d+,71 (.+)").Groups[1].Value;
-		game.RunUntil(name + "の納期がきてしまいました");
+		// No staff: nothing is made before the deadline (event 4), which comes the offer's weeks (納期) on.
+		string offer = game.AcceptOffer();
+		string name = Regex.Match(offer, @"text \d+,71 (.+)").Groups[1].Value;
+		int deadline = GameProcess.Weeks(game.Screen()) + int.Parse(Regex.Match(offer, @"text \d+,160 (\d+)週").Groups[1].Value);
+		Assert.Equal(deadline, GameProcess.Weeks(game.RunUntil(name + "の納期がきてしまいました")));
 		game.RunUntil("間に合ってないじゃないか");
 		game.RunUntil("受注開発に失敗しました");
 		// The work is dropped and the offer is no longer listed.
@@ -115,17 +117,13 @@ public class DevelopmentTests
 		Assert.Contains("プログラマー", game.Debug(8));
 		game.Keys("fire");
 		game.Talk();
-		game.Keys("soft2", "fire", "soft2");
-		game.TapValue(0x190001);
-		game.Keys("fire", "fire", "fire");
+		game.Menu(1, 0);
+		game.Keys("fire", "fire");
 		game.Send("frames 60");
 		Assert.Contains("恐竜", game.Screen());
 		game.Keys("fire");
-		game.ToOffice();
 		// 開発, 新規企画, the content list: 恐竜 is there and taken.
-		game.Keys("soft2");
-		game.TapValue(0x190000);
-		game.Keys("fire");
+		game.Menu(0, 0);
 		game.Talk();
 		string list = game.Keys("down", "down", "fire");
 		Assert.Contains("恐竜", list);

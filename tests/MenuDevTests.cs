@@ -75,11 +75,8 @@ public class MenuDevTests
 		}
 		using (var again = new GameProcess(dir))
 		{
-			// ゲームロード; with an autosave too, the slot list's セーブデータを読込.
-			if (again.Keys("down", "fire").Contains("セーブデータを読込"))
-			{
-				again.Keys("down", "fire");
-			}
+			// ゲームロード: the quick save is the only slot and loads at once.
+			again.Keys("down", "fire");
 			again.Send("frames 5");
 			Assert.Contains("1年 1月 4週", again.Screen());
 		}

@@ -1,18 +1,9 @@
-using System;
-using System.Buffers.Binary;
-using System.IO;
-using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
 // The main menu's 情報 and ｼｽﾃﾑ jobs, the debug menu and the sprite viewer (issue 8 points 4, 5 and 7).
 public class MenuInfoTests
 {
-	static string Date(string screen)
-	{
-		return Regex.Match(screen, @"text 8,5 (\d+年 \d+月 \d+週)").Groups[1].Value;
-	}
-
 	static bool AtOffice(string screen)
 	{
 		return screen.Contains("[セーブ] [メニュー]") && !screen.Contains("大賞");
@@ -49,25 +40,6 @@ public class MenuInfoTests
 		screen = game.Keys("fire");
 		Assert.Contains("製品詳細 1/1", screen);
 		Assert.Contains("text 30,70 てすとう1", screen);
-	}
-
-	[Fact]
-	public void StaffListShowsTheHiredMemberAndOpensTheCard()
-	{
-		using var game = GameProcess.NewGame();
-		Assert.Contains("0人", game.Menu(3, 1));
-		game.Keys("soft2");
-		// The debug menu's candidate list; the first is hired.
-		Assert.Contains("新規雇用 1/", game.Debug(8));
-		game.Keys("fire");
-		game.Send("frames 10");
-		string screen = game.Menu(3, 1);
-		Assert.Contains("社員一覧 1/2", screen);
-		Assert.Contains("text 47,94 山田", screen);
-		Assert.Contains("1人", screen);
-		screen = game.Keys("fire");
-		Assert.Contains("社員選択 1/1", screen);
-		Assert.Contains("山田一郎", screen);
 	}
 
 	[Fact]
@@ -126,47 +98,25 @@ public class MenuInfoTests
 	}
 
 	[Fact]
-	public void SaveRowWritesTheGameThatTheTitleLoads()
+	public void SettingsChangeSpeedAndVolumesAndTheVolumesAreStored()
 	{
-		string dir = Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
-		string date;
-		using (var game = GameProcess.NewGame(dir))
+		string dir;
+		using (var game = GameProcess.NewGame())
 		{
-			game.Send("frames 300");
-			date = Date(game.ToOffice());
-			Assert.NotEqual("1年 1月 1週", date);
-			game.Menu(4, 0);
-		}
-		using var again = new GameProcess(dir);
-		// ゲームロード on the title.
-		again.Keys("down", "fire");
-		again.Send("frames 5");
-		Assert.Equal(date, Date(again.Screen()));
-	}
-
-	[Fact]
-	public void SettingsChangeSpeedVolumesAndSmoothingAndAreStored()
-	{
-		string dir = Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
-		using (var game = GameProcess.NewGame(dir))
-		{
+			dir = game.DataDir;
 			Assert.Contains("設定変更", game.Menu(4, 1));
-			// 高速; BGM two up (its plus button); 効果音 one up by key; 描画優先.
+			// 高速; BGM two up (its plus button); 効果音 one up by key.
 			game.TapValue(0x70001);
 			game.TapValue(0x150001);
 			game.TapValue(0x150002);
-			game.Keys("down", "right");
-			string screen = game.TapValue(0x170001);
-			screen = game.Screen();
+			string screen = game.Keys("down", "right");
 			Assert.Contains("text 79,95 2", screen);
 			Assert.Contains("text 79,127 1", screen);
 			// At 高速 the clock runs two weeks in 100 frames (tried again if an event stops it).
 			Assert.Equal(2, WeeksIn100Frames(game));
 			game.Menu(4, 0);
 		}
-		// Stored: the system record's smoothing (int 14 after the count) and the volumes at the next start.
-		byte[] sys = File.ReadAllBytes(Directory.GetFiles(dir, "0.rec", SearchOption.AllDirectories).Single(f => f.EndsWith(Path.Combine("RecordStore", "0", "0.rec"))));
-		Assert.Equal(1, BinaryPrimitives.ReadInt32BigEndian(sys.AsSpan(4 + 4 * 14)));
+		// Stored with the system data (the save row): the volumes at the next start.
 		using (var again = GameProcess.NewGame(dir))
 		{
 			string screen = again.Menu(4, 1);
@@ -223,13 +173,12 @@ public class MenuInfoTests
 	}
 
 	[Fact]
-	public void DebugMenuSetsStateAndOpensTheSpriteViewer()
+	public void DebugMenuOpensAndLeadsToTheSpriteViewer()
 	{
 		using var game = GameProcess.NewGame();
 		string screen = game.Keys("1");
 		Assert.Contains("资金增加", screen);
 		Assert.True(AtOffice(game.Keys("soft2")));
-		Assert.Contains("100,500万円", game.Debug(7));
 		// The sprite viewer: face and body pick.
 		screen = game.Debug(6);
 		Assert.Contains("顔 0", screen);

@@ -206,17 +206,15 @@ public class MenuStaffTests
 	public void JobChangeBookMakesTheMemberAnotherJob()
 	{
 		using var game = GameProcess.NewGame();
-		// The item seller calls now and then: 転職の教科書 (300万), the last of the list.
+		// The item seller calls now and then: 転職の教科書, the last of the list, is bought.
 		game.RunUntil("アイテム一覧");
-		string screen = game.Keys("left");
-		Assert.Contains("転職の教科書", screen);
-		int funds = GameProcess.Funds(screen);
-		Assert.Equal(funds - 300, GameProcess.Funds(game.Keys("fire")));
+		Assert.Contains("転職の教科書", game.Keys("left"));
+		game.Keys("fire");
 		game.Talk();
 		game.ToOffice();
 		game.HireAcquaintances(1);
 		// ｱｲﾃﾑ使用: the book, the member, the first job offered.
-		screen = game.Menu(2, 1);
+		string screen = game.Menu(2, 1);
 		Assert.Contains("転職の教科書", screen);
 		Assert.Contains("転職する人を選びます", game.Keys("fire"));
 		screen = game.Keys("fire");

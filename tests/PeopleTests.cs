@@ -21,9 +21,8 @@ public class PeopleTests
 		game.HireAcquaintances(1);
 		Assert.Contains("100%", StaffStamina(game));
 		// Menu, 社員, 教育する: the first course costs 20 of the member's 400 stamina.
-		game.Keys("soft2");
-		game.TapValue(0x190001);
-		game.Keys("fire", "fire", "fire");
+		game.Menu(1, 0);
+		game.Keys("fire", "fire");
 		game.Send("frames 60");
 		game.Keys("fire");
 		game.ToOffice();

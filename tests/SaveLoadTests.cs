@@ -69,7 +69,7 @@ public class SaveLoadTests
 			Assert.Equal("1年 2月 1週 500万円", DateAndFunds(screen));
 			game.Send("frames 200");
 			game.ToOffice();
-			// Quick save (key 5).
+			// A quick save (key 5) makes the second slot, the manual one, at this date.
 			screen = game.Keys("soft1");
 			Assert.Equal("1年 2月 3週 500万円", DateAndFunds(screen));
 		}
@@ -81,15 +81,10 @@ public class SaveLoadTests
 			Assert.Contains("中断データから再開", screen);
 			Assert.Contains("1年 2月 1週", screen);
 			Assert.Contains("1年 2月 3週", screen);
-			// Row 0 is the auto slot.
+			// Row 0 is the auto slot (row 1, the manual one, HighScoreIsKeptAcrossARestart loads).
 			game.Keys("fire");
 			screen = game.ToOffice();
 			Assert.Equal("1年 2月 1週 500万円", DateAndFunds(screen));
-		}
-		using (var game = new GameProcess(dir))
-		{
-			game.Keys("down", "fire", "down", "fire");
-			Assert.Equal("1年 2月 3週 500万円", DateAndFunds(game.ToOffice()));
 		}
 	}
 

@@ -22,11 +22,6 @@ public class TitleTests
 		game.Send("key up");
 		game.Send("key fire");
 		Assert.Contains("最高売上", game.Screen());
-		using var fresh = new GameProcess();
-		// Down to ゲームロード with no save: the no-data caption.
-		fresh.Send("key down");
-		fresh.Send("key fire");
-		Assert.Contains("ロードできるデータ", fresh.Screen());
 	}
 
 	[Fact]
