@@ -67,17 +67,6 @@ public class DevelopmentTests
 		Assert.Contains("雑誌レビュー", game.Screen());
 	}
 
-	// 開発, 受注開発, the first offer's detail, 受注決定: gives the detail.
-	static string AcceptFirstOffer(GameProcess game)
-	{
-		string offer = game.Keys("soft2", "fire", "down", "fire", "fire");
-		Assert.Contains("受注開発-詳細 1/", offer);
-		game.Keys("fire");
-		game.Send("frames 20");
-		game.Talk();
-		return offer;
-	}
-
 	[Fact]
 	public void ContractDoneInTimeIsDeliveredAndPaid()
 	{
@@ -93,7 +82,7 @@ public class DevelopmentTests
 			game.Talk();
 		}
 		game.Keys("soft2", "fire");
-		int fee = int.Parse(Regex.Match(AcceptFirstOffer(game), @"text \d+,177 (\d+)万").Groups[1].Value);
+		int fee = int.Parse(Regex.Match(game.AcceptOffer(), @"text \d+,177 (\d+)万").Groups[1].Value);
 		// Form 52 shows the fee (報酬); 受け取る pays it.
 		string screen = game.RunUntil("納品完了");
 		Assert.Contains("+" + fee + "万円", screen);
@@ -102,12 +91,14 @@ public class DevelopmentTests
 	}
 
 	[Fact]
-	public void MissedContractFailsAndIsGone()
+	public void MissedContractFailsAtItsDeadlineAndIsGone()
 	{
 		using var game = GameProcess.NewGame();
-		// No staff: nothing is made before the deadline (event 4).
-		string name = Regex.Match(AcceptFirstOffer(game), @"text \d+,71 (.+)").Groups[1].Value;
-		game.RunUntil(name + "の納期がきてしまいました");
+		// No staff: nothing is made before the deadline (event 4), which comes the offer's weeks (納期) on.
+		string offer = game.AcceptOffer();
+		string name = Regex.Match(offer, @"text \d+,71 (.+)").Groups[1].Value;
+		int deadline = GameProcess.Weeks(game.Screen()) + int.Parse(Regex.Match(offer, @"text \d+,160 (\d+)週").Groups[1].Value);
+		Assert.Equal(deadline, GameProcess.Weeks(game.RunUntil(name + "の納期がきてしまいました")));
 		game.RunUntil("間に合ってないじゃないか");
 		game.RunUntil("受注開発に失敗しました");
 		// The work is dropped and the offer is no longer listed.
@@ -128,17 +119,13 @@ public class DevelopmentTests
 		Assert.Contains("プログラマー", game.Debug(8));
 		game.Keys("fire");
 		game.Talk();
-		game.Keys("soft2", "fire", "soft2");
-		game.TapValue(0x190001);
-		game.Keys("fire", "fire", "fire");
+		game.Menu(1, 0);
+		game.Keys("fire", "fire");
 		game.Send("frames 60");
 		Assert.Contains("恐竜", game.Screen());
 		game.Keys("fire");
-		game.ToOffice();
 		// 開発, 新規企画, the content list: 恐竜 is there and taken.
-		game.Keys("soft2");
-		game.TapValue(0x190000);
-		game.Keys("fire");
+		game.Menu(0, 0);
 		game.Talk();
 		string list = game.Keys("down", "down", "fire");
 		Assert.Contains("恐竜", list);

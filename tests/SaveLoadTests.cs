@@ -13,11 +13,6 @@ public class SaveLoadTests
 		return d.Groups[1].Value + " " + f.Groups[1].Value;
 	}
 
-	static bool Office(string screen)
-	{
-		return screen.Contains("soft keys: [セーブ] [メニュー]");
-	}
-
 	[Fact]
 	public void SystemSaveThenRestartLoadsTheSameCompany()
 	{
@@ -26,15 +21,8 @@ public class SaveLoadTests
 		using (var game = GameProcess.NewGame())
 		{
 			dir = game.DataDir;
-			// Menu, 社員, 雇用, 知人の紹介; two weeks on the candidates come: hire the first, end the hiring.
-			game.Keys("soft2", "down", "fire", "down", "down", "fire", "fire");
-			game.Talk();
-			game.Send("frames 250");
-			Assert.Contains("新規雇用", game.Talk());
-			game.Keys("fire");
-			game.Talk();
-			game.Keys("soft2", "fire");
-			Assert.True(Office(game.Screen()), game.Screen());
+			// The first candidate from 知人の紹介 is hired.
+			game.HireAcquaintances(1);
 			// Menu, ｼｽﾃﾑ, セーブ.
 			game.Send("key soft2");
 			game.Send("frames 3");
@@ -81,7 +69,7 @@ public class SaveLoadTests
 			Assert.Equal("1年 2月 1週 500万円", DateAndFunds(screen));
 			game.Send("frames 200");
 			game.ToOffice();
-			// Quick save (key 5).
+			// A quick save (key 5) makes the second slot, the manual one, at this date.
 			screen = game.Keys("soft1");
 			Assert.Equal("1年 2月 3週 500万円", DateAndFunds(screen));
 		}
@@ -93,15 +81,10 @@ public class SaveLoadTests
 			Assert.Contains("中断データから再開", screen);
 			Assert.Contains("1年 2月 1週", screen);
 			Assert.Contains("1年 2月 3週", screen);
-			// Row 0 is the auto slot.
+			// Row 0 is the auto slot (row 1, the manual one, HighScoreIsKeptAcrossARestart loads).
 			game.Keys("fire");
 			screen = game.ToOffice();
 			Assert.Equal("1年 2月 1週 500万円", DateAndFunds(screen));
-		}
-		using (var game = new GameProcess(dir))
-		{
-			game.Keys("down", "fire", "down", "fire");
-			Assert.Equal("1年 2月 3週 500万円", DateAndFunds(game.ToOffice()));
 		}
 	}
 
