@@ -172,14 +172,17 @@ public class ExtrasTests
 	}
 
 	[Fact]
-	public void ButtonCommandClicksTestButtonAfterTouch0x1D0000()
+	public void TestButtonClickClearsTheFlagsTouch0x1D0000Sets()
 	{
-		// The click's effect (flags, orientation) prints nothing: the example takes it and the game goes on.
-		using var game = GameProcess.NewGame();
-		game.Keys("soft2");
-		game.TapValue(0x1D0000);
-		Assert.DoesNotContain("(unknown command)", game.Send("button"));
-		Assert.Contains("撮影", game.Screen());
+		UnityEngine.Application.persistentDataPath = Path.Combine(Temp(), "files");
+		var game = new main.Main();
+		game.Awake();
+		game.Start();
+		new form.SubForm().SetTouchValue(0x1D0000, 0);
+		Assert.True(main.Main.QRCode && GameDefines.canclickbutton);
+		new testButton().OnPointerClick(null);
+		Assert.False(main.Main.QRCode);
+		Assert.False(GameDefines.canclickbutton);
 	}
 
 	[Fact]
