@@ -12,7 +12,7 @@ public sealed class GameProcess : IDisposable
 	readonly Process proc;
 	public readonly string DataDir;
 
-	// options: the example's further arguments (notify=off, keys=N); the random numbers are seeded, so a run repeats.
+	// options: the example's further arguments (notify=off, keys=N, seed=N in place of seed 1); the random numbers are seeded, so a run repeats.
 	public GameProcess(string dataDir = null, params string[] options)
 	{
 		DataDir = dataDir ?? Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));

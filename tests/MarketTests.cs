@@ -104,7 +104,8 @@ public class MarketTests
 	[Fact]
 	public void BrainTrainingGameGetsItsOwnFanLetter()
 	{
-		using var game = GameProcess.NewGame();
+		// A fan writes a month after a release one time in three: with these random numbers the game gets a letter.
+		using var game = GameProcess.NewGame(null, "seed=6");
 		// Every genre open (the debug menu's 6th grant), staff from 知人の紹介, then 新規企画 with the genre 脳トレ.
 		game.Debug(7, 0, 5);
 		game.HireAcquaintances();

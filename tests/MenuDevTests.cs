@@ -35,6 +35,16 @@ public class MenuDevTests
 	public void ContractAcceptedIsTheOfferShown()
 	{
 		using var game = GameProcess.NewGame();
+		// The offers stay for their months: a month on, each of the first month's is still listed at its fee.
+		MatchCollection offers = Regex.Matches(game.Menu(0, 1), @"text 31,(\d+) .+\ntext 179,\1 .+");
+		Assert.NotEmpty(offers);
+		game.ToOffice();
+		game.RunUntil("1年 2月");
+		string later = game.Menu(0, 1);
+		foreach (Match offer in offers)
+		{
+			Assert.Contains(offer.Value, later);
+		}
 		// The second offer is accepted.
 		string shown = Regex.Match(game.AcceptOffer(1), @"text \d+,71 (.+)").Groups[1].Value;
 		// The info bar's cursor is on the contract; fire opens it.
@@ -97,19 +107,24 @@ public class MenuDevTests
 		Assert.Contains("まだゲームを発売したこと", game.Screen());
 		game.Talk();
 		game.Keys("soft2", "soft2");
-		// With funds and a released game (the debug menu's), the third console's licence is bought.
+		// With funds, every console on sale and a released game (the debug menu's), the fifth console's licence is bought.
 		game.Debug(7);
+		game.Debug(7, 0, 6);
 		game.Debug(0, 1);
 		int funds = GameProcess.Funds(game.Screen());
-		game.Keys("soft2", "fire", "fire", "fire", "right", "right");
-		Assert.Contains("600万", game.Screen());
+		game.Keys("soft2", "fire", "fire", "fire", "right", "right", "right", "right");
+		Assert.Contains("2,000万", game.Screen());
 		Assert.Contains("ライセンス交渉に向かいます", game.Keys("fire"));
 		game.Keys("fire");
-		Assert.Contains("できるようになりました", game.RunUntil("できるようになりました", 300));
+		Assert.Contains("開発ができるよ", game.RunUntil("ﾌｧﾐｵﾝでゲーム開発ができるよ", 300));
 		string screen = game.Keys("fire");
 		Assert.Contains("text 108,198 決定", screen);
-		Assert.Equal(funds - 600, GameProcess.Funds(screen));
-		Assert.Contains("text 126,93 ポケットプレイ", game.Keys("fire"));
+		Assert.Equal(funds - 2000, GameProcess.Funds(screen));
+		// ﾌｧﾐｵﾝ's cost factor is 250%: 300万 + (30万 + 170万) × 250% is 800万 on the sheet, and 決定 pays it.
+		screen = game.Keys("fire");
+		Assert.Contains("text 126,93 ﾌｧﾐｵﾝ", screen);
+		Assert.Contains("text 178,70 800万", screen);
+		Assert.Equal(funds - 2800, GameProcess.Funds(game.Keys("down", "down", "down", "down", "fire")));
 	}
 
 	[Fact]

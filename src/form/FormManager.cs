@@ -125,7 +125,10 @@ namespace form
 		public void Capture(surface.GameView view, string[] tables, OnCaptureCompleted completed, bool captureFlag, bool flag2)
 		{
 			string dir = UnityEngine.Application.persistentDataPath;
-			dir = dir.Substring(0, dir.IndexOf("/Android")) + "/welmelia/";
+			if (dir.IndexOf("/Android") >= 0) {
+				dir = dir.Substring(0, dir.IndexOf("/Android"));
+			}
+			dir += "/welmelia/";
 			System.IO.Directory.CreateDirectory(dir);
 			string[] files = new string[tables.Length];
 			for (int i = 0; i < tables.Length; i++) {

@@ -264,7 +264,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = num;
                 }
-                else if (num == 0 || num == 1 || num == 10)
+                else
                 {
                     HumanNowPoint[t] = 53;
                 }

@@ -194,8 +194,8 @@ namespace form
 									}
 								}
 								// Points StatusX at the last sorted entry whose HardPoint equals
-								// MyHardPoint. StatusX is not reset in this branch, so with no
-								// match it keeps its earlier value.
+								// MyHardPoint; with no match, at the first entry.
+								StatusX = 0;
 								for (i = 0; i < HardListMax; i++)
 								{
 									if (HardPoint[HardList[i]] == MyHardPoint)

@@ -74,7 +74,7 @@ namespace form{
 					else if (this.sendState_ == SENDSTATE_CONNECTING)
 					{
 						this.Draw_(0, 0);
-						sbyte[] buffer = null;
+						sbyte[] buffer = new sbyte[0];
 						try
 						{
 							buffer = this.Correct_SaveData();
@@ -203,9 +203,15 @@ namespace form{
 			byte[] b1 = null;
 			byte[] b2 = null;
 			RecordStore record = RecordStore.OpenRecordStore(0);
-			b1 = record.ReadRecord(0);
-			b2 = record.ReadRecord(1);
-			record.CloseRecordStore();
+			try
+			{
+				b1 = record.ReadRecord(0);
+				b2 = record.ReadRecord(1);
+			}
+			finally
+			{
+				record.CloseRecordStore();
+			}
 			int length = 0;
 			sbyte[] buffer = new sbyte[4 + b1.Length + 4 + b2.Length];
 			for (int index = 0; index < 4; index++)

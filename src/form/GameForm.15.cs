@@ -26,7 +26,7 @@ namespace form
 				{
 					HumanFukiTime[t]--;
 				}
-				// Seat 0, the president, is in no staff list and never tires (office 0 has no way out from desk 0).
+				// Seat 0, the president, is in no staff list and never tires.
 				if (HumanSyurui[t] == 0 && HumanZisya[t] > 0)
 				{
 					Stamina(t, pace);

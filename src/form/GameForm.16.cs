@@ -39,7 +39,7 @@ namespace form
 
 			if (TimeDay % 4 == 0)
 			{
-				// Each month: the contract offers are renewed.
+				// Each month: each contract offer has a month less to run, and new offers fill the list.
 				CallZyuchuList();
 				// Each visitor waiting outside comes by one month in four, one a month at most.
 				VisitorCome();

@@ -911,16 +911,23 @@ namespace form
           // SyainMyDesk hold valid indexes.
           HumanIndex = SyainHuman[SyainIndex];
           // Frees the desk, the sprite and the Human slot. It then clears the bubble and ball
-          // timers so no leftover timer shows when the slot is reused.
-          DeskSyain[SyainMyDesk[SyainIndex]] = -1;
+          // timers so no leftover timer shows when the slot is reused. Only type 0 has a desk.
+          if (HumanSyurui[HumanIndex] == 0)
+            {
+              DeskSyain[SyainMyDesk[SyainIndex]] = -1;
+            }
           ObjecEnabled[HumanObjec[HumanIndex]] = 0;
           HumanEnabled[HumanIndex] = 0;
           HumanFukiTime[HumanIndex] = 0;
           HumanBallTime[HumanIndex] = 0;
           SyainGoalHome[SyainIndex] = 0;
           SyainZisya[SyainIndex] = -1;
-          // Frees the seat recorded on the Human so a later type-0 placement can find it again.
-          ZisyaSyain[HumanZisya[HumanIndex]] = -1;
+          // Frees the seat recorded on the Human so a later type-0 placement can find it again;
+          // only type 0 was given a seat.
+          if (HumanSyurui[HumanIndex] == 0)
+            {
+              ZisyaSyain[HumanZisya[HumanIndex]] = -1;
+            }
           SyainEnabled[SyainIndex] = 1;
           a = 0;
           ObjecRefresh = 1;

@@ -575,7 +575,10 @@ namespace form
 				if (GameForm.ZyuchuEnabled[i] == 1 && GameForm.ZyuchuNokoriDay[i] > 0)
 				{
 					GameForm.ZyuchuNokoriDay[i]--;
-					GameForm.ZyuchuEnabled[i] = 0;
+					if (GameForm.ZyuchuNokoriDay[i] == 0)
+					{
+						GameForm.ZyuchuEnabled[i] = 0;
+					}
 				}
 			}
 			GameForm.ZyuchuMax = 0;

@@ -396,7 +396,7 @@ namespace form
 				if(cfg.MyConfig.PRINT){Print("TKumiNinki:"+TNinki+" 追加");};
 				if(cfg.MyConfig.PRINT){Print("TKumiPoint:"+TPoint+"%ｱｯﾌﾟ");};
 				GameNinki[GameIndex]+=TNinki;
-				GameNinki[GameIndex]+=TPoint;
+				GameNinki[GameIndex]+=GameNinki[GameIndex]*TPoint/100;
 				
 				
 				if(KikakuEventTime[7]==1){

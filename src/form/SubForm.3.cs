@@ -948,14 +948,14 @@ namespace form
 					else if (GameForm.ModeForm == 13 && GameForm.StatusY == 4 || GameForm.ModeForm == 45 && GameForm.StatusY == 3)
 					{
 						// Plan cost: HardKaihatuhi, plus ZyanruHiyou times HardHiyouKeisu/100
-						// (divided first, in integers), plus (NaiyoHiyou + 5 × NaiyoNinkiNow)
+						// (multiplied first, then divided), plus (NaiyoHiyou + 5 × NaiyoNinkiNow)
 						// times the same factor, all scaled by (100 + HousinHiyou)%. Example:
 						// Kaihatuhi 100, ZyanruHiyou 50, Keisu 200 (factor 2), NaiyoHiyou 30,
 						// NinkiNow 4: 100 + 100 + 100 = 300, and HousinHiyou 20 makes 360.
 						int num = 0;
 						num += GameForm.HardKaihatuhi[GameForm.KikakuHard];
-						num += GameForm.ZyanruHiyou[GameForm.KikakuZyanru] * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100);
-						num += (GameForm.NaiyoHiyou[GameForm.KikakuNaiyo] + GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo] * 5) * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100);
+						num += GameForm.ZyanruHiyou[GameForm.KikakuZyanru] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100;
+						num += (GameForm.NaiyoHiyou[GameForm.KikakuNaiyo] + GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo] * 5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100;
 						num = num * (100 + GameForm.HousinHiyou[GameForm.KikakuHousin]) / 100;
 						// A form 45 plan still on KikakuSeries -1 is refused before Shikin is
 						// checked, and the dialogue returns to form 45.

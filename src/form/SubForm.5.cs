@@ -93,7 +93,7 @@ namespace form
                     }
                     else
                     {
-                        if (i==j-1)
+                        if (i==5)
                         {
                             //撮影
                             apdat_.frmGame_.DrawString(g,LT("撮影"),_x+1+23-18+6+13+10-8,_y-25+42+3+25*i);
@@ -547,8 +547,8 @@ namespace form
                 DrawWindow(g,218,170,11,LT("新規企画書"));
                 int t1=0;
                 t1=t1+GameForm.HardKaihatuhi[GameForm.KikakuHard];
-                t1=t1+GameForm.ZyanruHiyou[GameForm.KikakuZyanru]*(GameForm.HardHiyouKeisu[GameForm.KikakuHard]/100);
-                t1=t1+(GameForm.NaiyoHiyou[GameForm.KikakuNaiyo]+GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo]*5)*(GameForm.HardHiyouKeisu[GameForm.KikakuHard]/100);
+                t1=t1+GameForm.ZyanruHiyou[GameForm.KikakuZyanru]*GameForm.HardHiyouKeisu[GameForm.KikakuHard]/100;
+                t1=t1+(GameForm.NaiyoHiyou[GameForm.KikakuNaiyo]+GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo]*5)*GameForm.HardHiyouKeisu[GameForm.KikakuHard]/100;
                 t1=t1*(100+GameForm.HousinHiyou[GameForm.KikakuHousin])/100;
                 g.SetColor(Graphics.GetColorOfRGB(255,248,248));
                 apdat_.frmGame_.FillRect(g,20,86,200,50);

@@ -567,11 +567,11 @@ namespace form
 								// The genre cost is ZyanruHiyou scaled by the chosen hardware's
 								// coefficient over 100, so a coefficient of 200 doubles it. Both
 								// language branches compute and place it the same way.
-								apdat_.frmGame_.DrawString(g, YEN("万", GameForm.ZyanruHiyou[d] * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * a, 1);
+								apdat_.frmGame_.DrawString(g, YEN("万", GameForm.ZyanruHiyou[d] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100), 210, 106 + 16 * a, 1);
 							}
 							else
 							{
-								apdat_.frmGame_.DrawString(g, YEN("万", GameForm.ZyanruHiyou[d] * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * a, 1);
+								apdat_.frmGame_.DrawString(g, YEN("万", GameForm.ZyanruHiyou[d] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100), 210, 106 + 16 * a, 1);
 							}
 						}
 						else if (GameForm.FormPageNow == 3)
@@ -633,11 +633,11 @@ namespace form
 								// The content cost also rises with current popularity: (NaiyoHiyou
 								// + 5 × NaiyoNinkiNow) × coefficient/100. For example, base 100,
 								// popularity 30 and coefficient 100 give 250.
-								apdat_.frmGame_.DrawString(g, YEN("万", (GameForm.NaiyoHiyou[d] + GameForm.NaiyoNinkiNow[d] * 5) * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * a, 1);
+								apdat_.frmGame_.DrawString(g, YEN("万", (GameForm.NaiyoHiyou[d] + GameForm.NaiyoNinkiNow[d] * 5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100), 210, 106 + 16 * a, 1);
 							}
 							else
 							{
-								apdat_.frmGame_.DrawString(g, YEN("万", (GameForm.NaiyoHiyou[d] + GameForm.NaiyoNinkiNow[d] * 5) * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * a, 1);
+								apdat_.frmGame_.DrawString(g, YEN("万", (GameForm.NaiyoHiyou[d] + GameForm.NaiyoNinkiNow[d] * 5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100), 210, 106 + 16 * a, 1);
 							}
 						}
 						else if (GameForm.FormPageNow == 4)

@@ -994,7 +994,7 @@ public partial class SubForm : MyFormBase
             // otherwise.
             if (GameForm.FormTime > 16 + 0 * 18)
             {
-                if (GameForm.FormTime == 16 + 0 * 18 + 1)
+                if (GameForm.FormTime == 16 + 0 * 18 + 1 && loopCounter_ % 2 == 0)
                 {
                     if (GameForm.CrossTen[0] >= 8)
                     {
@@ -1045,7 +1045,7 @@ public partial class SubForm : MyFormBase
             }
             if (GameForm.FormTime > 16 + 1 * 18)
             {
-                if (GameForm.FormTime == 16 + 1 * 18 + 1)
+                if (GameForm.FormTime == 16 + 1 * 18 + 1 && loopCounter_ % 2 == 0)
                 {
                     if (GameForm.CrossTen[1] >= 8)
                     {
@@ -1087,7 +1087,7 @@ public partial class SubForm : MyFormBase
             }
             if (GameForm.FormTime > 16 + 2 * 18)
             {
-                if (GameForm.FormTime == 16 + 2 * 18 + 1)
+                if (GameForm.FormTime == 16 + 2 * 18 + 1 && loopCounter_ % 2 == 0)
                 {
                     if (GameForm.CrossTen[2] >= 8)
                     {
@@ -1129,7 +1129,7 @@ public partial class SubForm : MyFormBase
             }
             if (GameForm.FormTime > 16 + 3 * 18)
             {
-                if (GameForm.FormTime == 16 + 3 * 18 + 1)
+                if (GameForm.FormTime == 16 + 3 * 18 + 1 && loopCounter_ % 2 == 0)
                 {
                     if (GameForm.CrossTen[3] >= 8)
                     {
@@ -1171,7 +1171,7 @@ public partial class SubForm : MyFormBase
             // window at y 199–210. Sound 0 plays once, at tick 81.
             if (GameForm.FormTime > 80)
             {
-                if (GameForm.FormTime == 81)
+                if (GameForm.FormTime == 81 && loopCounter_ % 2 == 0)
                 {
                     apdat_.frmGame_.SoundPlay(1, 0);
                 }
@@ -1503,12 +1503,12 @@ public partial class SubForm : MyFormBase
                 GameForm.font.SetSize(fontSize, true);
                 g.SetFont(GameForm.font);
             }
-            // After the clip is reset, any EventYesNo other than 0 adds a touch area covering the
-            // screen from y −60 for the whole game height.
+            // After the clip is reset, a page with no choice (EventYesNo −1) adds a touch area covering
+            // the screen from y −60 for the whole game height.
             g.SetClip(0f, 0f, 240f, 240f);
 
             //タッチ判定
-            if (GameForm.EventYesNo != 0) GameView.AddTouch(g, 4, 0, -60, 240, view_.GetGameHeight());
+            if (GameForm.EventYesNo < 0) GameView.AddTouch(g, 4, 0, -60, 240, view_.GetGameHeight());
         }
         // ************************************************ 転職 *******************************
         else if (GameForm.ModeForm == 26)

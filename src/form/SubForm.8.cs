@@ -555,7 +555,7 @@ namespace form
 							// Bar scaled so the best-selling machine gets 38 px. Example:
 							// 6,000,000 against a maximum of 12,000,000 gives 19 px. Anything
 							// shorter is raised to 3 px so small shares stay visible.
-							int num20 = (int)(GameForm.HardSyukka[num19] * 38L) / num16;
+							int num20 = (int)(GameForm.HardSyukka[num19] * 38L / num16);
 							if (num20 < 3)
 							{
 								num20 = 3;

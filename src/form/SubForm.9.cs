@@ -16,8 +16,8 @@ namespace form
 				DrawWindow(g, 218, 170, 11, LT("続編企画書"));
 				int cost = 0;
 				cost += GameForm.HardKaihatuhi[GameForm.KikakuHard];
-				cost += GameForm.ZyanruHiyou[GameForm.KikakuZyanru] * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100);
-				cost += (GameForm.NaiyoHiyou[GameForm.KikakuNaiyo] + GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo] * 5) * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100);
+				cost += GameForm.ZyanruHiyou[GameForm.KikakuZyanru] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100;
+				cost += (GameForm.NaiyoHiyou[GameForm.KikakuNaiyo] + GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo] * 5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100;
 				cost = cost * (100 + GameForm.HousinHiyou[GameForm.KikakuHousin]) / 100;
 				g.SetColor(Graphics.GetColorOfRGB(255, 248, 248));
 				apdat_.frmGame_.FillRect(g, 20, 86, 200, 50);

@@ -956,7 +956,7 @@ namespace form
             if ((GameForm.StatusY) < (0))
             {
                 {
-                    if (AppData.m_IsPaySuccess_removeAD == 0)
+                    if (AppData.m_IsPaySuccess_removeAD == 0 && !GameDefines.b_IsMiGuChannel)
                     {
                         GameForm.StatusY = 3;
                     }
@@ -980,6 +980,10 @@ namespace form
                 {
                     GameForm.StatusY = 0;
                 }
+            }
+            else if ( GameForm.StatusY > 2 )
+            {
+                GameForm.StatusY = 0;
             }
             GameForm.KeyPress = 0;
         }

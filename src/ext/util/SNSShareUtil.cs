@@ -25,7 +25,9 @@ namespace ext.util {
 					return;
 				}
 				string dir = Application.persistentDataPath;
-				dir = dir.Substring(0, dir.IndexOf("/Android"));
+				if (dir.IndexOf("/Android") >= 0) {
+					dir = dir.Substring(0, dir.IndexOf("/Android"));
+				}
 				dir += "/welmelia/";
 				string textureUrl = dir + files[0];
 				kairo.unity.util.Log.Println("[SNSShareUtil.ShareScreenshot] textureUrl = " + textureUrl);
