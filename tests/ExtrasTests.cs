@@ -7,7 +7,7 @@ using kairo.unity.ui;
 using ThirdPartyAPI_Gamenext;
 using Xunit;
 
-// Sharing, save upload, links, notifications, purchase, analytics and debug flags (issue 10).
+// Sharing, save upload, links, notifications, purchase, analytics and debug flags.
 public class ExtrasTests
 {
 	static string Temp()

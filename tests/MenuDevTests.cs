@@ -1,7 +1,7 @@
 using System.Text.RegularExpressions;
 using Xunit;
 
-// The main menu's 開発 jobs and the office screen's own keys (issue 8 points 1 and 6).
+// The main menu's 開発 jobs and the office screen's own keys.
 public class MenuDevTests
 {
 	[Fact]

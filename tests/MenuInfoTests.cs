@@ -1,7 +1,7 @@
 using System.Text.RegularExpressions;
 using Xunit;
 
-// The main menu's 情報 and ｼｽﾃﾑ jobs, the debug menu and the sprite viewer (issue 8 points 4, 5 and 7).
+// The main menu's 情報 and ｼｽﾃﾑ jobs, the debug menu and the sprite viewer.
 public class MenuInfoTests
 {
 	static bool AtOffice(string screen)

@@ -1,7 +1,7 @@
 using System.Text.RegularExpressions;
 using Xunit;
 
-// The main menu's 社員 and 行動 jobs (issue 8 points 2 and 3).
+// The main menu's 社員 and 行動 jobs.
 public class MenuStaffTests
 {
 	// 開発, 新規企画 with the defaults; the office runs until the game is done, and it ships.

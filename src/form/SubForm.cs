@@ -427,7 +427,7 @@ namespace form
 				}
 			} else if (type_ == TYPE_WAIT) {
 			} else if (type_ == TYPE_FORMS) {
-				_draw2(g);
+				DrawForms0To13(g);
 			}
 		
 			// twitted equal to 1 overlays a fixed yes/no share prompt. captchaFlag stays true

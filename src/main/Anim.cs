@@ -1,4 +1,4 @@
-// Shared animation offset tables of the game screen (filled by GameForm.2 and GameForm.13).
+// Shared animation offset tables of the game screen (filled by GameForm.DrawScreen and GameForm.SaveUploadAndObjects).
 namespace main {
 	public class Anim {
 		public static int[] TJump_1;

@@ -26,7 +26,7 @@ public partial class SubForm : MyFormBase
     /// draws nothing. Coordinates assume a 240 by 240 drawing area, which is why every temporary
     /// clip is reset to (0, 0, 240, 240).
     /// </summary>
-    public void _draw4(Graphics g)
+    public void DrawForms19To29(Graphics g)
     {
 
         // Scratch counters and a scratch string shared by all branches. Each branch sets them

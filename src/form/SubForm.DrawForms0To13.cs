@@ -8,7 +8,7 @@ namespace form
 {
     public partial class SubForm : MyFormBase
     {
-        public void _draw2(Graphics g)
+        public void DrawForms0To13(Graphics g)
         {
             JRuntime rt = JRuntime.GetRuntime();
             int i;
@@ -639,10 +639,10 @@ namespace form
                 apdat_.frmGame_.DrawString(g,LT("決定"),120,210,-1);
                 surface.GameView.AddTouch(g,2,88,197,64,14,917508);
             }
-            _draw3(g);
-            _draw4(g);
-            _draw5(g);
-            _draw6(g);
+            DrawForms14To18(g);
+            DrawForms19To29(g);
+            DrawForms30To44(g);
+            DrawForms45To101(g);
             GameForm.ModeFormZenkai = GameForm.ModeForm;
             GameForm.MainModeZenkai = GameForm.MainMode;
 

@@ -18,7 +18,7 @@ namespace form
 			return a;
 		}
 
-		// dialog ids (GameForm.Update); 100 and 200 also serve as colour channels in GameForm.2
+		// dialog ids (GameForm.Update); 100 and 200 also serve as colour channels in GameForm.DrawScreen
 		public const int DLGID_TESTLIMIT = 100;
 		public const int DLGID_PUSHINTRO = 200;
 		// review score from which a game enters the hall of fame; LoadPara's field count
@@ -86,7 +86,7 @@ namespace form
 
 		public static int BestListMax;
 
-		// own-console CPU options 0-3 (SubForm.3 lists i <= 3)
+		// own-console CPU options 0-3 (SubForm.Keys lists i <= 3)
 		public static int CPUMax;
 		public static string[] CPUName = new string[4];
 		public static int[] CPUHiyou = new int[4];
@@ -115,7 +115,7 @@ namespace form
 		public static int[] CrossTen = new int[4];
 		public static string[] CrossText = new string[4];
 
-		// The debug keys (form 99 on key 1, GameForm.11) are on in a debug build.
+		// The debug keys (form 99 on key 1, GameForm.Keys) are on in a debug build.
 		public static int[] DebugMode = new int[] { cfg.MyConfig.DEBUG ? 1 : 0 };
 		public static int[] DM_On = new int[5];
 		public static int DebugBackForm;
@@ -240,7 +240,7 @@ namespace form
 		// The scored years: the help text gives the game 20 years.
 		public static int GameEndYear = 20;
 		public static int GameKakoZinko;
-		// 5 age groups x 2 columns are saved; event 22 (GameForm.12) shifts rows 0-4 down into rows 1-5.
+		// 5 age groups x 2 columns are saved; event 22 (GameForm.Events) shifts rows 0-4 down into rows 1-5.
 		public static int[][] GameZinko = Rows<int>(6, 2);
 
 		// released games (record capacity, shown by GameEnabled.Length)
@@ -286,13 +286,13 @@ namespace form
 			snd.SoundPlayer.GetInstance().Play(T_Mode, T_Index, SoundVolume[T_Mode] * 51);
 		}
 
-		// the current job's value, as compared with a job-change preview (SubForm.7)
+		// the current job's value, as compared with a job-change preview (SubForm.DrawForms19To29)
 		public int ParaData(int TIndex, int TPara)
 		{
 			return ParaData(TIndex, TPara, SyainJobType[TIndex]);
 		}
 
-		// no level-up or education delta (SubForm.3 LevelUpData is the difference)
+		// no level-up or education delta (SubForm.Keys LevelUpData is the difference)
 		public int ParaData(int TIndex, int TPara, int TJob)
 		{
 			return ParaData(TIndex, TPara, TJob, 0, 0);
@@ -606,13 +606,13 @@ namespace form
 	
 
 		public const int LOAD_MODE_SYSTEM = 0;
-		// SubForm.3 calls GameLoad(1, ...) for a game slot.
+		// SubForm.Keys calls GameLoad(1, ...) for a game slot.
 		public const int LOAD_MODE_GAME = 1;
 		public const int RS_SIZE_SYSTEM = 2048;
 		public const int RS_SIZE_GAME = 65536;
 		public const int SENDSTATE_WAIT = 0;
 		public const int SENDSTATE_CONNECTING = 1;
-		// Main menu item box 76 x 26 (SubForm.5 DrawImage/AddTouch); LoadPara reads tArray[26] here.
+		// Main menu item box 76 x 26 (SubForm.DrawForms0To13 DrawImage/AddTouch); LoadPara reads tArray[26] here.
 		public const int MAINMENU_SIZE_W = 76;
 		public const int MAINMENU_SIZE_H = 26;
 		public const int PINCH_SACLE_PADDING = 40;
@@ -683,7 +683,7 @@ namespace form
 		public static int TimeHour;
 		// Clock ticks in one week: the week dot in the date header moves in tenths of it.
 		public static int TimeDayWidth = 100;
-		// Sale days in a week: release counts sale lengths in days (GameForm.9 "1ヶ月先から" is length - 30).
+		// Sale days in a week: release counts sale lengths in days (GameForm.CommonCode "1ヶ月先から" is length - 30).
 		public static int TimeWeekHanbai = 7;
 		public static int Shikin;
 		public static int[][][] SyusiList = Rows3(7, 2, 3);
@@ -845,7 +845,7 @@ namespace form
 		public static string[][] TaisyoZyusyoName = Rows<string>(5, 5);
 		public static int[][] TaisyoZyusyoYear = Rows<int>(5, 5);
 		public static int[] TaisyoZyusyoMax = new int[5];
-		// Prizes announced in GameForm.11 (万): design 1000, music 1000, fine 3000, runner-up 5000, grand prix 10,000.
+		// Prizes announced in GameForm.Keys (万): design 1000, music 1000, fine 3000, runner-up 5000, grand prix 10,000.
 		public static int[] TaisyoSyokin = new int[] { 1000, 1000, -3000, 5000, 10000 };
 
 		public static Font font;

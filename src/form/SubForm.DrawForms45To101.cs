@@ -8,7 +8,7 @@ namespace form
 {
 	public partial class SubForm : MyFormBase
 	{
-		public void _draw6(Graphics g)
+		public void DrawForms45To101(Graphics g)
 		{
 			string text = string.Empty;
 			if (GameForm.ModeForm == 45)

@@ -22,7 +22,7 @@ namespace form
 		/// which is why every temporary clip below is reset with SetClip(0, 0, 240, 240) and not
 		/// cleared.
 		/// </summary>
-		public void _draw5(Graphics g)
+		public void DrawForms30To44(Graphics g)
 		{
 			// num, num2 and num3 each hold one screen's computed total (profit, fan growth
 			// percent, total shipments). num4 and num5 are a reusable x/y anchor that each block

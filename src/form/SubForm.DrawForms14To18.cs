@@ -21,7 +21,7 @@ namespace form
 		/// per call; any other mode draws nothing. In mode 14 every call advances the dialogue
 		/// reveal, so the text speed depends on how often this is called.
 		/// </summary>
-		public void _draw3(Graphics g)
+		public void DrawForms14To18(Graphics g)
 		{
 			// Scratch integers shared by all branches: a and b serve as loop counters, c as an x
 			// position or a language offset, and d as a list entry or a base y.
