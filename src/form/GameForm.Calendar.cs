@@ -6,7 +6,7 @@ namespace form
 		public void WeekStep()
 		{
 			// Week of the year, 0-47: March is weeks 8-11, December's last week is 47.
-			int week = TimeDay % DebugFaceMax;
+			int week = TimeDay % 48;
 			if (TimeDay % 4 == 0)
 			{
 				SaveMonthEnd();
@@ -85,12 +85,12 @@ namespace form
 				AddEvent(20, 0, 0);
 			}
 			// December's last week: the year's awards for this year's releases (event 2, EventSuzi2 1).
-			if (week == DebugFaceMax - 1)
+			if (week == 48 - 1)
 			{
 				AddEvent(2, 0, 1);
 			}
 			// The last week of the scored years: the ending (event 30), while HiScoreSave still counts the funds.
-			if (TimeDay == GameEndYear * DebugFaceMax - 1)
+			if (TimeDay == GameEndYear * 48 - 1)
 			{
 				AddEvent(30, 0, 0);
 			}

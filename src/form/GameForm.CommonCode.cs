@@ -117,7 +117,7 @@ namespace form
 					if(KaishaBestProject[i]==-1)break;
 					BestListMax++;				
 				}				
-				ModeForm=CrossDendo;
+				ModeForm=32;
 				
 			}else if(TIndex>=6&&TIndex<=8){//KoyoListMinnano
 
@@ -489,7 +489,7 @@ namespace form
 				}else if(GamePara[GameIndex][4]<=20){
 					if(TEvent<=7){
 						HanbaiEvent[THanbai][1]=1;
-					}else if(TEvent<=VIEW_Y){
+					}else if(TEvent<=22){
 						HanbaiEvent[THanbai][1]=0;
 					}
 				}else if(TEvent<=30){

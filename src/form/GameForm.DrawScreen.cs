@@ -1,4 +1,3 @@
-using KeyPad = surface.GameView;
 using kairo.unity.ui;
 using cfg;
 
@@ -27,7 +26,7 @@ namespace form {
 					if (DexIndex == 0) {
 						DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0> 新ハード発表会"), MakerName(HardMaker[HardIndex])), 120, 24, -1);
 					} else {
-						DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("第 <0>回 日本ゲーム発展大賞"), java.lang.JString.ValueOf(TimeDay / DebugFaceMax + 1)), 120, 24, -1);
+						DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("第 <0>回 日本ゲーム発展大賞"), java.lang.JString.ValueOf(TimeDay / 48 + 1)), 120, 24, -1);
 					}
 					FormTime++;
 					int fade = 0;
@@ -42,7 +41,7 @@ namespace form {
 						} else if (DexTaisyoMode == 2) {
 							iconIndex = 2;
 						}
-						DrawImage(g, imgMain2, 120 - font.StringWidth(MyFormBase.LT(awardNames[DexTaisyoMode])) / 2 - VIEW_Y, 58, 16 * iconIndex + 0, 176, 16, 17);
+						DrawImage(g, imgMain2, 120 - font.StringWidth(MyFormBase.LT(awardNames[DexTaisyoMode])) / 2 - 22, 58, 16 * iconIndex + 0, 176, 16, 17);
 						DrawImage(g, imgMain2, 120 + font.StringWidth(MyFormBase.LT(awardNames[DexTaisyoMode])) / 2 + 6, 58, 16 * iconIndex + 0, 176, 16, 17);
 						DrawString(g, MyFormBase.LT(awardNames[DexTaisyoMode]), 120, 74, -1);
 					}
@@ -68,7 +67,7 @@ namespace form {
 							DrawString(g, TaisyoCorpMaker[corpIndex], 120, 114, -1);
 						}
 					}
-					fade = FormTime * MAINMENU_SIZE_H;
+					fade = FormTime * 26;
 					if (fade > 255) {
 						fade = 255;
 					}
@@ -109,7 +108,7 @@ namespace form {
 						HardHappyouHand = 1;
 					}
 					if (HardHappyouHand == 1) {
-						DrawImage(g, imgEvent, 158, 112, 17, 170, MAINMENU_SIZE_H, 24);
+						DrawImage(g, imgEvent, 158, 112, 17, 170, 26, 24);
 					} else {
 						DrawImage(g, imgEvent, 167, 112, 0, 170, 17, 24);
 					}
@@ -125,7 +124,7 @@ namespace form {
 					FillRect(g, 0, 0, 240, 240);
 					DrawImage(g, imgEvent, 0, 35, 0, 0, 240, 170);
 					g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
-					DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("第<0>回 ゲームデックス"), java.lang.JString.ValueOf(TimeDay / DebugFaceMax + 1)), 120, 24, -1);
+					DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("第<0>回 ゲームデックス"), java.lang.JString.ValueOf(TimeDay / 48 + 1)), 120, 24, -1);
 					if (DexSaikoTime > 0 && DexSaikoTime <= 60) {
 						DexSaikoTime++;
 						if (DexSaikoTime / 10 % 2 == 0) {
@@ -139,18 +138,18 @@ namespace form {
 						DrawImage(g, imgEvent, 112, 136, 148, 196, 16, 31);
 					}
 					if (DexIndex == 2) {
-						DrawHuman(g, 82, 136, PINCH_SACLE_PADDING, 23, 4 + KeyAnimeT / 6 % 2);
-						DrawHuman(g, 142, 136, PINCH_SACLE_PADDING, 23, 8 + KeyAnimeT / 6 % 2);
+						DrawHuman(g, 82, 136, 40, 23, 4 + KeyAnimeT / 6 % 2);
+						DrawHuman(g, 142, 136, 40, 23, 8 + KeyAnimeT / 6 % 2);
 					}
 					if (DexIndex == 3) {
 						DrawImage(g, imgEvent, 82, 137, 132, 196, 16, 31);
 						DrawImage(g, imgEvent, 142, 137, 164, 196, 16, 31);
 					}
 					if (DexIndex == 4) {
-						DrawHuman(g, 76, 136, PINCH_SACLE_PADDING, 23, 4 + KeyAnimeT / 6 % 2);
+						DrawHuman(g, 76, 136, 40, 23, 4 + KeyAnimeT / 6 % 2);
 						DrawImage(g, imgEvent, 94, 137, 132, 196, 16, 31);
 						DrawImage(g, imgEvent, 130, 137, 164, 196, 16, 31);
-						DrawHuman(g, 148, 136, CrossDendo, 20, 8 + KeyAnimeT / 6 % 2);
+						DrawHuman(g, 148, 136, 32, 20, 8 + KeyAnimeT / 6 % 2);
 					}
 					if (GameDexTime >= 20) {
 						DrawImage(g, imgEvent, 15, 143, 189 + GameDexTime / 20 % 3 * 15, 170, 15, 12);
@@ -196,13 +195,13 @@ namespace form {
 					if (bannerX < 30) {
 						bannerX = 30;
 					}
-					DrawImage(g, imgEvent, bannerX, 69, 0, 170, 188, MAINMENU_SIZE_H);
+					DrawImage(g, imgEvent, bannerX, 69, 0, 170, 188, 26);
 					g.SetOrigin(0, 0);
 					surface.GameView.AddTouch(g, 4, 0, 0, 240, view_.GetGameHeight());
 				} else if (MainMode == 0) {
 					// ********** ゲーム画面
 					if (MainMode == 0 && ModeForm == 0 && ModeMenu == 0 && (object)FormManager.GetInstance().GetTopForm() == (object)this) {
-						surface.GameView.AddTouch(g, 4, 0, -50, 240, view_.GetGameHeight(), VIEW_Y);
+						surface.GameView.AddTouch(g, 4, 0, -50, 240, view_.GetGameHeight(), 22);
 					}
 					g.SetOrigin((this.view_.GetGameWidth() - 240) / 2, (this.GetGameHeight() - 240) / 2 - VIEW_Y);
 					if (surface.GamePad.GetInstance().GetMode() == 0 || GetGameHeight() <= 250) {
@@ -223,7 +222,7 @@ namespace form {
 
 					if(EventCall[3] > 0) {
 						g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
-						FillRect(g, 0, -30, 240, view_.GetGameHeight() + DLGID_TESTLIMIT);
+						FillRect(g, 0, -30, 240, view_.GetGameHeight() + 100);
 					} else if (!MyConfig.DEBUG || !MyConfig.debugFlag_[3]) {
 						g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 0, 0));
 						DrawImage(g, imgFloorMain, 0, this.view_.GetGameWidth() - 41 - 240, 0, 0, 240, imgFloorMain.GetHeight());
@@ -303,8 +302,8 @@ namespace form {
 							DrawImage(g, imgMain, 6 + levelOffset, 28 + main.Anim.TTop_1[6][1], KaishaData / 10 % 10 * 10, 139, 10, 11);
 							DebugDrawMax++;
 						}
-						if (KaishaData >= DLGID_TESTLIMIT) {
-							DrawImage(g, imgMain, -3 + levelOffset, 28, KaishaData / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
+						if (KaishaData >= 100) {
+							DrawImage(g, imgMain, -3 + levelOffset, 28, KaishaData / 100 % 10 * 10, 139, 10, 11);
 							DebugDrawMax++;
 						}
 					}
@@ -348,11 +347,11 @@ namespace form {
 					}
 					if (!MyConfig.DEBUG || !MyConfig.debugFlag_[5]) {
 						g.SetOrigin(0, 0);
-						g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(51, MAINMENU_SIZE_H, 89));
+						g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(51, 26, 89));
 						int headerShift = 0;
 						g.ClearClip();
 
-						string dateParts = TimeDay / DebugFaceMax + 1 + "\t" + (TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1) + "\t" + (TimeDay % 4 + 1);
+						string dateParts = TimeDay / 48 + 1 + "\t" + (TimeDay / 4 - TimeDay / 48 * 12 + 1) + "\t" + (TimeDay % 4 + 1);
 						string text = kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>年 <1>月 <2>週"), dateParts);
 						DrawImage(g, imgInterface, 0, 0 - headerShift, 0, 0, 120, VIEW_Y);
 						DrawString(g, text, 8, 17 - headerShift);
@@ -362,7 +361,7 @@ namespace form {
 						FillRect(g, font.StringWidth(text) + 12, 6 + TimeHour / (TimeDayWidth / 10) - headerShift, 2, 2);
 						RefreshEvent[2] = TimeHour / (TimeDayWidth / 10);
 
-						g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(51, MAINMENU_SIZE_H, 89));
+						g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(51, 26, 89));
 						RefreshEvent[0] = Shikin;
 						text = MyFormBase.YEN("万円", (long)Shikin);
 						DrawImage(g, imgInterface, 120, 0 - headerShift, 120, 0, 120, VIEW_Y);
@@ -377,7 +376,7 @@ namespace form {
 						int barOffset = 0;
 						g.SetOrigin((view_.GetGameWidth() - 240) / 2, view_.GetGameHeight() - 240);
 						g.ClearClip();
-						KeyPad.AddTouch(g, 14, 0, 199, 240, 41, 0, kairo.unity.surface.TouchOption.Drag(0, 10, 4));
+						surface.GameView.AddTouch(g, 14, 0, 199, 240, 41, 0, kairo.unity.surface.TouchOption.Drag(0, 10, 4));
 						DrawImage(g, imgInterface, 0, 199, 0, VIEW_Y, 240, 42);
 						g.SetClip(0f, 202f, 238f, 36f);
 						if (InfoMax > 0) {
@@ -395,7 +394,7 @@ namespace form {
 							}
 							int scrollOffset = 0;
 							if (scrollTime > 0) {
-								int[] slideTable = new int[]{0, 1, 3, 8, 18, 24, CrossDendo};
+								int[] slideTable = new int[]{0, 1, 3, 8, 18, 24, 32};
 								scrollOffset = slideTable[scrollTime];
 							}
 							if (this.touchPanel_.CheckFirstTouch(14) && !this.bottomBarScrollMode_) {
@@ -403,7 +402,7 @@ namespace form {
 							} else {
 								DrawImage(g, imgInterface, 233, 199, 233, VIEW_Y, 7, 41);
 							}
-							DrawScrollBarY(g, 233, 207, MAINMENU_SIZE_H, 1, infoRow, InfoMax, this.touchPanel_.CheckFirstTouch(14) && this.bottomBarScrollMode_);
+							DrawScrollBarY(g, 233, 207, 26, 1, infoRow, InfoMax, this.touchPanel_.CheckFirstTouch(14) && this.bottomBarScrollMode_);
 							DrawImage(g, imgMain, 233, 203, 54, 0, 6, 3);
 							DrawImage(g, imgMain, 233, 234, 60, 0, 6, 3);
 							RefreshEvent[4] = infoRow + InfoMax;
@@ -437,7 +436,7 @@ namespace form {
 											yearProfit += SyusiList[item][0][0];
 											yearProfit -= SyusiList[item][1][0];
 										}
-										g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
+										g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, 100, 200));
 										DrawString(g, MyFormBase.LT("年間販売"), 8, rowY + 12 + barOffset);
 										DrawString(g, MyFormBase.LT("年間利益"), 8, rowY + 12 + 17 + barOffset);
 										if (yearProfit >= 0) {
@@ -460,7 +459,7 @@ namespace form {
 										}
 										if (KikakuSigotoNow > 0) {
 											if (KikakuMode <= 2) {
-												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
+												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, 100, 200));
 												if (KikakuSeries == -1) {
 													int labelShift = 0;
 													if (!kairo.unity.util.Language.Japanese()) {
@@ -475,7 +474,7 @@ namespace form {
 													DrawString(g, MyFormBase.LT("続編開発中"), 146 + labelShift, rowY + 12 + barOffset);
 												}
 												if (KikakuMode == 0) {
-													int progress = KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax;
+													int progress = KikakuSigotoNow * 100 / KikakuSigotoMax;
 													g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 													if (kairo.unity.util.Language.Japanese()) {
 														DrawString(g, progress + "%", 230, rowY + 12 + barOffset, 1);
@@ -484,7 +483,7 @@ namespace form {
 													}
 													int barWidth = 52;
 													DrawImage(g, imgMain, 149, rowY + 17 + 3, 134, 148, 52, 8);
-													DrawImage(g, imgMain, 150, rowY + 17 + 3, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
+													DrawImage(g, imgMain, 150, rowY + 17 + 3, 135, 156, (barWidth - 2) * progress / 100, 8);
 												} else {
 													g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 30, 30));
 													DrawString(g, MyFormBase.LT("残ﾊﾞｸﾞ"), 173, rowY + 12 + 17 + barOffset);
@@ -492,7 +491,7 @@ namespace form {
 												}
 											} else if (KikakuMode == 5) {
 												int labelShift = 0;
-												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
+												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, 100, 200));
 												if (!kairo.unity.util.Language.Japanese()) {
 													labelShift = -5;
 												}
@@ -513,14 +512,14 @@ namespace form {
 														currentTotal += KikakuPara[item];
 													}
 												}
-												int progress = currentTotal * DLGID_TESTLIMIT / requiredTotal;
+												int progress = currentTotal * 100 / requiredTotal;
 												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 												DrawString(g, progress + "%", 158, rowY + 12 + 17, -1 + barOffset);
 												int barWidth = 52;
 												DrawImage(g, imgMain, 178, rowY + 17 + 2, 134, 148, 52, 8);
-												DrawImage(g, imgMain, 179, rowY + 17 + 2, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
+												DrawImage(g, imgMain, 179, rowY + 17 + 2, 135, 156, (barWidth - 2) * progress / 100, 8);
 											} else if (KikakuMode == 7 || KikakuMode == 8) {
-												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
+												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, 100, 200));
 												if (KikakuMode == 7) {
 													DrawString(g, MyFormBase.LT("ﾊｰﾄﾞ 前半工程"), 146, rowY + 12 + barOffset);
 												} else {
@@ -535,22 +534,22 @@ namespace form {
 														currentTotal += KikakuPara[item];
 													}
 												}
-												int progress = currentTotal * DLGID_TESTLIMIT / requiredTotal;
+												int progress = currentTotal * 100 / requiredTotal;
 												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 												DrawString(g, progress + "%", 158, rowY + 12 + 17 + barOffset, -1);
 												int barWidth = 52;
 												DrawImage(g, imgMain, 178, rowY + 17 + 2, 134, 148, 52, 8);
-												DrawImage(g, imgMain, 179, rowY + 17 + 2, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
+												DrawImage(g, imgMain, 179, rowY + 17 + 2, 135, 156, (barWidth - 2) * progress / 100, 8);
 											}
 										}
 									} else if (InfoMode[infoRow] == 0) {
 										if (KikakuMode <= 2) {
 											if (KikakuMode == 1) {
 												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 30, 30));
-												DrawImage(g, imgMain, 4, rowY + 12 + 6, PINCH_SACLE_PADDING, 180, 41, 11);
+												DrawImage(g, imgMain, 4, rowY + 12 + 6, 40, 180, 41, 11);
 											} else {
-												int progress = KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax;
-												if (progress >= DLGID_TESTLIMIT) {
+												int progress = KikakuSigotoNow * 100 / KikakuSigotoMax;
+												if (progress >= 100) {
 													DrawImage(g, imgMain, 8, rowY + 17 + 1, 112, 139, 20, 11);
 												} else {
 													DrawImage(g, imgMain, 18, rowY + 17 + 1, 0 + 10 * (progress % 10), 139, 10, 11);
@@ -567,10 +566,10 @@ namespace form {
 												if (kairo.unity.util.Language.Japanese()) {
 													DrawString(g, MyFormBase.LT("続編"), 11, rowY + 12 + 1 + barOffset);
 												} else {
-													DrawString(g, MyFormBase.LT("続編"), DebugBodyMax, rowY + 12 + 1 + barOffset, -1);
+													DrawString(g, MyFormBase.LT("続編"), 25, rowY + 12 + 1 + barOffset, -1);
 												}
 											}
-											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
+											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, 100, 200));
 											DrawString(g, MyFormBase.LT("期待度"), 52, rowY + 12 + 17 + barOffset);
 											DrawString(g, MyFormBase.LT("知名度"), 118, rowY + 12 + 17 + barOffset);
 
@@ -579,13 +578,13 @@ namespace form {
 											DrawString(g, KikakuPara[6] + string.Empty, 172, rowY + 12 + 17 + barOffset, 1);
 											item = 0;
 											for(; item < 4; item++) {
-												DrawImage(g, imgMain, DebugFaceMax + 47 * item, rowY - 2 + main.Anim.TPururu_1[item], 132 + 18 * item, 111, 18, 18);
+												DrawImage(g, imgMain, 48 + 47 * item, rowY - 2 + main.Anim.TPururu_1[item], 132 + 18 * item, 111, 18, 18);
 												DrawImage(g, imgMain, 52 + 46 * item + 30, rowY + 3 + main.Anim.TTop_1[item][0], (KikakuPara[item] % 10) * 10, 139, 10, 11);
 												if (KikakuPara[item] >= 10) {
 													DrawImage(g, imgMain, 52 + 46 * item + 30 - 9, rowY + 3 + main.Anim.TTop_1[item][1], KikakuPara[item] / 10 % 10 * 10, 139, 10, 11);
 												}
-												if (KikakuPara[item] >= DLGID_TESTLIMIT) {
-													DrawImage(g, imgMain, 52 + 46 * item + 30 - 18, rowY + 3, KikakuPara[item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
+												if (KikakuPara[item] >= 100) {
+													DrawImage(g, imgMain, 52 + 46 * item + 30 - 18, rowY + 3, KikakuPara[item] / 100 % 10 * 10, 139, 10, 11);
 												}
 											}
 											item = 4;
@@ -594,11 +593,11 @@ namespace form {
 											if (KikakuPara[item] >= 10) {
 												DrawImage(g, imgMain, 211, rowY + 3 + 17 - 1 + main.Anim.TTop_1[item][1], KikakuPara[item] / 10 % 10 * 10, 150, 10, 11);
 											}
-											if (KikakuPara[item] >= DLGID_TESTLIMIT) {
-												DrawImage(g, imgMain, 202, rowY + 3 + 17 - 1, KikakuPara[item] / DLGID_TESTLIMIT % 10 * 10, 150, 10, 11);
+											if (KikakuPara[item] >= 100) {
+												DrawImage(g, imgMain, 202, rowY + 3 + 17 - 1, KikakuPara[item] / 100 % 10 * 10, 150, 10, 11);
 											}
 										} else if (KikakuMode == 5) {
-											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
+											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, 100, 200));
 											DrawString(g, MyFormBase.LT("受注開発"), 8, rowY + 12);
 											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 											if (kairo.unity.util.Language.Japanese()) {
@@ -618,27 +617,27 @@ namespace form {
 													if (KikakuPara[item] >= 10) {
 														DrawImage(g, imgMain, numberX - 10 - 9, rowY + 2 + 17 * line + main.Anim.TTop_1[item][1], KikakuPara[item] / 10 % 10 * 10, 139, 10, 11);
 													}
-													if (KikakuPara[item] >= DLGID_TESTLIMIT) {
-														DrawImage(g, imgMain, numberX - 10 - 18, rowY + 2 + 17 * line, KikakuPara[item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
+													if (KikakuPara[item] >= 100) {
+														DrawImage(g, imgMain, numberX - 10 - 18, rowY + 2 + 17 * line, KikakuPara[item] / 100 % 10 * 10, 139, 10, 11);
 													}
 													int digits = java.lang.StringEx.Length(ZyuchuPara[KikakuZyuchu][item] + string.Empty);
 													DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits, rowY + 2 + 17 * line, ZyuchuPara[KikakuZyuchu][item] % 10 * 10, 139, 10, 11);
 													if (ZyuchuPara[KikakuZyuchu][item] >= 10) {
 														DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits - 9, rowY + 2 + 17 * line, ZyuchuPara[KikakuZyuchu][item] / 10 % 10 * 10, 139, 10, 11);
 													}
-													if (ZyuchuPara[KikakuZyuchu][item] >= DLGID_TESTLIMIT) {
-														DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits - 18, rowY + 2 + 17 * line, ZyuchuPara[KikakuZyuchu][item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
+													if (ZyuchuPara[KikakuZyuchu][item] >= 100) {
+														DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits - 18, rowY + 2 + 17 * line, ZyuchuPara[KikakuZyuchu][item] / 100 % 10 * 10, 139, 10, 11);
 													}
 													DrawImage(g, imgMain, 66, rowY - 3 + 17 * line + main.Anim.TPururu_1[item], 132 + 18 * item, 111, 18, 18);
-													int progress = KikakuPara[item] * DLGID_TESTLIMIT / ZyuchuPara[KikakuZyuchu][item];
+													int progress = KikakuPara[item] * 100 / ZyuchuPara[KikakuZyuchu][item];
 													int barWidth = 52;
 													DrawImage(g, imgMain, 166, rowY + 17 * line + 3, 134, 148, 52, 8);
-													DrawImage(g, imgMain, 167, rowY + 17 * line + 3, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
+													DrawImage(g, imgMain, 167, rowY + 17 * line + 3, 135, 156, (barWidth - 2) * progress / 100, 8);
 													line++;
 												}
 											}
 										} else if (KikakuMode == 7 || KikakuMode == 8) {
-											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
+											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, 100, 200));
 											DrawString(g, MyFormBase.LT("ﾊｰﾄﾞ開発"), 8, rowY + 12 + barOffset);
 											if (KikakuMode == 7) {
 												DrawString(g, MyFormBase.LT("前半工程"), 8, rowY + 12 + 17 + barOffset);
@@ -655,22 +654,22 @@ namespace form {
 													if (KikakuPara[item] >= 10) {
 														DrawImage(g, imgMain, numberX - 10 - 9, rowY + 2 + 17 * line + main.Anim.TTop_1[item][1], KikakuPara[item] / 10 % 10 * 10, 139, 10, 11);
 													}
-													if (KikakuPara[item] >= DLGID_TESTLIMIT) {
-														DrawImage(g, imgMain, numberX - 10 - 18, rowY + 2 + 17 * line, KikakuPara[item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
+													if (KikakuPara[item] >= 100) {
+														DrawImage(g, imgMain, numberX - 10 - 18, rowY + 2 + 17 * line, KikakuPara[item] / 100 % 10 * 10, 139, 10, 11);
 													}
 													int digits = java.lang.StringEx.Length(KikakuNewHardPara[item] + string.Empty);
 													DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits, rowY + 2 + 17 * line, KikakuNewHardPara[item] % 10 * 10, 139, 10, 11);
 													if (KikakuNewHardPara[item] >= 10) {
 														DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits - 9, rowY + 2 + 17 * line, KikakuNewHardPara[item] / 10 % 10 * 10, 139, 10, 11);
 													}
-													if (KikakuNewHardPara[item] >= DLGID_TESTLIMIT) {
-														DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits - 18, rowY + 2 + 17 * line, KikakuNewHardPara[item] / DLGID_TESTLIMIT % 10 * 10, 139, 10, 11);
+													if (KikakuNewHardPara[item] >= 100) {
+														DrawImage(g, imgMain, numberX + 29 - 27 + 9 * digits - 18, rowY + 2 + 17 * line, KikakuNewHardPara[item] / 100 % 10 * 10, 139, 10, 11);
 													}
 													DrawImage(g, imgMain, 66, rowY - 3 + 17 * line + main.Anim.TPururu_1[item], 132 + 18 * item, 111, 18, 18);
-													int progress = KikakuPara[item] * DLGID_TESTLIMIT / KikakuNewHardPara[item];
+													int progress = KikakuPara[item] * 100 / KikakuNewHardPara[item];
 													int barWidth = 52;
 													DrawImage(g, imgMain, 166, rowY + 17 * line + 3, 134, 148, 52, 8);
-													DrawImage(g, imgMain, 167, rowY + 17 * line + 3, 135, 156, (barWidth - 2) * progress / DLGID_TESTLIMIT, 8);
+													DrawImage(g, imgMain, 167, rowY + 17 * line + 3, 135, 156, (barWidth - 2) * progress / 100, 8);
 													line++;
 												}
 											}
@@ -743,14 +742,14 @@ namespace form {
 											for(; item < 12; item++) {
 												rankY = 31 - HanbaiChart[salesIndex][item];
 												if (HanbaiChart[salesIndex][item] > 0) {
-													g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(PINCH_SACLE_PADDING, 185, PINCH_SACLE_PADDING));
+													g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(40, 185, 40));
 													FillRect(g, 221 - 9 * item + 2 - 1, rowY + 30 - rankY - 1, 4, 3);
 													g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
 													FillRect(g, 221 - 9 * item + 2 - 1 + 1, rowY + 30 - rankY - 1 + 1, 2, 1);
 												}
 											}
 											if (GameEnabled[HanbaiGame[InfoList[infoRow]]] <= 2) {
-												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
+												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, 100, 200));
 												if (HanbaiChart[salesIndex][1] == 0 || EventCall[0] == 0 && TimeDay - GameDay[HanbaiGame[InfoList[infoRow]]] <= 1) {
 													DrawString(g, MyFormBase.LT("ﾁｬｰﾄ --位"), 122, rowY + 12 + barOffset);
 												} else if (HanbaiChart[salesIndex][1] > 30) {
@@ -759,7 +758,7 @@ namespace form {
 													DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("ﾁｬｰﾄ <0>位"), java.lang.JString.ValueOf(HanbaiChart[salesIndex][1])), 122, rowY + 12 + barOffset);
 												}
 											} else {
-												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, DLGID_TESTLIMIT, DLGID_PUSHINTRO));
+												g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(60, 100, 200));
 												DrawString(g, MyFormBase.LT("販売終了"), 122, rowY + 12 + barOffset);
 											}
 										}

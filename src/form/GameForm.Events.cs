@@ -282,10 +282,10 @@ public void DoEvent()
 
 					ListMax = 0;
 					// Entrants are this company's released games whose release year equals the
-					// current year. The year is day / DebugFaceMax + 1 for both TimeDay and
+					// current year. The year is day / 48 + 1 for both TimeDay and
 					// GameDay.
 					for(int i = 0;i < GameEnabled.Length;i++){
-						if(GameEnabled[i] >= 1 && (TimeDay / DebugFaceMax + 1) == (GameDay[i] / DebugFaceMax + 1)){
+						if(GameEnabled[i] >= 1 && (TimeDay / 48 + 1) == (GameDay[i] / 48 + 1)){
 							List[ListMax++] = i;
 						}
 					}
@@ -401,7 +401,7 @@ public void DoEvent()
 								TaisyoZyusyoYear[i][5 - j - 1] = TaisyoZyusyoYear[i][5 - j - 2];
 								TaisyoZyusyoName[i][5 - j - 1] = TaisyoZyusyoName[i][5 - j - 2];
 							}
-							TaisyoZyusyoYear[i][0] = TimeDay / DebugFaceMax + 1;
+							TaisyoZyusyoYear[i][0] = TimeDay / 48 + 1;
 							TaisyoZyusyoName[i][0] = GameTitle[DexZyusyoGame[i]];
 							TaisyoZyusyoMax[i]++;
 						}
@@ -1450,14 +1450,14 @@ public void DoEvent()
 					// The change goes to the sender's cell. With agePreferenceDiff set, it also
 					// spreads: the same group's other side gets 50, the neighbouring groups get 30
 					// and 25 on the other side and 60 and 20 on the same side, each over
-					// Data.RND_100. Groups wrap modulo 5, so group 0 has neighbours 4 and 1.
+					// 100. Groups wrap modulo 5, so group 0 has neighbours 4 and 1.
 					ZinkoHenka[agePreference][bosyuTargetGenderMF] = magicNumber;
 					if(agePreferenceDiff == 1){
-						ZinkoHenka[agePreference][(bosyuTargetGenderMF + 1) % 2] = magicNumber * 50 / Data.RND_100;
-						ZinkoHenka[(agePreference + 5 - 1) % 5][(bosyuTargetGenderMF + 1) % 2] = magicNumber * 30/ Data.RND_100;
-						ZinkoHenka[(agePreference + 5 + 1) % 5][(bosyuTargetGenderMF + 1) % 2] = magicNumber * 25/ Data.RND_100;
-						ZinkoHenka[(agePreference + 5 - 1) % 5][ bosyuTargetGenderMF         ] = magicNumber * 60/ Data.RND_100;
-						ZinkoHenka[(agePreference + 5 + 1) % 5][ bosyuTargetGenderMF         ] = magicNumber * 20/ Data.RND_100;
+						ZinkoHenka[agePreference][(bosyuTargetGenderMF + 1) % 2] = magicNumber * 50 / 100;
+						ZinkoHenka[(agePreference + 5 - 1) % 5][(bosyuTargetGenderMF + 1) % 2] = magicNumber * 30/ 100;
+						ZinkoHenka[(agePreference + 5 + 1) % 5][(bosyuTargetGenderMF + 1) % 2] = magicNumber * 25/ 100;
+						ZinkoHenka[(agePreference + 5 - 1) % 5][ bosyuTargetGenderMF         ] = magicNumber * 60/ 100;
+						ZinkoHenka[(agePreference + 5 + 1) % 5][ bosyuTargetGenderMF         ] = magicNumber * 20/ 100;
 					}
 
 				}else if(EventSuzi == 46){
@@ -1799,15 +1799,15 @@ public void DoEvent()
 				// KikakuUpPower blends two ParaData values of the staff member, weighted by FormX.
 				// FormX 0 uses 30 of value 0 and 70 of value 1, FormX 1 uses 80 of value 2 and 20
 				// of value 1, and FormX 2 uses 80 of value 3 and 20 of value 0, each over
-				// Data.RND_100.
+				// 100.
 				if(FormX == 0){
-					KikakuUpPower = ParaData(SyainIndex, 0) * 30 / Data.RND_100 + ParaData(SyainIndex, 1) * 70 / Data.RND_100;
+					KikakuUpPower = ParaData(SyainIndex, 0) * 30 / 100 + ParaData(SyainIndex, 1) * 70 / 100;
 				}
 				else if(FormX == 1){
-					KikakuUpPower = ParaData(SyainIndex, 2) * 80 / Data.RND_100 + ParaData(SyainIndex, 1) * 20 / Data.RND_100;
+					KikakuUpPower = ParaData(SyainIndex, 2) * 80 / 100 + ParaData(SyainIndex, 1) * 20 / 100;
 				}
 				else if(FormX == 2){
-					KikakuUpPower = ParaData(SyainIndex, 3) * 80 / Data.RND_100 + ParaData(SyainIndex, 0) * 20 / Data.RND_100;
+					KikakuUpPower = ParaData(SyainIndex, 3) * 80 / 100 + ParaData(SyainIndex, 0) * 20 / 100;
 				}
 				// KikakuRenzokuSyain then scales the power. Case 2 weakens it to 70, 100 or 50
 				// percent, and case 3 strengthens it to 120, 150 or 130 percent. A coin picks the
@@ -1971,7 +1971,7 @@ public void DoEvent()
 					if(KikakuUpPower <= 60 || Rndm(3) <= 1){
 						KikakuUpRizumu = 4;
 						KikakuUpTime = 5 + Rndm(3);
-					}else if(KikakuUpPower > Data.RND_100){
+					}else if(KikakuUpPower > 100){
 						KikakuUpRizumu = 4;
 						KikakuUpTime = 6 + Rndm(4);
 					}else{
@@ -1980,11 +1980,11 @@ public void DoEvent()
 					}
 					KikakuUpPara = 0;
 				}
-				// Mode 3 below Data.RND_100 power gives 9 to 14 points. Otherwise power under 230
+				// Mode 3 below 100 power gives 9 to 14 points. Otherwise power under 230
 				// adds power / 25, so power 150 gives 16 to 21. Above that, 22 to 27 plus (power -
 				// 230) * 25 / 600 points, so power 470 gives 32 to 37.
 				if(KikakuUpMode == 3){
-					if(KikakuUpPower < Data.RND_100){
+					if(KikakuUpPower < 100){
 						KikakuUpRizumu = 3;
 						KikakuUpTime = 9 + Rndm(6);
 					}else{

@@ -18,14 +18,14 @@ namespace form
 			return a;
 		}
 
-		// dialog ids (GameForm.Update); 100 and 200 also serve as colour channels in GameForm.DrawScreen
+		// dialog ids (GameForm.Update)
 		public const int DLGID_TESTLIMIT = 100;
 		public const int DLGID_PUSHINTRO = 200;
-		// review score from which a game enters the hall of fame; LoadPara's field count
+		// review score from which a game enters the hall of fame
 		public const int CrossDendo = 32;
-		// weeks per year (4 a month); also the number of faces (debug face index 0-47)
+		// number of faces (debug face index 0-47)
 		public const int DebugFaceMax = 48;
-		// number of bodies (debug body index 0-24); LoadPara reads tArray[25] here
+		// number of bodies (debug body index 0-24)
 		public const int DebugBodyMax = 25;
 
 		// resource offsets into IMG_LIST / TEXT_LIST, and BGM / SE counts
@@ -606,15 +606,12 @@ namespace form
 	
 
 		public const int LOAD_MODE_SYSTEM = 0;
-		// SubForm.Keys calls GameLoad(1, ...) for a game slot.
+		// SubForm.Keys calls GameLoad(LOAD_MODE_GAME, ...) for a game slot.
 		public const int LOAD_MODE_GAME = 1;
 		public const int RS_SIZE_SYSTEM = 2048;
 		public const int RS_SIZE_GAME = 65536;
 		public const int SENDSTATE_WAIT = 0;
 		public const int SENDSTATE_CONNECTING = 1;
-		// Main menu item box 76 x 26 (SubForm.DrawForms0To13 DrawImage/AddTouch); LoadPara reads tArray[26] here.
-		public const int MAINMENU_SIZE_W = 76;
-		public const int MAINMENU_SIZE_H = 26;
 		public const int PINCH_SACLE_PADDING = 40;
 		public const int VIEW_Y = 22;
 		public static int VIEW_W;
@@ -715,7 +712,7 @@ namespace form
 		public static int[] OfficeHikkosiHiyou = { 2000, 8000, 0 };
 		public static int[] PCObjec = new int[9];
 		public static int[][] PCImgData = Rows<int>(2, 17);
-		// Waypoint ids reach CrossDendo + 3 + 66 = 101.
+		// Waypoint ids reach 101.
 		public static int[] TargetX = new int[102];
 		public static int[] TargetY = new int[102];
 

@@ -27,7 +27,7 @@ namespace form
 			// The info bar's list follows the shelves at once: this frame draws after it.
 			BuildInfoList();
 			// The expo invites each September (event 8, form 44): the autumn show season.
-			if (TimeDay % DebugFaceMax == 32)
+			if (TimeDay % 48 == 32)
 			{
 				AddEvent(8, 0, 0);
 			}
@@ -38,7 +38,7 @@ namespace form
 		{
 			for (int c = 0; c < 3; c++)
 			{
-				if (c == 2 || (c == 1 && TimeDay % 4 == 0) || (c == 0 && TimeDay % DebugFaceMax == 0))
+				if (c == 2 || (c == 1 && TimeDay % 4 == 0) || (c == 0 && TimeDay % 48 == 0))
 				{
 					for (int i = 0; i < SyusiList.Length; i++)
 					{
@@ -455,16 +455,16 @@ namespace form
 		// fashions fade back by one a month toward where they began (Ninki Moto).
 		void Fans()
 		{
-			int week = TimeDay % DebugFaceMax;
+			int week = TimeDay % 48;
 			if (week == 0)
 			{
 				GameKakoZinko = KaishaFanMax;
 			}
-			if (week == 12 && TimeDay > DebugFaceMax)
+			if (week == 12 && TimeDay > 48)
 			{
 				AddEvent(22, 0, 0);
 			}
-			if (GameMax > 0 && EventCall[20] == 0 && TimeDay - EventCall[19] >= DebugFaceMax)
+			if (GameMax > 0 && EventCall[20] == 0 && TimeDay - EventCall[19] >= 48)
 			{
 				EventCall[20] = 1;
 				AddEvent(24, 4, 0);

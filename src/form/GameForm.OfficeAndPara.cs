@@ -37,7 +37,7 @@ namespace form
 			TargetX = new int[TargetX.Length];
 			TargetY = new int[TargetY.Length];
 			// Each office registers its own set of waypoint ids and coordinates; all three include
-			// DLGID_TESTLIMIT, the point where non-type-2 visitors are placed later in this
+			// 100, the point where non-type-2 visitors are placed later in this
 			// method.
 			if (TOffice == 0)
 			{
@@ -57,11 +57,11 @@ namespace form
 				AddTarget(57, 4480, 1440);
 				AddTarget(60, 2340, 1700);
 				AddTarget(66, 5690, 1320);
-				AddTarget(DLGID_TESTLIMIT, 5690, 3500);
+				AddTarget(100, 5690, 3500);
 				// The handle returned by AddObjec is kept in OfficeObjecList so the next move can
 				// turn the object off; the image comes from KaishaOffice, not TOffice.
-				OfficeObjecList[OfficeObjecMax++] = AddObjec(5 + DeskImgData[KaishaOffice][13], 46, 61, DLGID_TESTLIMIT, 0, 33, 46, CrossDendo);
-				OfficeObjecList[OfficeObjecMax++] = AddObjec(5 + DeskImgData[KaishaOffice][13], 79, 61, 133, 0, 17, 46, VIEW_Y);
+				OfficeObjecList[OfficeObjecMax++] = AddObjec(5 + DeskImgData[KaishaOffice][13], 46, 61, 100, 0, 33, 46, 32);
+				OfficeObjecList[OfficeObjecMax++] = AddObjec(5 + DeskImgData[KaishaOffice][13], 79, 61, 133, 0, 17, 46, 22);
 			}
 			else if (TOffice == 1)
 			{
@@ -78,7 +78,7 @@ namespace form
 				AddTarget(15, 4280, 3220);
 				AddTarget(30, 2280, 1960);
 				AddTarget(31, 2280, 1330);
-				AddTarget(CrossDendo, 2580, 1960);
+				AddTarget(32, 2580, 1960);
 				AddTarget(33, 2580, 1330);
 				AddTarget(50, 3250, 2090);
 				AddTarget(51, 4480, 1840);
@@ -93,9 +93,9 @@ namespace form
 				AddTarget(60, 4510, 1060);
 				AddTarget(61, 2950, 1500);
 				AddTarget(66, 3570, 3220);
-				AddTarget(DLGID_TESTLIMIT, 3570, 4200);
-				OfficeObjecList[OfficeObjecMax++] = AddObjec(5 + DeskImgData[KaishaOffice][13], 82, 36, 96, 46, 30, DebugFaceMax, 39);
-				OfficeObjecList[OfficeObjecMax++] = AddObjec(5 + DeskImgData[KaishaOffice][13], 112, 36, 126, 46, 18, DebugFaceMax, 24);
+				AddTarget(100, 3570, 4200);
+				OfficeObjecList[OfficeObjecMax++] = AddObjec(5 + DeskImgData[KaishaOffice][13], 82, 36, 96, 46, 30, 48, 39);
+				OfficeObjecList[OfficeObjecMax++] = AddObjec(5 + DeskImgData[KaishaOffice][13], 112, 36, 126, 46, 18, 48, 24);
 				OfficeObjecList[OfficeObjecMax++] = AddObjec(0, 38, 145, 0, 0, 46, 46, 30);
 				OfficeObjecList[OfficeObjecMax++] = AddObjec(0, 109, 162, 147, 0, 49, 34, 34);
 			}
@@ -116,7 +116,7 @@ namespace form
 				AddTarget(15, 4280, 3220);
 				AddTarget(30, 3680, -20);
 				AddTarget(31, 3680, -650);
-				AddTarget(CrossDendo, 3980, -20);
+				AddTarget(32, 3980, -20);
 				AddTarget(33, 3930, -650);
 				AddTarget(50, 1900, 1200);
 				AddTarget(51, 2100, 2280);
@@ -135,10 +135,10 @@ namespace form
 				AddTarget(64, 4100, 440);
 				AddTarget(65, 4200, -440);
 				AddTarget(66, 3570, 3220);
-				AddTarget(DLGID_TESTLIMIT, 3570, 4200);
-				OfficeObjecList[OfficeObjecMax++] = AddObjec(5 + DeskImgData[KaishaOffice][13], 113, 27, DLGID_TESTLIMIT, 94, 20, 49, 15);
+				AddTarget(100, 3570, 4200);
+				OfficeObjecList[OfficeObjecMax++] = AddObjec(5 + DeskImgData[KaishaOffice][13], 113, 27, 100, 94, 20, 49, 15);
 				OfficeObjecList[OfficeObjecMax++] = AddObjec(5 + DeskImgData[KaishaOffice][13], 133, 27, 120, 94, 30, 49, 30);
-				OfficeObjecList[OfficeObjecMax++] = AddObjec(0, 41, 147, 46, 0, MAINMENU_SIZE_W, 55, 36);
+				OfficeObjecList[OfficeObjecMax++] = AddObjec(0, 41, 147, 46, 0, 76, 55, 36);
 			}
 			// Seat capacity and the desk images above are read from KaishaOffice, so KaishaOffice
 			// is expected to hold the destination office before this call.
@@ -224,16 +224,16 @@ namespace form
 				{
 					if (HumanEnabled[counter] > 0)
 					{
-						// Type-2 humans start at waypoint CrossDendo + 3 + 66 and everyone else
-						// starts at DLGID_TESTLIMIT, so no one is left standing at a spot from the
+						// Type-2 humans start at waypoint 101 and everyone else
+						// starts at 100, so no one is left standing at a spot from the
 						// old floor plan.
 						if (HumanSyurui[counter] == 2)
 						{
-							HumanNowPoint[counter] = CrossDendo + 3 + 66;
+							HumanNowPoint[counter] = 101;
 						}
 						else
 						{
-							HumanNowPoint[counter] = DLGID_TESTLIMIT;
+							HumanNowPoint[counter] = 100;
 						}
 						// Clears all meeting, request and speech-bubble state and stops movement;
 						// HumanSitChair finishes at -1 after the second assignment.
@@ -324,7 +324,7 @@ namespace form
 			while (line.IndexOf("\r\n", target) != -1)
 			{
 				string tex;
-				string[] tArray = new string[CrossDendo];
+				string[] tArray = new string[32];
 				tex = StringEx.SubstringJ(line, target, line.IndexOf("\r\n", target));
 				// Drops everything from // onward, so a line can carry a trailing comment.
 				if (tex.IndexOf("//") >= 0)
@@ -428,7 +428,7 @@ namespace form
 					}
 					if (tArray[0].Equals("AddSyain"))
 					{
-						AddSyain(int.Parse(tArray[1]), int.Parse(tArray[2]), tArray[3], tArray[4], int.Parse(tArray[5]), int.Parse(tArray[6]), int.Parse(tArray[7]), int.Parse(tArray[8]), int.Parse(tArray[9]), int.Parse(tArray[10]), int.Parse(tArray[11]), int.Parse(tArray[12]), int.Parse(tArray[13]), int.Parse(tArray[14]), int.Parse(tArray[15]), int.Parse(tArray[16]), int.Parse(tArray[17]), int.Parse(tArray[18]), int.Parse(tArray[19]), int.Parse(tArray[20]), int.Parse(tArray[21]), int.Parse(tArray[VIEW_Y]), int.Parse(tArray[23]), int.Parse(tArray[24]), int.Parse(tArray[DebugBodyMax]), int.Parse(tArray[MAINMENU_SIZE_H]), tArray[27]);
+						AddSyain(int.Parse(tArray[1]), int.Parse(tArray[2]), tArray[3], tArray[4], int.Parse(tArray[5]), int.Parse(tArray[6]), int.Parse(tArray[7]), int.Parse(tArray[8]), int.Parse(tArray[9]), int.Parse(tArray[10]), int.Parse(tArray[11]), int.Parse(tArray[12]), int.Parse(tArray[13]), int.Parse(tArray[14]), int.Parse(tArray[15]), int.Parse(tArray[16]), int.Parse(tArray[17]), int.Parse(tArray[18]), int.Parse(tArray[19]), int.Parse(tArray[20]), int.Parse(tArray[21]), int.Parse(tArray[22]), int.Parse(tArray[23]), int.Parse(tArray[24]), int.Parse(tArray[25]), int.Parse(tArray[26]), tArray[27]);
 					}
 					if (tArray[0].Equals("AddEdu"))
 					{
@@ -542,8 +542,8 @@ namespace form
 		/// </summary>
 		public int CallItemData(int t)
 		{
-			// Integer division: the base price is KaishaData × 20 / DLGID_TESTLIMIT.
-			int renmoto = KaishaData * 20 / DLGID_TESTLIMIT;
+			// Integer division: the base price is KaishaData × 20 / 100.
+			int renmoto = KaishaData * 20 / 100;
 			if (ItemData[t] == 0)
 			{
 				renmoto = 0;
@@ -749,9 +749,9 @@ namespace form
 							}
 						}
 					}
-					// Shikin only competes while GameEndYear is at least TimeDay / DebugFaceMax +
+					// Shikin only competes while GameEndYear is at least TimeDay / 48 +
 					// 1.
-					if (GameEndYear >= (TimeDay / DebugFaceMax) + 1)
+					if (GameEndYear >= (TimeDay / 48) + 1)
 					{
 						if (KirokuSuzi[1] < Shikin)
 						{

@@ -64,9 +64,9 @@ namespace form
 				{
 					VisitorMode[v] = 1;
 					VisitorTime[v] = 0;
-					// In at the entrance (DLGID_TESTLIMIT): a move leaves waypoint 101 at (0,0), off the drawn floor.
-					HumanNowPoint[h] = DLGID_TESTLIMIT;
-					NextTarget(DLGID_TESTLIMIT, h, 0);
+					// In at the entrance (100): a move leaves waypoint 101 at (0,0), off the drawn floor.
+					HumanNowPoint[h] = 100;
+					NextTarget(100, h, 0);
 					HumanGoalPoint[h] = 10;
 					return;
 				}
@@ -150,7 +150,7 @@ namespace form
 		private void VisitorLeave(int v)
 		{
 			VisitorMode[v] = 2;
-			HumanGoalPoint[VisitorHuman[v]] = DLGID_TESTLIMIT;
+			HumanGoalPoint[VisitorHuman[v]] = 100;
 		}
 
 		// One step toward the waypoint HumanPX/HumanPY; on arrival NextPoint picks the next one (or stops at the goal).
@@ -174,7 +174,7 @@ namespace form
 			bool atDesk = HumanStop[t] == 1 && HumanNowPoint[t] == SyainMyDesk[syain];
 			if (HumanGoHome[t] == 1)
 			{
-				if (HumanStop[t] == 1 && HumanNowPoint[t] == DLGID_TESTLIMIT)
+				if (HumanStop[t] == 1 && HumanNowPoint[t] == 100)
 				{
 					HumanTairyoku[t] += REST_HOME * pace;
 					if (HumanTairyoku[t] >= SyainTaikyu[syain])
@@ -195,7 +195,7 @@ namespace form
 			{
 				HumanTairyoku[t] = 0;
 				HumanGoHome[t] = 1;
-				HumanGoalPoint[t] = DLGID_TESTLIMIT;
+				HumanGoalPoint[t] = 100;
 				HumanMeetMode[t] = 2;
 			}
 			else if (atDesk && KikakuSigotoNow == 0 && HumanTairyoku[t] < SyainTaikyu[syain])

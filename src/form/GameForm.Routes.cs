@@ -13,7 +13,7 @@ public partial class GameForm : MyFormBase
                     HumanMeetMode[t] = 0;
                 }
                 HumanStop[t] = 1;
-                if (HumanNowPoint[t] == DLGID_TESTLIMIT && HumanSyurui[t] == 2)
+                if (HumanNowPoint[t] == 100 && HumanSyurui[t] == 2)
                 {
                     HumanNowPoint[t] = 101;
                 }
@@ -31,7 +31,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = num;
                 }
-                else if (num == 3 || num == DLGID_TESTLIMIT)
+                else if (num == 3 || num == 100)
                 {
                     HumanNowPoint[t] = 54;
                 }
@@ -50,7 +50,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = 60;
                 }
-                else if (num == 2 || num == 4 || num == DLGID_TESTLIMIT)
+                else if (num == 2 || num == 4 || num == 100)
                 {
                     HumanNowPoint[t] = 52;
                 }
@@ -61,7 +61,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 3)
             {
-                if (num == DLGID_TESTLIMIT)
+                if (num == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
@@ -82,7 +82,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 4)
             {
-                if (num == DLGID_TESTLIMIT)
+                if (num == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
@@ -101,7 +101,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = num;
                 }
-                else if (num == 3 || num == DLGID_TESTLIMIT)
+                else if (num == 3 || num == 100)
                 {
                     HumanNowPoint[t] = 54;
                 }
@@ -120,11 +120,11 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = 55;
                 }
-                else if (num == DLGID_TESTLIMIT)
+                else if (num == 100)
                 {
                     if (HumanSyurui[t] == 0)
                     {
-                        CallFuki(t, 17 + Rndm(4), PINCH_SACLE_PADDING, 1, 0);
+                        CallFuki(t, 17 + Rndm(4), 40, 1, 0);
                     }
                     HumanNowPoint[t] = 66;
                 }
@@ -139,7 +139,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = num;
                 }
-                else if (num == 3 || num == DLGID_TESTLIMIT)
+                else if (num == 3 || num == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
@@ -158,7 +158,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = 60;
                 }
-                else if (num == 3 || num == 4 || num == DLGID_TESTLIMIT)
+                else if (num == 3 || num == 4 || num == 100)
                 {
                     HumanNowPoint[t] = 51;
                 }
@@ -215,7 +215,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = 57;
                 }
-                else if (num == DLGID_TESTLIMIT)
+                else if (num == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
@@ -245,7 +245,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = num;
                 }
-                else if (num == DLGID_TESTLIMIT)
+                else if (num == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
@@ -271,7 +271,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 66)
             {
-                if (num == DLGID_TESTLIMIT)
+                if (num == 100)
                 {
                     HumanNowPoint[t] = num;
                 }
@@ -280,11 +280,11 @@ public partial class GameForm : MyFormBase
                     HumanNowPoint[t] = 50;
                     if (HumanSyurui[t] == 0)
                     {
-                        CallFuki(t, 0, PINCH_SACLE_PADDING, 1, 0);
+                        CallFuki(t, 0, 40, 1, 0);
                     }
                 }
             }
-            else if (HumanNowPoint[t] == DLGID_TESTLIMIT)
+            else if (HumanNowPoint[t] == 100)
             {
                 switch (num)
                 {
@@ -477,13 +477,13 @@ public partial class GameForm : MyFormBase
                             HumanNowPoint[t] = 54;
                             break;
                         default:
-                            if (num == DLGID_TESTLIMIT)
+                            if (num == 100)
                             {
                                 if (HumanSyurui[t] == 0)
                                 {
-                                    CallFuki(t, 17 + Rndm(4), PINCH_SACLE_PADDING, 1, 0);
+                                    CallFuki(t, 17 + Rndm(4), 40, 1, 0);
                                 }
-                                HumanNowPoint[t] = DLGID_TESTLIMIT;
+                                HumanNowPoint[t] = 100;
                             }
                             else if (num == 15)
                             {
@@ -512,7 +512,7 @@ public partial class GameForm : MyFormBase
                         {
                             HumanNowPoint[t] = 60;
                         }
-                        else if (num == 2 || num == 1 || num == 0 || num == 10 || num == 15 || num == DLGID_TESTLIMIT)
+                        else if (num == 2 || num == 1 || num == 0 || num == 10 || num == 15 || num == 100)
                         {
                             HumanNowPoint[t] = 58;
                         }
@@ -529,7 +529,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = num;
                 }
-                else if (num == 4 || num == 6 || num == 11 || num == 12 || num == DLGID_TESTLIMIT)
+                else if (num == 4 || num == 6 || num == 11 || num == 12 || num == 100)
                 {
                     HumanNowPoint[t] = 60;
                 }
@@ -567,7 +567,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = 53;
                 }
-                else if (num == 15 || num == DLGID_TESTLIMIT)
+                else if (num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
@@ -597,7 +597,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = 60;
                 }
-                else if (num == 15 || num == DLGID_TESTLIMIT)
+                else if (num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = 58;
                 }
@@ -640,15 +640,15 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = 61;
                 }
-                else if (num == DLGID_TESTLIMIT)
+                else if (num == 100)
                 {
-                    HumanNowPoint[t] = DLGID_TESTLIMIT;
+                    HumanNowPoint[t] = 100;
                 }
                 else if (num == 15)
                 {
                     HumanNowPoint[t] = 66;
                 }
-                else if (num == 2 || num == 15 || num == DLGID_TESTLIMIT)
+                else if (num == 2 || num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
@@ -699,7 +699,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = num;
                 }
-                else if (num == 15 || num == DLGID_TESTLIMIT)
+                else if (num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
@@ -721,7 +721,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 66)
             {
-                if (num == 15 || num == DLGID_TESTLIMIT)
+                if (num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = num;
                 }
@@ -730,7 +730,7 @@ public partial class GameForm : MyFormBase
                     HumanNowPoint[t] = 50;
                 }
             }
-            else if (HumanNowPoint[t] == DLGID_TESTLIMIT)
+            else if (HumanNowPoint[t] == 100)
             {
                 switch (num)
                 {
@@ -744,7 +744,7 @@ public partial class GameForm : MyFormBase
                         {
                             if (HumanSyurui[t] == 0)
                             {
-                                CallFuki(t, 0, PINCH_SACLE_PADDING, 1, 0);
+                                CallFuki(t, 0, 40, 1, 0);
                             }
                             HumanNowPoint[t] = 66;
                         }
@@ -752,7 +752,7 @@ public partial class GameForm : MyFormBase
                         {
                             if (HumanSyurui[t] == 0)
                             {
-                                CallFuki(t, 0, PINCH_SACLE_PADDING, 1, 0);
+                                CallFuki(t, 0, 40, 1, 0);
                             }
                             HumanNowPoint[t] = 58;
                         }
@@ -760,7 +760,7 @@ public partial class GameForm : MyFormBase
                         {
                             if (HumanSyurui[t] == 0)
                             {
-                                CallFuki(t, 0, PINCH_SACLE_PADDING, 1, 0);
+                                CallFuki(t, 0, 40, 1, 0);
                             }
                             HumanNowPoint[t] = 50;
                         }
@@ -783,7 +783,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 1)
             {
-                if (num == 50 || num == 2 || num == 4 || num == 15 || num == DLGID_TESTLIMIT)
+                if (num == 50 || num == 2 || num == 4 || num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
@@ -794,7 +794,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 2)
             {
-                if (num == 51 || num == 4 || num == 6 || num == 8 || num == 11 || num == 12 || num == 15 || num == DLGID_TESTLIMIT)
+                if (num == 51 || num == 4 || num == 6 || num == 8 || num == 11 || num == 12 || num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = 51;
                 }
@@ -825,7 +825,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = 63;
                 }
-                else if (num == 15 || num == DLGID_TESTLIMIT)
+                else if (num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = 52;
                 }
@@ -854,7 +854,7 @@ public partial class GameForm : MyFormBase
                             HumanNowPoint[t] = 61;
                             break;
                         default:
-                            if (num == 15 || num == DLGID_TESTLIMIT)
+                            if (num == 15 || num == 100)
                             {
                                 HumanNowPoint[t] = 52;
                             }
@@ -902,7 +902,7 @@ public partial class GameForm : MyFormBase
                             {
                                 HumanNowPoint[t] = 64;
                             }
-                            else if (num == 2 || num == 15 || num == DLGID_TESTLIMIT)
+                            else if (num == 2 || num == 15 || num == 100)
                             {
                                 HumanNowPoint[t] = 52;
                             }
@@ -934,7 +934,7 @@ public partial class GameForm : MyFormBase
                             HumanNowPoint[t] = 61;
                             break;
                         default:
-                            if (num == 2 || num == 15 || num == DLGID_TESTLIMIT)
+                            if (num == 2 || num == 15 || num == 100)
                             {
                                 HumanNowPoint[t] = 52;
                             }
@@ -952,7 +952,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 7)
             {
-                if (num == 54 || num == 2 || num == 4 || num == 6 || num == 8 || num == 11 || num == 12 || num == 15 || num == DLGID_TESTLIMIT)
+                if (num == 54 || num == 2 || num == 4 || num == 6 || num == 8 || num == 11 || num == 12 || num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = 54;
                 }
@@ -963,7 +963,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 8)
             {
-                if (num == 53 || num == 2 || num == 4 || num == 6 || num == 11 || num == 12 || num == 15 || num == DLGID_TESTLIMIT)
+                if (num == 53 || num == 2 || num == 4 || num == 6 || num == 11 || num == 12 || num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = 53;
                 }
@@ -1001,7 +1001,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = num;
                 }
-                else if (num == 4 || num == 11 || num == 12 || num == 15 || num == DLGID_TESTLIMIT)
+                else if (num == 4 || num == 11 || num == 12 || num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = 51;
                 }
@@ -1064,13 +1064,13 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = 66;
                 }
-                else if (num == DLGID_TESTLIMIT)
+                else if (num == 100)
                 {
                     if (HumanSyurui[t] == 0)
                     {
-                        CallFuki(t, 17 + Rndm(4), PINCH_SACLE_PADDING, 1, 0);
+                        CallFuki(t, 17 + Rndm(4), 40, 1, 0);
                     }
-                    HumanNowPoint[t] = DLGID_TESTLIMIT;
+                    HumanNowPoint[t] = 100;
                 }
                 else
                 {
@@ -1112,7 +1112,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = num;
                 }
-                else if (num == 2 || num == 4 || num == 6 || num == 8 || num == 11 || num == 12 || num == 15 || num == DLGID_TESTLIMIT)
+                else if (num == 2 || num == 4 || num == 6 || num == 8 || num == 11 || num == 12 || num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = 53;
                 }
@@ -1131,7 +1131,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = 64;
                 }
-                else if (num == 8 || num == 11 || num == 12 || num == 15 || num == DLGID_TESTLIMIT)
+                else if (num == 8 || num == 11 || num == 12 || num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = 54;
                 }
@@ -1264,7 +1264,7 @@ public partial class GameForm : MyFormBase
                 {
                     HumanNowPoint[t] = 62;
                 }
-                else if (num == 8 || num == 15 || num == DLGID_TESTLIMIT)
+                else if (num == 8 || num == 15 || num == 100)
                 {
                     HumanNowPoint[t] = 52;
                 }
@@ -1392,7 +1392,7 @@ public partial class GameForm : MyFormBase
                     HumanNowPoint[t] = 52;
                 }
             }
-            else if (HumanNowPoint[t] == DLGID_TESTLIMIT)
+            else if (HumanNowPoint[t] == 100)
             {
                 if (num == 101)
                 {
@@ -1401,7 +1401,7 @@ public partial class GameForm : MyFormBase
                 {
                     if (HumanSyurui[t] == 0)
                     {
-                        CallFuki(t, 0, PINCH_SACLE_PADDING, 1, 0);
+                        CallFuki(t, 0, 40, 1, 0);
                     }
                     HumanNowPoint[t] = 66;
                 }
@@ -1409,7 +1409,7 @@ public partial class GameForm : MyFormBase
                 {
                     if (HumanSyurui[t] == 0)
                     {
-                        CallFuki(t, 0, PINCH_SACLE_PADDING, 1, 0);
+                        CallFuki(t, 0, 40, 1, 0);
                     }
                     HumanNowPoint[t] = 52;
                 }

@@ -640,9 +640,9 @@ namespace form
           // If TEnabled is 0, the slot still reads as free, so the next AddHard call overwrites
           // this row.
           HardEnabled[HardIndex] = TEnabled;
-          // Converts the year and month to one day count, adding DebugFaceMax per year and 4 per
-          // month. For example, year 2, month 3 gives DebugFaceMax + 8.
-          HardYoteiDay[HardIndex] = (TYear - 1) * DebugFaceMax + (TMonth - 1) * 4;
+          // Converts the year and month to one day count, adding 48 per year and 4 per
+          // month. For example, year 2, month 3 gives 48 + 8.
+          HardYoteiDay[HardIndex] = (TYear - 1) * 48 + (TMonth - 1) * 4;
 
           // An end year of -1 stores -1 as the end day, and TEndMonth is ignored in that case.
           if (TEndYear == -1)
@@ -651,7 +651,7 @@ namespace form
             }
           else
             {
-              HardEndDay[HardIndex] = (TEndYear - 1) * DebugFaceMax + (TEndMonth - 1) * 4;
+              HardEndDay[HardIndex] = (TEndYear - 1) * 48 + (TEndMonth - 1) * 4;
             }
           HardNinki[HardIndex] = TNinki;
           HardSigoto[HardIndex] = TSigoto;
@@ -856,7 +856,7 @@ namespace form
                   // This call lands on the slot found earlier. No object was enabled in between,
                   // so it is still the first free one. The call overwrites ObjecIndex with that
                   // same index before ObjecPoint links the sprite to the Human.
-                  AddObjec(1, -999, 0, 0, 64, 16, CrossDendo, 30);
+                  AddObjec(1, -999, 0, 0, 64, 16, 32, 30);
                   ObjecPoint[ObjecIndex] = HumanIndex;
                   HumanObjec[HumanIndex] = ObjecIndex;
                   HumanEnabled[HumanIndex] = 1;
@@ -886,10 +886,10 @@ namespace form
                       HumanAverageX[HumanIndex][b] = 0;
                       HumanAverageY[HumanIndex][b] = 0;
                     }
-                  // The current and goal points both start at DLGID_TESTLIMIT. NextTarget is then
+                  // The current and goal points both start at 100. NextTarget is then
                   // asked to choose the route from there.
-                  HumanNowPoint[HumanIndex] = DLGID_TESTLIMIT;
-                  HumanGoalPoint[HumanIndex] = DLGID_TESTLIMIT;
+                  HumanNowPoint[HumanIndex] = 100;
+                  HumanGoalPoint[HumanIndex] = 100;
                   NextTarget(HumanNowPoint[HumanIndex], HumanIndex, 0);
                   // HumanMax only grows, so loops such as the one in CallFuki still check
                   // HumanEnabled for each slot.

@@ -150,7 +150,7 @@ public partial class GameForm : MyFormBase
 
 		if (pushIntro_) {
 			pushIntro_ = false;
-			dialog_ = SubForm.MakeDialog(MyFormBase.LT("プッシュ通知をONにしていると<br>カイロ社の新作ゲームやセール情報が届くかも"), "はい\tいいえ", 1);
+			dialog_ = SubForm.MakeDialog(MyFormBase.LT("プッシュ通知をONにしていると<br>カイロ社の新作ゲームやセール情報が届くかも"), SubForm.BUTTONSTR_HAI_IIE, 1);
 			dialog_.dialogId_ = DLGID_PUSHINTRO;
 			Push(dialog_);
 		}
@@ -189,13 +189,13 @@ public partial class GameForm : MyFormBase
 		Canvas canvas = Canvas.GetInstance();
 
 		int newKey = 0;
-		for (int i = 0; i < CrossDendo; i++) {
+		for (int i = 0; i < 32; i++) {
 			if (canvas.CheckKeyState(1 << i)) {
 				newKey |= 1 << (i & 31);
 			}
 		}
 		//1周前の入力と、現在の入力を比較
-		for (int i = 0; i < CrossDendo; i++) {
+		for (int i = 0; i < 32; i++) {
 			int event_value = -1;
 			int key = -1;
 			if ((newKey & (1 << i)) != (oldKey_ & (1 << i))) {
@@ -262,7 +262,7 @@ public partial class GameForm : MyFormBase
 		}
 		
 		if(ModeForm!=0||ModeMenu!=0) {
-			return Push(new form.SubForm(3));
+			return Push(new form.SubForm(SubForm.TYPE_FORMS));
 		}
 		
 		return true;
@@ -340,11 +340,11 @@ public partial class GameForm : MyFormBase
 
 				if (twitted_ == 1) {
 					string cap_ = apdat_.capText;
-					dialog_ = SubForm.MakeDialog(cap_, "はい\tいいえ", 1);
+					dialog_ = SubForm.MakeDialog(cap_, SubForm.BUTTONSTR_HAI_IIE, 1);
 					twitted_ = 0;
 					apdat_.captchaFlag2 = true;
 					apdat_.captchaFlag = true;
-					Push(new form.SubForm(4));
+					Push(new form.SubForm(SubForm.TYPE_TWITTED));
 					apdat_.capStrCount = 0;
 				}
 

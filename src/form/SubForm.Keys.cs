@@ -3960,7 +3960,7 @@ namespace form
 						if (GameForm.KeyFlag == 2)
 						{
 							GameForm.DebugFaceIndex++;
-							if (GameForm.DebugFaceIndex >= 48)
+							if (GameForm.DebugFaceIndex >= GameForm.DebugFaceMax)
 							{
 								GameForm.DebugFaceIndex = 0;
 							}
@@ -3979,7 +3979,7 @@ namespace form
 						if (GameForm.KeyFlag == 2)
 						{
 							GameForm.DebugBodyIndex++;
-							if (GameForm.DebugBodyIndex >= 25)
+							if (GameForm.DebugBodyIndex >= GameForm.DebugBodyMax)
 							{
 								GameForm.DebugBodyIndex = 0;
 							}
@@ -5709,7 +5709,7 @@ namespace form
 				if (GameForm.KeyFlag == 7)
 				{
 					GameForm.ModeForm = 0;
-					apdat_.frmGame_.GameLoad(1, 1 + (GameForm.StatusX + 1) % 2);
+					apdat_.frmGame_.GameLoad(GameForm.LOAD_MODE_GAME, 1 + (GameForm.StatusX + 1) % 2);
 				}
 				GameForm.KeyPress = 0;
 			}

@@ -247,7 +247,7 @@ namespace form
                     return true;
                 }
                 
-                dialog_ = SubForm.MakeDialog("ゲームを終了します", "はい\tいいえ");
+                dialog_ = SubForm.MakeDialog("ゲームを終了します", SubForm.BUTTONSTR_HAI_IIE);
                 dialog_.value1_ = 0;
                 dialog_.select_ = 1;
                 return formMan_.Push(dialog_);
@@ -263,7 +263,7 @@ namespace form
             }
             else
             {
-                return Push(new SubForm(3));
+                return Push(new SubForm(SubForm.TYPE_FORMS));
             }
 
             return true;
