@@ -14,7 +14,7 @@ namespace form {
 			if(GameStart == 1) {
 				g.SetFont(font);
 				// ************	ベース画面
-				g.SetClip(0f, 0f, (float)this.DisplayX, (float)this.DisplayY);
+				g.SetClip(0f, 0f, this.DisplayX, this.DisplayY);
 				g.ClearClip();
 				g.SetOrigin((this.view_.GetGameWidth() - 240) / 2, (this.view_.GetGameHeight() - 240) / 2);
 				if (MainMode == 3) {
@@ -133,7 +133,7 @@ namespace form {
 					} else {
 						DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>ブース前"), KaishaName), 16, 228);
 					}
-					DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>人"), MyFormBase.UNI(string.Empty, (long)GameDexHuman)), 224, 228, 1);
+					DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>人"), MyFormBase.UNI(string.Empty, GameDexHuman)), 224, 228, 1);
 					if (DexIndex >= 1) {
 						DrawImage(g, imgEvent, 112, 136, 148, 196, 16, 31);
 					}
@@ -200,7 +200,7 @@ namespace form {
 					surface.GameView.AddTouch(g, 4, 0, 0, 240, view_.GetGameHeight());
 				} else if (MainMode == 0) {
 					// ********** ゲーム画面
-					if (MainMode == 0 && ModeForm == 0 && ModeMenu == 0 && (object)FormManager.GetInstance().GetTopForm() == (object)this) {
+					if (MainMode == 0 && ModeForm == 0 && ModeMenu == 0 && FormManager.GetInstance().GetTopForm() == this) {
 						surface.GameView.AddTouch(g, 4, 0, -50, 240, view_.GetGameHeight(), 22);
 					}
 					g.SetOrigin((this.view_.GetGameWidth() - 240) / 2, (this.GetGameHeight() - 240) / 2 - VIEW_Y);
@@ -363,7 +363,7 @@ namespace form {
 
 						g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(51, 26, 89));
 						RefreshEvent[0] = Shikin;
-						text = MyFormBase.YEN("万円", (long)Shikin);
+						text = MyFormBase.YEN("万円", Shikin);
 						DrawImage(g, imgInterface, 120, 0 - headerShift, 120, 0, 120, VIEW_Y);
 						DrawString(g, text, 240 - 8, 17, 1);
 					} else {
@@ -444,12 +444,12 @@ namespace form {
 										} else {
 											g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(255, 30, 30));
 										}
-										DrawString(g, MyFormBase.YEN("万", (long)yearProfit), 134, rowY + 12 + 17 + barOffset, 1);
+										DrawString(g, MyFormBase.YEN("万", yearProfit), 134, rowY + 12 + 17 + barOffset, 1);
 										g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 										if (kairo.unity.util.Language.Japanese()) {
-											DrawString(g, MyFormBase.UNI("本", (long)SyukkaList[0]), 134, rowY + 12 + barOffset, 1);
+											DrawString(g, MyFormBase.UNI("本", SyukkaList[0]), 134, rowY + 12 + barOffset, 1);
 										} else {
-											DrawString(g, MyFormBase.UNI("本", (long)SyukkaList[0]), 134, rowY + 12 + barOffset, 1);
+											DrawString(g, MyFormBase.UNI("本", SyukkaList[0]), 134, rowY + 12 + barOffset, 1);
 										}
 										g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(191, 203, 218));
 										FillRect(g, 140, rowY, 1, 31);
@@ -679,7 +679,7 @@ namespace form {
 										int iconOffset = 18;
 										DrawImage(g, imgMain, 6, rowY - 1, 0, 69, 14, 14);
 										if (kairo.unity.util.Language.Japanese()) {
-											DrawString(g, MyFormBase.UNI("本", (long)GameSyukka[HanbaiGame[InfoList[infoRow]]]), 8 + iconOffset + 84, rowY + 12 + 17, 1);
+											DrawString(g, MyFormBase.UNI("本", GameSyukka[HanbaiGame[InfoList[infoRow]]]), 8 + iconOffset + 84, rowY + 12 + 17, 1);
 										} else {
 											DrawString(g, JG_hon(GameSyukka[HanbaiGame[InfoList[infoRow]]]), 8 + iconOffset + 84, rowY + 12 + 17, 1);
 										}
@@ -735,7 +735,7 @@ namespace form {
 												if (HanbaiChart[salesIndex][item] > 0 && item - 1 >= 0 && HanbaiChart[salesIndex][item - 1] > 0) {
 													prevRankY = 31 - HanbaiChart[salesIndex][item - 1];
 													g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(5, 255, 5));
-													g.DrawLine((float)(221 - 9 * item + 2 - 1 + 1 + 1), (float)(rowY + 30 - rankY - 1 + 1), (float)(221 - 9 * item + 2 - 1 + 1 + 9 + 1), (float)(rowY + 30 - prevRankY - 1 + 1), 1f);
+													g.DrawLine(221 - 9 * item + 2 - 1 + 1 + 1, rowY + 30 - rankY - 1 + 1, 221 - 9 * item + 2 - 1 + 1 + 9 + 1, rowY + 30 - prevRankY - 1 + 1, 1f);
 												}
 											}
 											item = 0;
@@ -766,7 +766,7 @@ namespace form {
 										g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
 										int iconOffset = 18;
 										DrawImage(g, imgMain, 6, rowY - 1, 98, 69, 14, 14);
-										DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>台"), MyFormBase.UNI(string.Empty, (long)HardSyukka[HardPointIndex[MyHardPoint]])), 8 + iconOffset + 84, rowY + 12 + 17 + barOffset, 1);
+										DrawString(g, kairo.unity.util.StringUtil.Replace(MyFormBase.LT("<0>台"), MyFormBase.UNI(string.Empty, HardSyukka[HardPointIndex[MyHardPoint]])), 8 + iconOffset + 84, rowY + 12 + 17 + barOffset, 1);
 										DrawString(g, HardName[HardPointIndex[MyHardPoint]], 8 + iconOffset, rowY + 12 + barOffset);
 										g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(191, 203, 218));
 										FillRect(g, 8 + iconOffset + 84 + 6, rowY, 1, 31);
@@ -810,7 +810,7 @@ namespace form {
 							}
 						}
 					}
-					g.SetClip(0f, 0f, (float)this.GetGameWidth(), (float)this.view_.GetGameHeight());
+					g.SetClip(0f, 0f, this.GetGameWidth(), this.view_.GetGameHeight());
 					// インフォメーションバーここまで
 				}
 				ModeFormZenkai = ModeForm;

@@ -248,7 +248,7 @@ namespace form
 				h = 1;
 			}
 			g.SetColor(Graphics.GetColorOfRGB(216, 230, 255));
-			g.FillRect((float)x, (float)y, 5f, (float)h);
+			g.FillRect(x, y, 5f, h);
 			maximum--;
 			if (maximum < largeChange - 1)
 			{
@@ -265,7 +265,7 @@ namespace form
 				return null;
 			}
 			g.SetColor(Graphics.GetColorOfRGB(161, 210, 255));
-			g.FillRect((float)x, (float)barY, 5f, (float)barH);
+			g.FillRect(x, barY, 5f, barH);
 			if (var_lock)
 			{
 				g.SetColor(Graphics.GetColorOfRGB(47, 246, 95));
@@ -274,8 +274,8 @@ namespace form
 			{
 				g.SetColor(Graphics.GetColorOfRGB(121, 160, 255));
 			}
-			g.FillRect((float)(x + 1), (float)barY, 3f, (float)barH);
-			g.FillRect((float)x, (float)(barY + 1), 5f, (float)(barH - 2));
+			g.FillRect(x + 1, barY, 3f, barH);
+			g.FillRect(x, barY + 1, 5f, barH - 2);
 			DrawScrollBarY_tmp[0] = barY;
 			DrawScrollBarY_tmp[1] = barH;
 			return DrawScrollBarY_tmp;

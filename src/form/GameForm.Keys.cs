@@ -110,7 +110,7 @@ namespace form
 							// day.
 							KirokuLoadGame = 1;
 							KirokuLoadGameName = KaishaName;
-							KirokuLoadGameMoney = (long)Shikin;
+							KirokuLoadGameMoney = Shikin;
 							KirokuLoadGameDay = TimeDay;
 							HiScoreSave();
 							GameSave(0);
@@ -243,7 +243,7 @@ namespace form
 								{
 									// The shipment is divided by 10000 and passed with the 万台
 									// unit. Example: 1,250,000 units become 125.
-									HardHappyouMemo = StringUtil.Replace(LT("なお初回出荷台数は <0>の予定です"), UNI("万台", (long)(HardSyukka[HardIndex] / 10000)));
+									HardHappyouMemo = StringUtil.Replace(LT("なお初回出荷台数は <0>の予定です"), UNI("万台", HardSyukka[HardIndex] / 10000));
 								}
 								if (HardHappyouMode == 6)
 								{

@@ -776,7 +776,7 @@ namespace form
 			{
 				// Renown (KaishaNinki, "知名度を上げるチャンス"): one point per thousand visitors, up to ten.
 				KaishaNinki += GameDexHuman / 1000 > 10 ? 10 : GameDexHuman / 1000;
-				AddKaiwa(StringUtil.Replace(LT("ゲームデックスが終了しました。|ブースには<0>人が来場しました!!"), UNI("", (long)GameDexHuman)), 0);
+				AddKaiwa(StringUtil.Replace(LT("ゲームデックスが終了しました。|ブースには<0>人が来場しました!!"), UNI("", GameDexHuman)), 0);
 				KaiwaNextAction = 16;
 			}
 		}

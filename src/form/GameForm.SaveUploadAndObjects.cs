@@ -173,7 +173,7 @@ namespace form{
 				g.FillRect(0f, 0f, 240f, 240f);
 				g.SetColor(Graphics.GetColorOfRGB(0xff, 0xff, 0xff));
 				str = "決定キーを押すと送信を開始します。";
-				g.DrawString(str, (float) (120 - (font.StringWidth(str) / 2)), (float) 100f);
+				g.DrawString(str, 120 - (font.StringWidth(str) / 2), 100f);
 				int keyState = canvas.GetKeyState();
 				if (canvas.CheckKeyPulse(2 << 19))
 				{
@@ -187,9 +187,9 @@ namespace form{
 				g.FillRect(0f, 0f, 240f, 240f);
 				g.SetColor(Graphics.GetColorOfRGB(0xff, 0xff, 0xff));
 				str = "セーブデータの送信中...";
-				g.DrawString(str, (float) (120 - (font2.StringWidth(str) / 2)), (float) 100f);
+				g.DrawString(str, 120 - (font2.StringWidth(str) / 2), 100f);
 				str = "電源キーを押さないでください。";
-				g.DrawString(str, (float) (120 - (font2.StringWidth(str) / 2)), 116f);
+				g.DrawString(str, 120 - (font2.StringWidth(str) / 2), 116f);
 			}
 		}
 
@@ -305,7 +305,7 @@ namespace form{
 							num5 = GameForm.ObjecPoint[GameForm.ObjecUpDown[j]];
 							if (((GameForm.HumanBallMode[num5] == 2) && (GameForm.HumanBallTime[num5] > 0)) && (GameForm.HumanBallTime[num5] <= 0x5f))
 							{
-								this.DrawImage(g, imgMain, (int) (((GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]]) + 6) - 0x11), (int) ((GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]]) - 0x24), (int) (0x6c + (((GameForm.HumanBallTime[num5] / 2) % 4) * 0x21)), (int) 0xaf, (int) 0x21, (int) 0x41);
+								this.DrawImage(g, imgMain, ((GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]]) + 6) - 0x11, (GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]]) - 0x24, 0x6c + (((GameForm.HumanBallTime[num5] / 2) % 4) * 0x21), 0xaf, 0x21, 0x41);
 								GameForm.DebugDrawMax++;
 							}
 						}
@@ -313,13 +313,13 @@ namespace form{
 						{
 							if (GameForm.ObjecSyurui[GameForm.ObjecUpDown[j]] >= 4)
 							{
-								this.DrawImage(g, imgBihin_[GameForm.ObjecSyurui[GameForm.ObjecUpDown[j]] - 3], (int) (GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]]), (int) (GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]]), (int) GameForm.ObjecCX[GameForm.ObjecUpDown[j]], (int) GameForm.ObjecCY[GameForm.ObjecUpDown[j]], (int) GameForm.ObjecWX[GameForm.ObjecUpDown[j]], (int) GameForm.ObjecWY[GameForm.ObjecUpDown[j]]);
+								this.DrawImage(g, imgBihin_[GameForm.ObjecSyurui[GameForm.ObjecUpDown[j]] - 3], GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]], GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]], GameForm.ObjecCX[GameForm.ObjecUpDown[j]], GameForm.ObjecCY[GameForm.ObjecUpDown[j]], GameForm.ObjecWX[GameForm.ObjecUpDown[j]], GameForm.ObjecWY[GameForm.ObjecUpDown[j]]);
 								GameForm.DebugDrawMax++;
 							}
 						}
 						else
 						{
-							this.DrawImage(g, imgFloorParts, (int) (GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]]), (int) (GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]]), (int) GameForm.ObjecCX[GameForm.ObjecUpDown[j]], (int) GameForm.ObjecCY[GameForm.ObjecUpDown[j]], (int) GameForm.ObjecWX[GameForm.ObjecUpDown[j]], (int) GameForm.ObjecWY[GameForm.ObjecUpDown[j]]);
+							this.DrawImage(g, imgFloorParts, GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]], GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]], GameForm.ObjecCX[GameForm.ObjecUpDown[j]], GameForm.ObjecCY[GameForm.ObjecUpDown[j]], GameForm.ObjecWX[GameForm.ObjecUpDown[j]], GameForm.ObjecWY[GameForm.ObjecUpDown[j]]);
 							GameForm.DebugDrawMax++;
 						}
 						if ((GameForm.ObjecSyurui[GameForm.ObjecUpDown[j]] == 3) && (GameForm.ObjecPoint[GameForm.ChairMainObjec[GameForm.ObjecPoint[GameForm.ObjecUpDown[j]]]] >= 0))
@@ -327,7 +327,7 @@ namespace form{
 							num6 = GameForm.ObjecPoint[GameForm.ChairMainObjec[GameForm.ObjecPoint[GameForm.ObjecUpDown[j]]]];
 							if (((GameForm.HumanStop[num6] == 1) && ((((GameForm.HumanNowPoint[num6] == 3) || (GameForm.HumanNowPoint[num6] == 4)) || (GameForm.HumanNowPoint[num6] == 7)) || (GameForm.HumanNowPoint[num6] == 8))) && (((GameForm.HumanDevProcess[num6] / 200) > 0) && (((GameForm.PCImgData[GameForm.KaishaPC][11] > 0) && (GameForm.PCImgData[GameForm.KaishaPC][12] > 0)))))
 							{
-								this.DrawImage(g, imgBihin_[0], (int) ((GameForm.ObjecX[GameForm.PCObjec[GameForm.HumanNowPoint[num6]]] + GameForm.ObjecZX[GameForm.PCObjec[GameForm.HumanNowPoint[num6]]]) + GameForm.PCImgData[GameForm.KaishaPC][11]), (int) ((GameForm.ObjecY[GameForm.PCObjec[GameForm.HumanNowPoint[num6]]] + GameForm.ObjecZY[GameForm.PCObjec[GameForm.HumanNowPoint[num6]]]) + GameForm.PCImgData[GameForm.KaishaPC][12]), (int) GameForm.PCImgData[GameForm.KaishaPC][13], (int) (GameForm.PCImgData[GameForm.KaishaPC][14] + (((GameForm.HumanDevProcess[num6] / 200) - 1) * GameForm.PCImgData[GameForm.KaishaPC][0x10])), (int) GameForm.PCImgData[GameForm.KaishaPC][15], (int) GameForm.PCImgData[GameForm.KaishaPC][0x10]);
+								this.DrawImage(g, imgBihin_[0], (GameForm.ObjecX[GameForm.PCObjec[GameForm.HumanNowPoint[num6]]] + GameForm.ObjecZX[GameForm.PCObjec[GameForm.HumanNowPoint[num6]]]) + GameForm.PCImgData[GameForm.KaishaPC][11], (GameForm.ObjecY[GameForm.PCObjec[GameForm.HumanNowPoint[num6]]] + GameForm.ObjecZY[GameForm.PCObjec[GameForm.HumanNowPoint[num6]]]) + GameForm.PCImgData[GameForm.KaishaPC][12], GameForm.PCImgData[GameForm.KaishaPC][13], GameForm.PCImgData[GameForm.KaishaPC][14] + (((GameForm.HumanDevProcess[num6] / 200) - 1) * GameForm.PCImgData[GameForm.KaishaPC][0x10]), GameForm.PCImgData[GameForm.KaishaPC][15], GameForm.PCImgData[GameForm.KaishaPC][0x10]);
 								GameForm.DebugDrawMax++;
 							}
 							if (GameForm.HumanBallTime[num6] > 0)
@@ -415,29 +415,29 @@ namespace form{
 									{
 										if (GameForm.HumanBallTime[num6] <= 8)
 										{
-											this.DrawImage(g, imgMain, (int) ((num7 + 2) + num14), (int) ((num9 + num10) + 2), (int) 0xcc, (int) 0x6f, (int) 0x12, (int) 0x12);
+											this.DrawImage(g, imgMain, (num7 + 2) + num14, (num9 + num10) + 2, 0xcc, 0x6f, 0x12, 0x12);
 										}
 										else if (GameForm.HumanBallTime[num6] <= 12)
 										{
-											this.DrawImage(g, imgMain, (int) ((num7 + 2) + num14), (int) ((num9 + num10) + 2), (int) 0xde, (int) 0x6f, (int) 0x12, (int) 0x12);
+											this.DrawImage(g, imgMain, (num7 + 2) + num14, (num9 + num10) + 2, 0xde, 0x6f, 0x12, 0x12);
 										}
 										else if (GameForm.HumanBallTime[num6] <= 15)
 										{
-											this.DrawImage(g, bugEff_, (int) (((num7 + 2) - 7) + num14), (int) ((num9 + num10) - 2), (int) 0, (int) 0, (int) 0x21, (int) 0x1a);
+											this.DrawImage(g, bugEff_, ((num7 + 2) - 7) + num14, (num9 + num10) - 2, 0, 0, 0x21, 0x1a);
 										}
 										else if (GameForm.HumanBallTime[num6] <= 0x12)
 										{
-											this.DrawImage(g, bugEff_, (int) (((num7 + 2) - 7) + num14), (int) ((num9 + num10) - 2), (int) 0x21, (int) 0, (int) 0x21, (int) 0x1a);
+											this.DrawImage(g, bugEff_, ((num7 + 2) - 7) + num14, (num9 + num10) - 2, 0x21, 0, 0x21, 0x1a);
 										}
 										else if (GameForm.HumanBallTime[num6] <= 0x15)
 										{
-											this.DrawImage(g, bugEff_, (int) (((num7 + 2) - 7) + num14), (int) ((num9 + num10) - 2), (int) 0x42, (int) 0, (int) 0x21, (int) 0x1a);
+											this.DrawImage(g, bugEff_, ((num7 + 2) - 7) + num14, (num9 + num10) - 2, 0x42, 0, 0x21, 0x1a);
 										}
 										GameForm.DebugDrawMax++;
 									}
 									else
 									{
-										this.DrawImage(g, imgMain, (int) ((num7 + 2) + num14), (int) ((num9 + num10) + 2), (int) (0x84 + ((GameForm.HumanBallIndex[num6] % 6) * 0x12)), (int) (0x6f + ((GameForm.HumanBallIndex[num6] / 6) * 0x12)), (int) 0x12, (int) 0x12);
+										this.DrawImage(g, imgMain, (num7 + 2) + num14, (num9 + num10) + 2, 0x84 + ((GameForm.HumanBallIndex[num6] % 6) * 0x12), 0x6f + ((GameForm.HumanBallIndex[num6] / 6) * 0x12), 0x12, 0x12);
 										GameForm.DebugDrawMax++;
 									}
 									num11 = 0;
@@ -458,7 +458,7 @@ namespace form{
 									}
 									if (GameForm.HumanBallNumber[num6] > 1)
 									{
-										this.DrawImage(g, imgMain, (int) (((num7 + 2) + 0x11) + num14), (int) ((((num9 + num11) + 2) + 4) + 2), (int) (0x59 + (num12 * 14)), (int) 0x57, (int) 7, (int) 7);
+										this.DrawImage(g, imgMain, ((num7 + 2) + 0x11) + num14, (((num9 + num11) + 2) + 4) + 2, 0x59 + (num12 * 14), 0x57, 7, 7);
 										GameForm.DebugDrawMax++;
 										num11 = 0;
 										if (HumanBallTime[num6] - 2 < main.Anim.TUp_1.Length)
@@ -476,11 +476,11 @@ namespace form{
 										{
 											num11 = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
 										}
-										this.DrawImage(g, imgMain, (int) (((((num7 + 2) + 2) + 15) + num13) + num14), (int) ((num9 + num11) + 2) + 4, (int) (0xa8 + ((HumanBallNumber[num6] % 10) * 7)), (int) (0x5b + (10 * num12)), (int) 7, (int) 10);
+										this.DrawImage(g, imgMain, ((((num7 + 2) + 2) + 15) + num13) + num14, ((num9 + num11) + 2) + 4, 0xa8 + ((HumanBallNumber[num6] % 10) * 7), 0x5b + (10 * num12), 7, 10);
 										GameForm.DebugDrawMax++;
 										if (GameForm.HumanBallNumber[num6] >= 10)
 										{
-											this.DrawImage(g, imgMain, (int) ((((((num7 + 2) + 2) + 15) - 7) + num13) + num14), (int) ((num9 + num11) + 2) + 4, (int) (0xa8 + (((GameForm.HumanBallNumber[num6] / 10) % 10) * 7)), (int) (0x5b + (10 * num12)), (int) 7, (int) 10);
+											this.DrawImage(g, imgMain, (((((num7 + 2) + 2) + 15) - 7) + num13) + num14, ((num9 + num11) + 2) + 4, 0xa8 + (((GameForm.HumanBallNumber[num6] / 10) % 10) * 7), 0x5b + (10 * num12), 7, 10);
 											GameForm.DebugDrawMax++;
 										}
 									}
@@ -495,7 +495,7 @@ namespace form{
 									{
 										num10 = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
 									}
-									this.DrawImage(g, imgMain, (int) (((num7 + 2) + num14) - 2), (int) ((num9 + num10) + 2), (int) (0x84 + ((GameForm.HumanBallIndex[num6] % 6) * 0x12)), (int) (0x6f + ((GameForm.HumanBallIndex[num6] / 6) * 0x12)), (int) 0x12, (int) 0x12);
+									this.DrawImage(g, imgMain, ((num7 + 2) + num14) - 2, (num9 + num10) + 2, 0x84 + ((GameForm.HumanBallIndex[num6] % 6) * 0x12), 0x6f + ((GameForm.HumanBallIndex[num6] / 6) * 0x12), 0x12, 0x12);
 									GameForm.DebugDrawMax++;
 									num24 = 0;
 									if (HumanBallTime[num6] - 2 < main.Anim.TUp_1.Length)
@@ -513,13 +513,13 @@ namespace form{
 									{
 										num24 = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
 									}
-									this.DrawImage(g, imgMain, (int) (((num7 + 2) + 0x11) + num14), (int) ((((num9 + num24) + 2) + 4) + 2), (int) (0x59 + (num12 * 14)), (int) (0x55 + 2), (int) 7, (int) 7);
+									this.DrawImage(g, imgMain, ((num7 + 2) + 0x11) + num14, (((num9 + num24) + 2) + 4) + 2, 0x59 + (num12 * 14), 0x55 + 2, 7, 7);
 									GameForm.DebugDrawMax++;
-									this.DrawImage(g, imgMain, (int) (((((num7 + 2) + 2) + 15) + num13) + num14), (int) ((num9 + num24) + 2) + 4, (int) (0xa8 + ((HumanBallNumber[num6] % 10) * 7)), (int) (0x5b + (10 * num12)), (int) 7, (int) 10);
+									this.DrawImage(g, imgMain, ((((num7 + 2) + 2) + 15) + num13) + num14, ((num9 + num24) + 2) + 4, 0xa8 + ((HumanBallNumber[num6] % 10) * 7), 0x5b + (10 * num12), 7, 10);
 									GameForm.DebugDrawMax++;
 									if (GameForm.HumanBallNumber[num6] >= 10)
 									{
-										this.DrawImage(g, imgMain, (int) ((((((num7 + 2) + 2) + 15) - 7) + num13) + num14), (int) ((num9 + num24) + 2) + 4, (int) (0xa8 + (((GameForm.HumanBallNumber[num6] / 10) % 10) * 7)), (int) (0x5b + (10 * num12)), (int) 7, (int) 10);
+										this.DrawImage(g, imgMain, (((((num7 + 2) + 2) + 15) - 7) + num13) + num14, ((num9 + num24) + 2) + 4, 0xa8 + (((GameForm.HumanBallNumber[num6] / 10) % 10) * 7), 0x5b + (10 * num12), 7, 10);
 										GameForm.DebugDrawMax++;
 									}
 								}
@@ -723,7 +723,7 @@ namespace form{
 		public static void DrawFukidashi(Graphics g, int x, int y, int fukidashiId, int time, int arg = 0) {
 			string str = Language.LT(fukiList[fukidashiId], string.Empty).Trim();
 			kairo.unity.ui.Balloon balloon = new Balloon(str, -0xf3ba05);
-			balloon.Draw(g, (float)x, (float)y);
+			balloon.Draw(g, x, y);
 		}
 
 	    private sealed class NameEntryHandler

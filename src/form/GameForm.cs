@@ -309,7 +309,7 @@ public partial class GameForm : MyFormBase
 					if(FormManager.GetInstance().loopCounter_%20==0) {
 						apdat_.resGame_.seb[1].Frame();
 					}
-					apdat_.resGame_.DrawSeb(g, (float)(((view_.GetGameWidth())/2)-17+cposx), (float)(-6+cposy), 1);
+					apdat_.resGame_.DrawSeb(g, ((view_.GetGameWidth())/2)-17+cposx, -6+cposy, 1);
 					apdat_.frmGame_.DrawImage(g, imgMain, (((view_.GetGameWidth())/2)-8+cposx), (4+cposy), 98, 69, 14, 14);
 					if(apdat_.capFukiCount<=2&&apdat_.capStrCount<=40) {
 						if(apdat_.capStrCount==0) {

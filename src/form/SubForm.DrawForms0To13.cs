@@ -499,7 +499,7 @@ namespace form
                     if (GameForm.FormY+i<GameForm.ListMax)
                     {
                         g.SetClip(27+dx1,94+16*i-13+12-2,15,16);
-                        apdat_.frmGame_.DrawHuman(g,27+dx1,94+16*i-13+12-2,(int)GameForm.SyainFaceG[GameForm.ZisyaSyain[GameForm.List[GameForm.FormY+i]]],(int)GameForm.SyainBodyG[GameForm.ZisyaSyain[GameForm.List[GameForm.FormY+i]]],8);
+                        apdat_.frmGame_.DrawHuman(g,27+dx1,94+16*i-13+12-2,GameForm.SyainFaceG[GameForm.ZisyaSyain[GameForm.List[GameForm.FormY+i]]],GameForm.SyainBodyG[GameForm.ZisyaSyain[GameForm.List[GameForm.FormY+i]]],8);
                         g.SetClip(0,0,240,240);
                         g.SetColor(Graphics.GetColorOfRGB(70,50,90));
                         apdat_.frmGame_.DrawString(g,GameForm.SyainMiniName[GameForm.ZisyaSyain[GameForm.List[GameForm.FormY+i]]],47+dx2,106+16*i);
@@ -555,13 +555,13 @@ namespace form
                 apdat_.frmGame_.DrawImage(g,GameForm.imgEvent,19,86,0,0,201,109);
                 g.SetClip(20,87,199,107);
                 apdat_.frmGame_.DrawHuman(g,34,172,10,15,4); // 自分
-                apdat_.frmGame_.DrawHuman(g,52,172,(int)GameForm.SyainFaceG[0],(int)GameForm.SyainBodyG[0],4);
+                apdat_.frmGame_.DrawHuman(g,52,172,GameForm.SyainFaceG[0],GameForm.SyainBodyG[0],4);
                 int z1=0;
                 for (i=1; i<GameForm.KaishaZisyaMax; i++)
                 {
                     if (GameForm.ZisyaSyain[i]>=0)
                     {
-                        apdat_.frmGame_.DrawHuman(g,191-16*z1,172,(int)GameForm.SyainFaceG[GameForm.ZisyaSyain[i]],(int)GameForm.SyainBodyG[GameForm.ZisyaSyain[i]],8);
+                        apdat_.frmGame_.DrawHuman(g,191-16*z1,172,GameForm.SyainFaceG[GameForm.ZisyaSyain[i]],GameForm.SyainBodyG[GameForm.ZisyaSyain[i]],8);
                         z1++;
                     }
                 }

@@ -367,7 +367,7 @@ namespace form
 						// give index 9, which has no entry.
 						if (GameForm.FormX * 6 + GameForm.StatusY >= 0 && GameForm.FormX * 6 + GameForm.StatusY < GameForm.ListMax)
 						{
-							apdat_.frmGame_.DrawString(g, LT(h[(int)GameForm.KumiZyanruNaiyo[GameForm.ZyanruPoint[GameForm.List[GameForm.FormX * 6 + GameForm.StatusY]]][GameForm.NaiyoPoint[GameForm.KikakuNaiyo]]]), 8, 14);
+							apdat_.frmGame_.DrawString(g, LT(h[GameForm.KumiZyanruNaiyo[GameForm.ZyanruPoint[GameForm.List[GameForm.FormX * 6 + GameForm.StatusY]]][GameForm.NaiyoPoint[GameForm.KikakuNaiyo]]]), 8, 14);
 						}
 					}
 					if (GameForm.FormX * 6 + GameForm.StatusY >= 0 && GameForm.FormX * 6 + GameForm.StatusY < GameForm.ListMax)
@@ -386,7 +386,7 @@ namespace form
 						}
 						else
 						{
-							apdat_.frmGame_.DrawString(g, LT(h[(int)GameForm.KumiZyanruNaiyo[GameForm.ZyanruPoint[GameForm.List[GameForm.FormX * 6 + GameForm.StatusY]]][GameForm.NaiyoPoint[GameForm.KikakuNaiyo]]]), 210, 210, 1);
+							apdat_.frmGame_.DrawString(g, LT(h[GameForm.KumiZyanruNaiyo[GameForm.ZyanruPoint[GameForm.List[GameForm.FormX * 6 + GameForm.StatusY]]][GameForm.NaiyoPoint[GameForm.KikakuNaiyo]]]), 210, 210, 1);
 						}
 					}
 				}
@@ -420,7 +420,7 @@ namespace form
 						}
 						else
 						{
-							apdat_.frmGame_.DrawString(g, LT(i[(int)GameForm.KumiZyanruNaiyo[GameForm.ZyanruPoint[GameForm.KikakuZyanru]][GameForm.NaiyoPoint[GameForm.List[GameForm.FormX * 6 + GameForm.StatusY]]]]), 210, 210, 1);
+							apdat_.frmGame_.DrawString(g, LT(i[GameForm.KumiZyanruNaiyo[GameForm.ZyanruPoint[GameForm.KikakuZyanru]][GameForm.NaiyoPoint[GameForm.List[GameForm.FormX * 6 + GameForm.StatusY]]]]), 210, 210, 1);
 						}
 					}
 				}

@@ -680,11 +680,11 @@ namespace form
 					{
 						num5 -= 2;
 						g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
-						g.DrawRect((float)num22, (float)num5, 69f, 35f);
+						g.DrawRect(num22, num5, 69f, 35f);
 						g.SetColor(Graphics.GetColorOfRGB(64, 64, 255));
-						g.DrawRect((float)(num22 + 1), (float)(num5 + 1), 67f, 31f);
-						g.DrawRect((float)(num22 + 1), (float)(num5 + 1), 67f, 32f);
-						g.DrawRect((float)(num22 + 1), (float)(num5 + 1), 67f, 33f);
+						g.DrawRect(num22 + 1, num5 + 1, 67f, 31f);
+						g.DrawRect(num22 + 1, num5 + 1, 67f, 32f);
+						g.DrawRect(num22 + 1, num5 + 1, 67f, 33f);
 						// Tap code packs the column in bit 8 (seat % 2) and the row in the low
 						// bits. Example with KaishaZisyaMax 7 (three rows): seat 3 gives 1 << 8
 						// and row (2 / 2) % 3 = 1. Seat 4 gives column 0 and the same row 1.
@@ -693,9 +693,9 @@ namespace form
 					else
 					{
 						g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
-						g.DrawRect((float)num22, (float)num5, 69f, 33f);
+						g.DrawRect(num22, num5, 69f, 33f);
 						g.SetColor(Graphics.GetColorOfRGB(64, 64, 255));
-						g.DrawRect((float)(num22 + 1), (float)(num5 + 1), 67f, 31f);
+						g.DrawRect(num22 + 1, num5 + 1, 67f, 31f);
 						surface.GameView.AddTouch(g, 3, num22, num5, 69, 33, 983040 | num21 % 2 << 8 | (num21 - 1) / 2 % ((GameForm.KaishaZisyaMax - 1) / 2));
 					}
 					// Cursor seat is 2 - StatusX + 2 * StatusY. StatusX 0, StatusY 0 gives seat 2,
@@ -703,7 +703,7 @@ namespace form
 					if (1 - GameForm.StatusX + GameForm.StatusY * 2 == num21 - 1)
 					{
 						g.SetColor(Graphics.GetColorOfRGB(56, 255, 56));
-						g.DrawRect((float)(num22 + 1), (float)(num5 + 1), 67f, 31f);
+						g.DrawRect(num22 + 1, num5 + 1, 67f, 31f);
 					}
 					// With ModeNoAlpha 0 the card fill is blended at level 220, and the render
 					// mode is set back to 0, 255, 0 at once so later drawing is opaque. Otherwise
@@ -713,7 +713,7 @@ namespace form
 						int num24 = 220;
 						g.SetColor(Graphics.GetColorOfRGB(241, 238, 230));
 						g.SetRenderMode(1, num24, 255 - num24);
-						g.FillRect((float)(num22 + 2), (float)(num5 + 2), 66f, 30f);
+						g.FillRect(num22 + 2, num5 + 2, 66f, 30f);
 						g.SetRenderMode(0, 255, 0);
 					}
 					else
@@ -727,8 +727,8 @@ namespace form
 					{
 						// Clipped to 16 by 16 so only the top of pose 8 appears as a portrait on
 						// the card.
-						g.SetClip((float)(num22 + 12), (float)(num5 + 1), 16f, 16f);
-						this.apdat_.frmGame_.DrawHuman(g, num22 + 12, num5 + 1, (int)GameForm.SyainFaceG[GameForm.DeskSyain[num21]], (int)GameForm.SyainBodyG[GameForm.DeskSyain[num21]], 8);
+						g.SetClip(num22 + 12, num5 + 1, 16f, 16f);
+						this.apdat_.frmGame_.DrawHuman(g, num22 + 12, num5 + 1, GameForm.SyainFaceG[GameForm.DeskSyain[num21]], GameForm.SyainBodyG[GameForm.DeskSyain[num21]], 8);
 						g.SetClip(0f, 0f, 240f, 240f);
 						g.SetColor(Graphics.GetColorOfRGB(60, 100, 255));
 						this.apdat_.frmGame_.DrawString(g, GameForm.SyainMiniName[GameForm.DeskSyain[num21]], num22 + 16 + 21 - 5, num5 + 15);
@@ -888,7 +888,7 @@ namespace form
 				}
 				g.SetColor(Graphics.GetColorOfRGB(231, 248, 255));
 				this.apdat_.frmGame_.DrawString(g, GameForm.KaiwaLine[0], 120, 90, -1);
-				g.SetClip(28f, 154f, 182f, (float)num29);
+				g.SetClip(28f, 154f, 182f, num29);
 				// When the page's third line is empty, the text starts 8 px lower, half the 16 px
 				// line pitch, so two lines sit centred in the three-line area.
 				int num30 = 169;
@@ -1123,7 +1123,7 @@ namespace form
 						font.SetSize(10, true);
 						g.SetFont(font);
 						g.SetColor(60, 100, 200);
-						g.DrawString(MyFormBase.LT(MyFormBase.category[num37]), 135f, (float)(179 + 17 * num36 - 18));
+						g.DrawString(MyFormBase.LT(MyFormBase.category[num37]), 135f, 179 + 17 * num36 - 18);
 						font.SetSize(size, true);
 						g.SetFont(font);
 						// Requirement value drawn as sprite digits, each digit d taken from x d *
@@ -1274,7 +1274,7 @@ namespace form
 					{
 						num41 = GameForm.FormTime / 2 % 2;
 					}
-					this.apdat_.frmGame_.DrawHuman(g, num4 + 24, num5 + 2, (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex], 25 + num41);
+					this.apdat_.frmGame_.DrawHuman(g, num4 + 24, num5 + 2, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 25 + num41);
 					this.apdat_.frmGame_.DrawImage(g, GameForm.imgBihin_[1], num4 + GameForm.ChairImgData[GameForm.KaishaChair][12] + GameForm.ChairImgData[GameForm.KaishaChair][6], num5 + GameForm.ChairImgData[GameForm.KaishaChair][13] + GameForm.ChairImgData[GameForm.KaishaChair][7], GameForm.ChairImgData[GameForm.KaishaChair][1] + GameForm.ChairImgData[GameForm.KaishaChair][3] * 2, GameForm.ChairImgData[GameForm.KaishaChair][0], GameForm.ChairImgData[GameForm.KaishaChair][4], GameForm.ChairImgData[GameForm.KaishaChair][5]);
 				}
 				// Pre-start panel on pages 0 and 1: challenge cost, the staff member in an idle
@@ -1301,7 +1301,7 @@ namespace form
 					this.apdat_.frmGame_.FillRect(g, 26, 156, 92, 6);
 					g.SetColor(Graphics.GetColorOfRGB(255, 245, 255));
 					this.apdat_.frmGame_.FillRect(g, 26, 114, 92, 41);
-					this.apdat_.frmGame_.DrawHuman(g, 74, 122, (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT / 6 % 2, 0);
+					this.apdat_.frmGame_.DrawHuman(g, 74, 122, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT / 6 % 2, 0);
 					this.apdat_.frmGame_.DrawImage(g, GameForm.imgJobType, 54, 122, 42 * (GameForm.SyainJobType[GameForm.SyainIndex] % 4), 30 * (GameForm.SyainJobType[GameForm.SyainIndex] / 4), 42, 30);
 				}
 				// Progress page. Floating icons in GaichuUpMode 1 rise at x 56, and those in mode

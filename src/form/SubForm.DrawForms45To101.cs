@@ -24,13 +24,13 @@ namespace form
 				apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 19, 86, 0, 0, 201, 109);
 				g.SetClip(20f, 87f, 199f, 107f);
 				apdat_.frmGame_.DrawHuman(g, 34, 172, 10, 15, 4);
-				apdat_.frmGame_.DrawHuman(g, 52, 172, (int)GameForm.SyainFaceG[0], (int)GameForm.SyainBodyG[0], 4);
+				apdat_.frmGame_.DrawHuman(g, 52, 172, GameForm.SyainFaceG[0], GameForm.SyainBodyG[0], 4);
 				int shown = 0;
 				for (int i = 1; i < GameForm.KaishaZisyaMax; i++)
 				{
 					if (GameForm.ZisyaSyain[i] >= 0)
 					{
-						apdat_.frmGame_.DrawHuman(g, 191 - 16 * shown, 172, (int)GameForm.SyainFaceG[GameForm.ZisyaSyain[i]], (int)GameForm.SyainBodyG[GameForm.ZisyaSyain[i]], 8);
+						apdat_.frmGame_.DrawHuman(g, 191 - 16 * shown, 172, GameForm.SyainFaceG[GameForm.ZisyaSyain[i]], GameForm.SyainBodyG[GameForm.ZisyaSyain[i]], 8);
 						shown++;
 					}
 				}
@@ -50,7 +50,7 @@ namespace form
 				}
 				else
 				{
-					apdat_.frmGame_.DrawString(g, YEN("万", (long)cost), 208, 82, 1);
+					apdat_.frmGame_.DrawString(g, YEN("万", cost), 208, 82, 1);
 				}
 				apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 40, 94, 0, 109, 165, 18);
 				apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 40, 117, 0, 109, 165, 18);
@@ -194,17 +194,17 @@ namespace form
 							if (Language.Japanese())
 							{
 								apdat_.frmGame_.DrawString(g, GameForm.EduName[edu], 27, 106 + 16 * row);
-								apdat_.frmGame_.DrawString(g, YEN("万", (long)GameForm.EduHiyou[edu]), 128, 106 + 16 * row, 1);
+								apdat_.frmGame_.DrawString(g, YEN("万", GameForm.EduHiyou[edu]), 128, 106 + 16 * row, 1);
 							}
 							else
 							{
 								apdat_.frmGame_.DrawString(g, GameForm.EduName[edu], 23, 106 + 16 * row);
-								apdat_.frmGame_.DrawString(g, YEN("万", (long)GameForm.EduHiyou[edu]), 133, 106 + 16 * row, 1);
+								apdat_.frmGame_.DrawString(g, YEN("万", GameForm.EduHiyou[edu]), 133, 106 + 16 * row, 1);
 							}
 						}
 						GameView.AddTouch(g, 10, 22, 106 + 16 * row - 13, 113, 14, 917504 | row, (GameForm.FormY + row >= GameForm.ListMax) ? null : TouchOption.Create(16));
 					}
-					apdat_.frmGame_.DrawHuman(g, baseX + 1, 164, (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex], 4 + GameForm.KeyAnimeT / 3 % 2, 0);
+					apdat_.frmGame_.DrawHuman(g, baseX + 1, 164, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 4 + GameForm.KeyAnimeT / 3 % 2, 0);
 					apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 171, 175, 0, 109, 24, 5);
 					apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 171, 182, 0, 115, 1 + 2 * (GameForm.SyainTaikyu[GameForm.SyainIndex] / 10), 5);
 					apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 171 + 2 * (GameForm.SyainTaikyu[GameForm.SyainIndex] / 10), 182, 65, 115, 1, 5);
@@ -248,9 +248,9 @@ namespace form
 						int size = font.GetSize();
 						g.SetFont(font);
 						g.SetColor(164, 255, 226);
-						g.DrawString(LT(category[i]), (float)(117 + 0), (float)(98 + 16 * (1 + i) - 14 + 3 + 0));
+						g.DrawString(LT(category[i]), 117 + 0, 98 + 16 * (1 + i) - 14 + 3 + 0);
 						g.SetColor(82, 125, 236);
-						g.DrawString(LT(category[i]), (float)(116 + 0), (float)(98 + 16 * (1 + i) - 14 + 3 - 1 + 0));
+						g.DrawString(LT(category[i]), 116 + 0, 98 + 16 * (1 + i) - 14 + 3 - 1 + 0);
 						font.SetSize(size, true);
 						g.SetFont(font);
 					}
@@ -263,11 +263,11 @@ namespace form
 					{
 						if (GameForm.FormTime > 76)
 						{
-							g.DrawString(apdat_.frmGame_.ParaData(GameForm.SyainIndex, para, GameForm.SyainJobType[GameForm.SyainIndex], 0, GameForm.LevelUpData[para]) + "", (float)184, (float)(97 + 16 * (1 + para) - 12), 4);
+							g.DrawString(apdat_.frmGame_.ParaData(GameForm.SyainIndex, para, GameForm.SyainJobType[GameForm.SyainIndex], 0, GameForm.LevelUpData[para]) + "", 184, 97 + 16 * (1 + para) - 12, 4);
 						}
 						else
 						{
-							g.DrawString(apdat_.frmGame_.ParaData(GameForm.SyainIndex, para) + "", (float)184, (float)(97 + 16 * (1 + para) - 12), 4);
+							g.DrawString(apdat_.frmGame_.ParaData(GameForm.SyainIndex, para) + "", 184, 97 + 16 * (1 + para) - 12, 4);
 						}
 					}
 					for (int para = 0; para < 4; para++)
@@ -293,7 +293,7 @@ namespace form
 							{
 								slide = 12;
 							}
-							g.SetClip(20f, (float)(97 + 16 * (1 + para) - 12 - 2), 200f, 15f);
+							g.SetClip(20f, 97 + 16 * (1 + para) - 12 - 2, 200f, 15f);
 							apdat_.frmGame_.DrawString(g, text, 190, 97 + 16 * (1 + para) - 12 + slide);
 							g.SetClip(0f, 0f, 240f, 240f);
 						}
@@ -383,15 +383,15 @@ namespace form
 					}
 					if (fukidashi == 9 || fukidashi == 34)
 					{
-						apdat_.frmGame_.DrawHuman(g, 52, 128, (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex], 17, 0);
+						apdat_.frmGame_.DrawHuman(g, 52, 128, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 17, 0);
 					}
 					else if (fukidashi == 23)
 					{
-						apdat_.frmGame_.DrawHuman(g, 52, 128, (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex], 18, 0);
+						apdat_.frmGame_.DrawHuman(g, 52, 128, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 18, 0);
 					}
 					else
 					{
-						apdat_.frmGame_.DrawHuman(g, 52, 128, (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT / 6 % 2, 0);
+						apdat_.frmGame_.DrawHuman(g, 52, 128, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT / 6 % 2, 0);
 					}
 					if (GameForm.FormTime < 48)
 					{
@@ -447,7 +447,7 @@ namespace form
 						total += GameForm.GameZinko[i % 5][i / 5] + GameForm.ZinkoHenka[i % 5][i / 5];
 					}
 				}
-				string label = GameForm.KaishaName + "\t" + UNI("", (long)total);
+				string label = GameForm.KaishaName + "\t" + UNI("", total);
 				apdat_.frmGame_.DrawString(g, StringUtil.Replace(LT("<0>のファン 合計 <1>"), label), 120, 82, -1);
 				DrawFan(g);
 				if (Language.Japanese())
@@ -561,7 +561,7 @@ namespace form
 									slide = 0;
 								}
 							}
-							g.SetClip(0f, (float)(106 + 17 * row + 6 + 7 - 12 - 2), 240f, 16f);
+							g.SetClip(0f, 106 + 17 * row + 6 + 7 - 12 - 2, 240f, 16f);
 							apdat_.frmGame_.DrawString(g, GameForm.GameZinko[row][rate] + GameForm.ZinkoHenka[row][rate] + "", 32 + 6 * (11 + 11 * rate), 106 + 17 * row + 6 + 7 + slide, 1);
 							g.SetClip(0f, 0f, 240f, 240f);
 						}
@@ -871,13 +871,13 @@ namespace form
 				apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 20, 82, 0, 0, 201, 1);
 				g.SetClip(20f, 83f, 199f, 77f);
 				apdat_.frmGame_.DrawHuman(g, 58, 138, 10, 15, 4 + GameForm.KeyAnimeT / 3 % 2);
-				apdat_.frmGame_.DrawHuman(g, 82, 138, (int)GameForm.SyainFaceG[0], (int)GameForm.SyainBodyG[0], 5 - GameForm.KeyAnimeT / 3 % 2);
+				apdat_.frmGame_.DrawHuman(g, 82, 138, GameForm.SyainFaceG[0], GameForm.SyainBodyG[0], 5 - GameForm.KeyAnimeT / 3 % 2);
 				apdat_.frmGame_.DrawHuman(g, 143, 138, GameForm.AnkenFace[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]], GameForm.AnkenBody[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]], 8 + GameForm.KeyAnimeT / 3 % 2);
 				g.SetClip(0f, 0f, 240f, 240f);
 				g.SetColor(Graphics.GetColorOfRGB(0, 0, 128));
 				apdat_.frmGame_.DrawString(g, StringUtil.Replace(LT("研究データが <0>ふえました"), JString.ValueOf(GameForm.FormTime)), 120, 178, -1);
 				apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 40, 92, 0, 109, 165, 18);
-				apdat_.frmGame_.DrawString(g, "+" + YEN("万円", (long)GameForm.ZyuchuHousyu[GameForm.KikakuZyuchu]), 192, 107, 1);
+				apdat_.frmGame_.DrawString(g, "+" + YEN("万円", GameForm.ZyuchuHousyu[GameForm.KikakuZyuchu]), 192, 107, 1);
 				g.SetColor(Graphics.GetColorOfRGB(228, 237, 252));
 				apdat_.frmGame_.DrawString(g, LT("報酬"), 69, 107, -1);
 				g.SetColor(Graphics.GetColorOfRGB(159, 189, 255));
@@ -904,7 +904,7 @@ namespace form
 				}
 				else
 				{
-					string label = GameForm.KaishaName + "\t" + UNI("", (long)total);
+					string label = GameForm.KaishaName + "\t" + UNI("", total);
 					apdat_.frmGame_.DrawString(g, StringUtil.Replace(LT("<0>のファン 合計 <1>"), label), 120, 82, -1);
 				}
 				g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
@@ -1031,13 +1031,13 @@ namespace form
 				apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 19, 86, 0, 0, 201, 109);
 				g.SetClip(20f, 87f, 199f, 107f);
 				apdat_.frmGame_.DrawHuman(g, 34, 172, 10, 15, 4);
-				apdat_.frmGame_.DrawHuman(g, 52, 172, (int)GameForm.SyainFaceG[0], (int)GameForm.SyainBodyG[0], 4);
+				apdat_.frmGame_.DrawHuman(g, 52, 172, GameForm.SyainFaceG[0], GameForm.SyainBodyG[0], 4);
 				int shown = 0;
 				for (int i = 1; i < GameForm.KaishaZisyaMax; i++)
 				{
 					if (GameForm.ZisyaSyain[i] >= 0)
 					{
-						apdat_.frmGame_.DrawHuman(g, 191 - 16 * shown, 172, (int)GameForm.SyainFaceG[GameForm.ZisyaSyain[i]], (int)GameForm.SyainBodyG[GameForm.ZisyaSyain[i]], 8);
+						apdat_.frmGame_.DrawHuman(g, 191 - 16 * shown, 172, GameForm.SyainFaceG[GameForm.ZisyaSyain[i]], GameForm.SyainBodyG[GameForm.ZisyaSyain[i]], 8);
 						shown++;
 					}
 				}
@@ -1051,7 +1051,7 @@ namespace form
 				{
 					g.SetColor(Graphics.GetColorOfRGB(255, 30, 30));
 				}
-				apdat_.frmGame_.DrawString(g, YEN("万", (long)GameForm.KikakuHiyou), 214, 82, 1);
+				apdat_.frmGame_.DrawString(g, YEN("万", GameForm.KikakuHiyou), 214, 82, 1);
 				apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 40, 94, 0, 109, 165, 18);
 				apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 40, 117, 0, 109, 165, 18);
 				apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 40, 140, 0, 109, 165, 18);
@@ -1192,7 +1192,7 @@ namespace form
 					"最高売上本数",
 					"20年までの最高資産"
 				};
-				g.DrawString(LT(recordTitles[GameForm.StatusX]), (float)120, (float)77, 2);
+				g.DrawString(LT(recordTitles[GameForm.StatusX]), 120, 77, 2);
 				g.SetColor(Graphics.GetColorOfRGB(0, 0, 60));
 				if (GameForm.KirokuSuzi[GameForm.StatusX] == 0)
 				{
@@ -1227,11 +1227,11 @@ namespace form
 				}
 				else if (Language.Japanese())
 				{
-					apdat_.frmGame_.DrawString(g, YEN("万円", (long)GameForm.KirokuSuzi[GameForm.StatusX]), 180, 164, 1);
+					apdat_.frmGame_.DrawString(g, YEN("万円", GameForm.KirokuSuzi[GameForm.StatusX]), 180, 164, 1);
 				}
 				else
 				{
-					apdat_.frmGame_.DrawString(g, YEN("万円", (long)GameForm.KirokuSuzi[GameForm.StatusX]), 180, 170, 1);
+					apdat_.frmGame_.DrawString(g, YEN("万円", GameForm.KirokuSuzi[GameForm.StatusX]), 180, 170, 1);
 				}
 				g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
 				if (Language.Japanese())
@@ -1287,7 +1287,7 @@ namespace form
 					});
 					text = StringUtil.Replace(LT("<0>年 <1>月 <2>週"), dateArgs);
 					apdat_.frmGame_.DrawString(g, text, 34, lineY + 16 + 2, 0);
-					text = YEN("万円", (long)saveMoney);
+					text = YEN("万円", saveMoney);
 					apdat_.frmGame_.DrawString(g, text, 206, lineY + 16 + 2, 1);
 				}
 			}
@@ -1500,7 +1500,7 @@ namespace form
 						}
 					}
 					g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
-					g.DrawRect((float)(GameForm.DebugKumiX * 5), (float)(GameForm.DebugKumiY * 5), 5f, 5f);
+					g.DrawRect(GameForm.DebugKumiX * 5, GameForm.DebugKumiY * 5, 5f, 5f);
 					apdat_.frmGame_.DrawString(g, GameForm.DebugKumiX + " " + GameForm.ZyanruName[GameForm.ZyanruPointIndex[GameForm.DebugKumiX]], 120, 14);
 					apdat_.frmGame_.DrawString(g, GameForm.DebugKumiY + GameForm.DebugKumiFormY + " " + GameForm.NaiyoName[GameForm.NaiyoPointIndex[GameForm.DebugKumiY + GameForm.DebugKumiFormY]], 120, 29);
 					string[] kumiNames = new string[]
@@ -1516,7 +1516,7 @@ namespace form
 					{
 						GameForm.KumiZyanruNaiyo[GameForm.DebugKumiX][GameForm.DebugKumiY + GameForm.DebugKumiFormY],
 						" ",
-						kumiNames[(int)GameForm.KumiZyanruNaiyo[GameForm.DebugKumiX][GameForm.DebugKumiY + GameForm.DebugKumiFormY]]
+						kumiNames[GameForm.KumiZyanruNaiyo[GameForm.DebugKumiX][GameForm.DebugKumiY + GameForm.DebugKumiFormY]]
 					}), 120, 44);
 				}
 				apdat_.frmGame_.SetOrigin(g, Canvas.GetInstance().GetWidth() / 2 - 120, Canvas.GetInstance().GetHeight() / 2 - 120);

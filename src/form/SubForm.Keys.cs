@@ -1075,7 +1075,7 @@ namespace form
 									}
 									GameForm.FormTime = GameForm.AnkenGetData[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]] + apdat_.frmGame_.Rndm(5);
 									apdat_.frmGame_.EventGChange(4, 7);
-									apdat_.frmGame_.AddKaiwa(text, 52, 1, 14, 4, MyFormBase.LT("クライアント"), (int)GameForm.AnkenFace[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]], (int)GameForm.AnkenBody[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]]);
+									apdat_.frmGame_.AddKaiwa(text, 52, 1, 14, 4, MyFormBase.LT("クライアント"), GameForm.AnkenFace[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]], GameForm.AnkenBody[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]]);
 								}
 								if (kaiwaNextAction == 4)
 								{
@@ -1124,7 +1124,7 @@ namespace form
 									{
 										GameForm.KaishaNinki = 0;
 									}
-									apdat_.frmGame_.AddKaiwa(text, 0, 1, 14, 4, MyFormBase.LT("クライアント"), (int)GameForm.AnkenFace[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]], (int)GameForm.AnkenBody[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]]);
+									apdat_.frmGame_.AddKaiwa(text, 0, 1, 14, 4, MyFormBase.LT("クライアント"), GameForm.AnkenFace[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]], GameForm.AnkenBody[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]]);
 									GameForm.KaiwaNextAction = 10;
 									for (int i = 0; i < GameForm.HumanMax; i++)
 									{
@@ -1182,14 +1182,14 @@ namespace form
 									}
 									if (GameForm.ItemKounyuMax == 0)
 									{
-										apdat_.frmGame_.AddKaiwa(MyFormBase.LT("おっと、次の営業に行く時間になってしまいました。/またのご利用を|お待ちしております。"), 0, 1, 14, 4, GameForm.KaiwaHumanSetName[GameForm.KaiwaHumanSetIndex], (int)GameForm.KaiwaHumanSetFaceG[GameForm.KaiwaHumanSetIndex], (int)GameForm.KaiwaHumanSetBodyG[GameForm.KaiwaHumanSetIndex]);
+										apdat_.frmGame_.AddKaiwa(MyFormBase.LT("おっと、次の営業に行く時間になってしまいました。/またのご利用を|お待ちしております。"), 0, 1, 14, 4, GameForm.KaiwaHumanSetName[GameForm.KaiwaHumanSetIndex], GameForm.KaiwaHumanSetFaceG[GameForm.KaiwaHumanSetIndex], GameForm.KaiwaHumanSetBodyG[GameForm.KaiwaHumanSetIndex]);
 										apdat_.frmGame_.CommonCode(3);
 									}
 									else
 									{
 										GameForm.StatusX = 0;
 										GameForm.FormPageNow = 1;
-										apdat_.frmGame_.AddKaiwa(MyFormBase.LT("他にも何か購入しますか？"), 40, 1, 14, 4, GameForm.KaiwaHumanSetName[GameForm.KaiwaHumanSetIndex], (int)GameForm.KaiwaHumanSetFaceG[GameForm.KaiwaHumanSetIndex], (int)GameForm.KaiwaHumanSetBodyG[GameForm.KaiwaHumanSetIndex]);
+										apdat_.frmGame_.AddKaiwa(MyFormBase.LT("他にも何か購入しますか？"), 40, 1, 14, 4, GameForm.KaiwaHumanSetName[GameForm.KaiwaHumanSetIndex], GameForm.KaiwaHumanSetFaceG[GameForm.KaiwaHumanSetIndex], GameForm.KaiwaHumanSetBodyG[GameForm.KaiwaHumanSetIndex]);
 									}
 								}
 								if (kaiwaNextAction == 14)
@@ -1417,7 +1417,7 @@ namespace form
 									// choice is shown, and EventActionMode 2. On a yes, form 25
 									// passes -OfficeHikkosiHiyou[KaishaOffice] to Calcu and steps
 									// the office.
-									apdat_.frmGame_.AddKaiwa(StringUtil.Replace(MyFormBase.LT("<0>かけて|オフィスを移転しますか？"), MyFormBase.YEN("万円", (long)GameForm.OfficeHikkosiHiyou[GameForm.KaishaOffice])), 0, 0, 14, 3);
+									apdat_.frmGame_.AddKaiwa(StringUtil.Replace(MyFormBase.LT("<0>かけて|オフィスを移転しますか？"), MyFormBase.YEN("万円", GameForm.OfficeHikkosiHiyou[GameForm.KaishaOffice])), 0, 0, 14, 3);
 									GameForm.EventYesNo = 0;
 									GameForm.EventGraphic = 2;
 									GameForm.EventActionMode = 2;
@@ -1705,11 +1705,11 @@ namespace form
 												// with n 8 the month-12 rule scales by 112%.
 												if (GameForm.TimeDay / 4 - GameForm.TimeDay / 48 * 12 + 1 == 12)
 												{
-													num6 = num6 * (long)(80 + num7 * 4) / 100L;
+													num6 = num6 * (80 + num7 * 4) / 100L;
 												}
 												else
 												{
-													num6 = num6 * (long)(80 + num7 * 2) / 100L;
+													num6 = num6 * (80 + num7 * 2) / 100L;
 												}
 											}
 										}
@@ -1909,7 +1909,7 @@ namespace form
 								"今までありがとうございました。とても楽しい職場でしたので、他の方々にもよろしくお伝えください。",
 								"大変お世話になりました…/残念ではありますが、私の役割が終わったのだと思います。/今後は１ファンとして発売されるゲームを遊んでいきたいと思います。"
 							};
-							apdat_.frmGame_.AddKaiwa(MyFormBase.LT(array[apdat_.frmGame_.Rndm(5)]), 0, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+							apdat_.frmGame_.AddKaiwa(MyFormBase.LT(array[apdat_.frmGame_.Rndm(5)]), 0, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex]);
 							if (GameForm.KaikoMode == 1)
 							{
 								GameForm.KaiwaNextAction = 5;
@@ -3160,9 +3160,9 @@ namespace form
 										{
 											GameForm.GameTitle[GameForm.List[i]],
 											" ",
-											GameForm.ZyanruName[(int)GameForm.GameZyanru[GameForm.List[i]]],
+											GameForm.ZyanruName[GameForm.GameZyanru[GameForm.List[i]]],
 											" ",
-											GameForm.NaiyoName[(int)GameForm.GameNaiyo[GameForm.List[i]]]
+											GameForm.NaiyoName[GameForm.GameNaiyo[GameForm.List[i]]]
 										}));
 									}
 								}
@@ -3170,27 +3170,27 @@ namespace form
 								GameForm.KikakuRenzokuNaiyo = 0;
 								if (GameForm.GameMax >= 2)
 								{
-									if (GameForm.KikakuZyanru == (int)GameForm.GameZyanru[GameForm.List[0]] && GameForm.KikakuZyanru == (int)GameForm.GameZyanru[GameForm.List[1]])
+									if (GameForm.KikakuZyanru == GameForm.GameZyanru[GameForm.List[0]] && GameForm.KikakuZyanru == GameForm.GameZyanru[GameForm.List[1]])
 									{
 										GameForm.KikakuRenzokuZyanru = 2;
 									}
-									else if (GameForm.KikakuZyanru == (int)GameForm.GameZyanru[GameForm.List[0]])
+									else if (GameForm.KikakuZyanru == GameForm.GameZyanru[GameForm.List[0]])
 									{
 										GameForm.KikakuRenzokuZyanru = 1;
 									}
-									else if (GameForm.KikakuZyanru == (int)GameForm.GameZyanru[GameForm.List[1]])
+									else if (GameForm.KikakuZyanru == GameForm.GameZyanru[GameForm.List[1]])
 									{
 										GameForm.KikakuRenzokuZyanru = 3;
 									}
-									if (GameForm.KikakuNaiyo == (int)GameForm.GameNaiyo[GameForm.List[0]] && GameForm.KikakuNaiyo == (int)GameForm.GameNaiyo[GameForm.List[1]])
+									if (GameForm.KikakuNaiyo == GameForm.GameNaiyo[GameForm.List[0]] && GameForm.KikakuNaiyo == GameForm.GameNaiyo[GameForm.List[1]])
 									{
 										GameForm.KikakuRenzokuNaiyo = 2;
 									}
-									else if (GameForm.KikakuNaiyo == (int)GameForm.GameNaiyo[GameForm.List[0]])
+									else if (GameForm.KikakuNaiyo == GameForm.GameNaiyo[GameForm.List[0]])
 									{
 										GameForm.KikakuRenzokuNaiyo = 1;
 									}
-									else if (GameForm.KikakuNaiyo == (int)GameForm.GameNaiyo[GameForm.List[1]])
+									else if (GameForm.KikakuNaiyo == GameForm.GameNaiyo[GameForm.List[1]])
 									{
 										GameForm.KikakuRenzokuNaiyo = 3;
 									}
@@ -3226,7 +3226,7 @@ namespace form
 								GameForm.FormPageNow = 3;
 								GameForm.FormTime = 0;
 								GameForm.FormX = 0;
-								apdat_.frmGame_.AddKaiwa(text, 43, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+								apdat_.frmGame_.AddKaiwa(text, 43, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex]);
 							}
 							else if (GameForm.FormPageNow == 6)
 							{
@@ -3265,7 +3265,7 @@ namespace form
 								GameForm.FormPageNow = 3;
 								GameForm.FormTime = 0;
 								GameForm.FormX = 1;
-								apdat_.frmGame_.AddKaiwa(text, 43, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+								apdat_.frmGame_.AddKaiwa(text, 43, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex]);
 							}
 							else if (GameForm.FormPageNow == 7)
 							{
@@ -3291,7 +3291,7 @@ namespace form
 								GameForm.FormPageNow = 3;
 								GameForm.FormTime = 0;
 								GameForm.FormX = 2;
-								apdat_.frmGame_.AddKaiwa(text, 43, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+								apdat_.frmGame_.AddKaiwa(text, 43, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex]);
 							}
 						}
 					}
@@ -3590,8 +3590,8 @@ namespace form
 					if (GameForm.KeyFlag == 7)
 					{
 						GameForm.KikakuSeries = GameForm.List[GameForm.StatusX];
-						GameForm.KikakuZyanru = (int)GameForm.GameZyanru[GameForm.KikakuSeries];
-						GameForm.KikakuNaiyo = (int)GameForm.GameNaiyo[GameForm.KikakuSeries];
+						GameForm.KikakuZyanru = GameForm.GameZyanru[GameForm.KikakuSeries];
+						GameForm.KikakuNaiyo = GameForm.GameNaiyo[GameForm.KikakuSeries];
 						GameForm.StatusY = 1;
 						GameForm.ModeForm = 45;
 					}
@@ -3777,7 +3777,7 @@ namespace form
 						{
 							GameForm.SyainJobLevel[GameForm.SyainIndex][GameForm.SyainJobType[GameForm.SyainIndex]] = 1;
 						}
-						apdat_.frmGame_.AddKaiwa(StringUtil.Replace(MyFormBase.LT("ありがとうございました!!|今後は<0>として頑張っていきます!!"), GameForm.JobTypeName[GameForm.SyainJobType[GameForm.SyainIndex]]), 0, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+						apdat_.frmGame_.AddKaiwa(StringUtil.Replace(MyFormBase.LT("ありがとうございました!!|今後は<0>として頑張っていきます!!"), GameForm.JobTypeName[GameForm.SyainJobType[GameForm.SyainIndex]]), 0, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex]);
 					}
 				}
 			}
@@ -4344,7 +4344,7 @@ namespace form
 					}
 					else
 					{
-						apdat_.frmGame_.AddKaiwa(MyFormBase.LT("毎度ありがとうございました。"), 0, 1, 14, 4, GameForm.KaiwaHumanSetName[GameForm.KaiwaHumanSetIndex], (int)GameForm.KaiwaHumanSetFaceG[GameForm.KaiwaHumanSetIndex], (int)GameForm.KaiwaHumanSetBodyG[GameForm.KaiwaHumanSetIndex]);
+						apdat_.frmGame_.AddKaiwa(MyFormBase.LT("毎度ありがとうございました。"), 0, 1, 14, 4, GameForm.KaiwaHumanSetName[GameForm.KaiwaHumanSetIndex], GameForm.KaiwaHumanSetFaceG[GameForm.KaiwaHumanSetIndex], GameForm.KaiwaHumanSetBodyG[GameForm.KaiwaHumanSetIndex]);
 						apdat_.frmGame_.CommonCode(3);
 					}
 				}
@@ -4456,14 +4456,14 @@ namespace form
 						}
 						else if (GameForm.ItemHave[GameForm.ItemIndex] >= 99)
 						{
-							apdat_.frmGame_.AddKaiwa(StringUtil.Replace(MyFormBase.LT("おっと、|<0>はこれ以上所有できないようです。|ごめんなさい。"), GameForm.ItemName[GameForm.ItemIndex]), GameForm.ModeForm, 1, 14, 4, GameForm.KaiwaHumanSetName[GameForm.KaiwaHumanSetIndex], (int)GameForm.KaiwaHumanSetFaceG[GameForm.KaiwaHumanSetIndex], (int)GameForm.KaiwaHumanSetBodyG[GameForm.KaiwaHumanSetIndex]);
+							apdat_.frmGame_.AddKaiwa(StringUtil.Replace(MyFormBase.LT("おっと、|<0>はこれ以上所有できないようです。|ごめんなさい。"), GameForm.ItemName[GameForm.ItemIndex]), GameForm.ModeForm, 1, 14, 4, GameForm.KaiwaHumanSetName[GameForm.KaiwaHumanSetIndex], GameForm.KaiwaHumanSetFaceG[GameForm.KaiwaHumanSetIndex], GameForm.KaiwaHumanSetBodyG[GameForm.KaiwaHumanSetIndex]);
 						}
 						else
 						{
 							apdat_.frmGame_.Calcu(-apdat_.frmGame_.CallItemHiyou(GameForm.ItemIndex), 3);
 							GameForm.ItemKounyuMax--;
 							GameForm.ItemHave[GameForm.ItemIndex]++;
-							apdat_.frmGame_.AddKaiwa(StringUtil.Replace(MyFormBase.LT("はい、|<0>ですね。|ありがとうございました。"), GameForm.ItemName[GameForm.ItemIndex]), 0, 1, 14, 4, GameForm.KaiwaHumanSetName[GameForm.KaiwaHumanSetIndex], (int)GameForm.KaiwaHumanSetFaceG[GameForm.KaiwaHumanSetIndex], (int)GameForm.KaiwaHumanSetBodyG[GameForm.KaiwaHumanSetIndex]);
+							apdat_.frmGame_.AddKaiwa(StringUtil.Replace(MyFormBase.LT("はい、|<0>ですね。|ありがとうございました。"), GameForm.ItemName[GameForm.ItemIndex]), 0, 1, 14, 4, GameForm.KaiwaHumanSetName[GameForm.KaiwaHumanSetIndex], GameForm.KaiwaHumanSetFaceG[GameForm.KaiwaHumanSetIndex], GameForm.KaiwaHumanSetBodyG[GameForm.KaiwaHumanSetIndex]);
 							GameForm.KaiwaNextAction = 13;
 						}
 					}
@@ -4970,7 +4970,7 @@ namespace form
 								};
 								text = MyFormBase.LT(array4[apdat_.frmGame_.Rndm(3)]);
 							}
-							apdat_.frmGame_.AddKaiwa(text, 0, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+							apdat_.frmGame_.AddKaiwa(text, 0, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex]);
 						}
 						else
 						{
@@ -5119,7 +5119,7 @@ namespace form
 						}
 						else if (GameForm.HumanTairyoku[GameForm.SyainHuman[GameForm.SyainIndex]] <= 20)
 						{
-							apdat_.frmGame_.AddKaiwa(MyFormBase.LT("すみません…ちょっと体力の限界が近いので休ませて下さい…"), GameForm.ModeForm, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+							apdat_.frmGame_.AddKaiwa(MyFormBase.LT("すみません…ちょっと体力の限界が近いので休ませて下さい…"), GameForm.ModeForm, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex]);
 						}
 						else
 						{

@@ -695,7 +695,7 @@ namespace form
                 bool press = canvas_.CheckKeyState(1 << i);
                 if (press)
                 {
-                    key |= (1 << ((int)(i & 31)));
+                    key |= (1 << (i & 31));
                 }
             }
 

@@ -77,14 +77,14 @@ namespace main {
 		}
 
 		public bool IsTopForm(FormBase form) {
-			return (object)FormManager.GetInstance().GetTopForm() == form;
+			return FormManager.GetInstance().GetTopForm() == form;
 		}
 
 		// Pops every form above the game form.
 		public void PopAllSubForms() {
 			FormManager fm = FormManager.GetInstance();
 			int above = 0;
-			for (int i = fm.GetFormsNum() - 1; i >= 0 && (object)fm.GetForm(i) != frmGame_; i--) {
+			for (int i = fm.GetFormsNum() - 1; i >= 0 && fm.GetForm(i) != frmGame_; i--) {
 				above++;
 			}
 			for (; above > 0; above--) {
