@@ -1011,77 +1011,77 @@ public void DoEvent()
 				EventModoriForm = 0;
 				ModeForm = 25;
 			}
-			// Event 19 is media coverage of a game on sale, tiered by EventSuzi. k1 is the base
-			// fan gain, k5 a fan-count cap per cell, k2 the lasting sales-popularity boost, and k3
-			// a company-popularity gain applied only while popularity is below k4.
+			// Event 19 is media coverage of a game on sale, tiered by EventSuzi. fanGain is the base
+			// fan gain, fanCap a fan-count cap per cell, salesBoost the lasting sales-popularity boost, and ninkiGain
+			// a company-popularity gain applied only while popularity is below ninkiLimit.
 			if(EventMode[ei] == 19){
 				GameIndex = EventSuzi2;
-				int k1 = 0;
-				int k2 = 0;
-				int k3 = 0;
-				int k4 = 0;
+				int fanGain = 0;
+				int salesBoost = 0;
+				int ninkiGain = 0;
+				int ninkiLimit = 0;
 				string Temp = "";
 				
 				EventGraphic = 0;
 
 				SoundPlay(1, 1);
 				AddHanbaiSendenNinki(GameHanbai[GameIndex], 10);
-				int k5 = 0;
+				int fanCap = 0;
 				if(EventSuzi == 0){
 					Temp = StringUtil.Replace(LT("販売中の<0>が|三流雑誌で紹介されました!!|売上微増が期待できます。"), GameTitle[GameIndex]);
-					k1 = 5;
-					k2 = 3;
-					k5 = 20;
-					k3 = 4;
-					k4 = 30;
+					fanGain = 5;
+					salesBoost = 3;
+					fanCap = 20;
+					ninkiGain = 4;
+					ninkiLimit = 30;
 				}
 				else if(EventSuzi == 1){
 					Temp = StringUtil.Replace(LT("販売中の<0>が|二流雑誌で紹介されました!!|売上アップが期待できます。"), GameTitle[GameIndex]);
-					k1 = 8;
-					k2 = 6;
-					k5 = 60;
-					k3 = 6;
-					k4 = 30;
+					fanGain = 8;
+					salesBoost = 6;
+					fanCap = 60;
+					ninkiGain = 6;
+					ninkiLimit = 30;
 				}
 				else if(EventSuzi == 2){
 					Temp = StringUtil.Replace(LT("販売中の<0>が|ネット上で話題になってます!!|売上大幅アップが期待できます"), GameTitle[GameIndex]);
-					k1 = 10;
-					k2 = 9;
-					k5 = 90;
-					k3 = 6;
-					k4 = 20;
+					fanGain = 10;
+					salesBoost = 9;
+					fanCap = 90;
+					ninkiGain = 6;
+					ninkiLimit = 20;
 				}
 				else if(EventSuzi == 3){
 					Temp = StringUtil.Replace(LT("販売中の<0>が|大人気雑誌で紹介されました!!|売上大幅アップが期待できます"), GameTitle[GameIndex]);
-					k1 = 15;
-					k2 = 15;
-					k5 = 140;
-					k3 = 6;
-					k4 = 50;
+					fanGain = 15;
+					salesBoost = 15;
+					fanCap = 140;
+					ninkiGain = 6;
+					ninkiLimit = 50;
 				}
 				else if(EventSuzi == 4){
 					Temp = StringUtil.Replace(LT("販売中の<0>が|テレビ番組で紹介されました!!|売上大幅アップが期待できます"), GameTitle[GameIndex]);
-					k1 = 17;
-					k2 = 20;
-					k5 = 250;
-					k3 = 6;
-					k4 = 60;
+					fanGain = 17;
+					salesBoost = 20;
+					fanCap = 250;
+					ninkiGain = 6;
+					ninkiLimit = 60;
 				}
-				// Only cells whose current fans are below k5 get k1 + 0..3; richer cells keep
+				// Only cells whose current fans are below fanCap get fanGain + 0..3; richer cells keep
 				// their previous change. Example: for the popular-magazine case, a cell with 100
 				// fans gets 15 to 18 while a cell with 200 gets nothing.
 				for(int i = 0;i < 10;i++){
-					if(k5 > GameZinko[i % 5][i / 5]){
-						ZinkoHenka[i % 5][i / 5] = k1 + Rndm(4);
+					if(fanCap > GameZinko[i % 5][i / 5]){
+						ZinkoHenka[i % 5][i / 5] = fanGain + Rndm(4);
 					}
 				}
 				if(cfg.MyConfig.PRINT){
-					Print("HanbaiNinkiLong が " + HanbaiNinkiLong[GameHanbai[GameIndex]] + "から " + k2 + "アップ");
+					Print("HanbaiNinkiLong が " + HanbaiNinkiLong[GameHanbai[GameIndex]] + "から " + salesBoost + "アップ");
 				}
-				HanbaiNinkiLong[GameHanbai[GameIndex]] += k2;
+				HanbaiNinkiLong[GameHanbai[GameIndex]] += salesBoost;
 
-				if(KaishaNinki < k4){
-					KaishaNinki += k3;
+				if(KaishaNinki < ninkiLimit){
+					KaishaNinki += ninkiGain;
 				}
 				AddKaiwa(Temp, 0, 0, 14, 3);
 				EventGChange(4, EventGraphic);

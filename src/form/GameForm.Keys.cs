@@ -68,16 +68,16 @@ namespace form
 					{
 						if (KeyFlag == 1)
 						{
-							// num keeps the index from before the step. The cursor animation
+							// before keeps the index from before the step. The cursor animation
 							// (InfoKeyFlag, InfoTime 7) starts only if clamping did not undo the
 							// move; at index 0 the decrement is clamped back to 0, so nothing
 							// animates.
-							int num = InfoIndex--;
+							int before = InfoIndex--;
 							if (InfoIndex < 0)
 							{
 								InfoIndex = 0;
 							}
-							if (num != InfoIndex)
+							if (before != InfoIndex)
 							{
 								InfoKeyFlag = 1;
 								InfoTime = 7;
@@ -86,14 +86,14 @@ namespace form
 						if (KeyFlag == 3)
 						{
 							// At the last entry the increment is clamped back to InfoMax - 1. When
-							// InfoMax is 0 the index becomes -1, num2 (0) differs so the animation
+							// InfoMax is 0 the index becomes -1, before (0) differs so the animation
 							// flags are set, and the check below puts the index back to 0.
-							int num2 = InfoIndex++;
+							int before = InfoIndex++;
 							if (InfoIndex > InfoMax - 1)
 							{
 								InfoIndex = InfoMax - 1;
 							}
-							if (num2 != InfoIndex)
+							if (before != InfoIndex)
 							{
 								InfoKeyFlag = 3;
 								InfoTime = 7;
@@ -188,9 +188,9 @@ namespace form
 										{
 											break;
 										}
-										int num3 = HardList[j - 1];
+										int swap = HardList[j - 1];
 										HardList[j - 1] = HardList[j];
-										HardList[j] = num3;
+										HardList[j] = swap;
 									}
 								}
 								// Points StatusX at the last sorted entry whose HardPoint equals
@@ -513,17 +513,16 @@ namespace form
 									// and 3 as trophies. The first trophy slot is stored as slot+1
 									// in NewsTalk[9] if that entry is still 0.
 									FormTime = 999;
-									int num4 = 0;
-									int num5 = 0;
-									int num6 = 0;
-									int num7 = 0;
+									int grandPrix = 0;
+									int trophies = 0;
+									int worstGame = 0;
 									for (int i = 0; i < 5; i++)
 									{
 										if (DexZyusyoGame[i] >= 0)
 										{
 											if (i == 4)
 											{
-												num4++;
+												grandPrix++;
 												if (NewsTalk[10] == 0)
 												{
 													NewsTalk[10] = 1;
@@ -531,7 +530,7 @@ namespace form
 											}
 											else if (i == 2)
 											{
-												num6++;
+												worstGame++;
 											}
 											else
 											{
@@ -539,30 +538,30 @@ namespace form
 												{
 													NewsTalk[9] = (short)(i + 1);
 												}
-												num5++;
+												trophies++;
 											}
 										}
 									}
 									string message;
 									// Only one outcome applies, in priority order: grand prix +20
 									// popularity, else worst game -10, else 4 per trophy, else no
-									// change. Example: design plus runner-up gives num5 2 and +8.
+									// change. Example: design plus runner-up gives trophies 2 and +8.
 									// Winning the grand prix and the worst-game award together
 									// gives only +20.
-									if (num4 > 0)
+									if (grandPrix > 0)
 									{
 										message = LT("おめでとうございます!!見事にグランプリを受賞しました!!/さっそく会社に戻って社員たちに自慢しましょう。");
 										KaishaNinki += 20;
 									}
-									else if (num6 > 0)
+									else if (worstGame > 0)
 									{
 										message = LT("なんとクソゲーム賞を受賞してしまいました…/二度と受賞しないように努力しましょう…");
 										KaishaNinki -= 10;
 									}
-									else if (num5 > 0)
+									else if (trophies > 0)
 									{
-										message = StringUtil.Replace(LT("見事に<0>個のトロフィーを受賞しました。これで我が社の知名度もうなぎのぼりですな。"), num5.ToString());
-										KaishaNinki += num5 * 4;
+										message = StringUtil.Replace(LT("見事に<0>個のトロフィーを受賞しました。これで我が社の知名度もうなぎのぼりですな。"), trophies.ToString());
+										KaishaNinki += trophies * 4;
 									}
 									else
 									{

@@ -27,33 +27,33 @@ namespace form{
 			canvas.SetSoftLabel(1, string.Empty);
 			JCalendar calendar = JCalendar.GetInstance();
 			calendar.SetTime(new JDate(JSystem.CurrentTimeMillis()));
-			string jString = string.Empty + calendar.Get(1);
-			string text3 = string.Empty + (calendar.Get(2) + 1);
-			if (StringEx.Length(text3) == 1)
+			string year = string.Empty + calendar.Get(1);
+			string month = string.Empty + (calendar.Get(2) + 1);
+			if (StringEx.Length(month) == 1)
 			{
-				text3 = "0" + text3;
+				month = "0" + month;
 			}
-			string text4 = string.Empty + calendar.Get(5);
-			if (StringEx.Length(text4) == 1)
+			string day = string.Empty + calendar.Get(5);
+			if (StringEx.Length(day) == 1)
 			{
-				text4 = "0" + text4;
+				day = "0" + day;
 			}
-			string text5 = string.Empty + calendar.Get(11);
-			if (StringEx.Length(text5) == 1)
+			string hour = string.Empty + calendar.Get(11);
+			if (StringEx.Length(hour) == 1)
 			{
-				text5 = "0" + text5;
+				hour = "0" + hour;
 			}
-			string text6 = string.Empty + calendar.Get(12);
-			if (StringEx.Length(text6) == 1)
+			string minute = string.Empty + calendar.Get(12);
+			if (StringEx.Length(minute) == 1)
 			{
-				text6 = "0" + text6;
+				minute = "0" + minute;
 			}
-			string text7 = string.Empty + calendar.Get(13);
-			if (StringEx.Length(text7) == 1)
+			string second = string.Empty + calendar.Get(13);
+			if (StringEx.Length(second) == 1)
 			{
-				text7 =  "0" + text7;
+				second =  "0" + second;
 			}
-			string date = string.Empty + jString + "." + text3 + "." + text4 + "_" + text5 + "." + text6 + "." + text7 + string.Empty;
+			string date = string.Empty + year + "." + month + "." + day + "_" + hour + "." + minute + "." + second + string.Empty;
 			bool causeException = false;
 			this.sendState_ = SENDSTATE_WAIT;
 			canvas.ClearKeyBuffer();
@@ -62,7 +62,7 @@ namespace form{
 				canvas.DecideKeyState();
 				try
 				{
-					int num8;
+					int part;
 					if (this.sendState_ == SENDSTATE_WAIT)
 					{
 						this.Draw_(0, 0);
@@ -97,29 +97,29 @@ namespace form{
 						fileName[0] = "info";
 						fileIdx[0] = "0";
 						int arg = 0;
-						for (num8 = 0; num8 < (buffers.Length - 1); num8++)
+						for (part = 0; part < (buffers.Length - 1); part++)
 						{
 							int length = buffer.Length - arg;
 							if (length > this.SIZE)
 							{
 								length = this.SIZE;
 							}
-							int index2 = num8 + 1;
-							buffers[index2] = new byte[length];
-							JSystem.Arraycopy(buffer, arg, buffers[index2], 0, length);
-							fileName[index2] = "save";
-							fileIdx[index2] = JString.ValueOf(num8);
+							int entry = part + 1;
+							buffers[entry] = new byte[length];
+							JSystem.Arraycopy(buffer, arg, buffers[entry], 0, length);
+							fileName[entry] = "save";
+							fileIdx[entry] = JString.ValueOf(part);
 							arg += length;
 						}
 						bool aborted = false;
-						for (int num9 = 0; (num9 < buffers.Length) && !aborted; num9++)
+						for (int entry = 0; (entry < buffers.Length) && !aborted; entry++)
 						{
 							while (true)
 							{
-								this.Draw_(num9, buffers.Length);
+								this.Draw_(entry, buffers.Length);
 								try
 								{
-									this.Post(url, fileName[num9], fileIdx[num9], date, buffers[num9]);
+									this.Post(url, fileName[entry], fileIdx[entry], date, buffers[entry]);
 									break;
 								}
 								catch (System.Exception)
@@ -138,18 +138,18 @@ namespace form{
 						{
 							break;
 						}
-						Dialog dialog2 = new Dialog(0, "完了");
-						dialog2.SetText("送信を完了しました。\nご協力ありがとうございます。\n今後もホシノネットを宜しくお願い致します。");
-						dialog2.Show();
+						Dialog finished = new Dialog(0, "完了");
+						finished.SetText("送信を完了しました。\nご協力ありがとうございます。\n今後もホシノネットを宜しくお願い致します。");
+						finished.Show();
 						break;
 					}
 					JThread.Sleep(100L);
 				}
 				catch (System.Exception)
 				{
-					Dialog dialog3 = new Dialog(3, "ｴﾗｰ");
-					dialog3.SetText("エラーが発生しました。リトライしますか？");
-					if (dialog3.Show() == 8)
+					Dialog dialog = new Dialog(3, "ｴﾗｰ");
+					dialog.SetText("エラーが発生しました。リトライしますか？");
+					if (dialog.Show() == 8)
 					{
 						break;
 					}
@@ -182,14 +182,14 @@ namespace form{
 			}
 			else if (this.sendState_ == SENDSTATE_CONNECTING)
 			{
-				Font font2 = g.GetFont(null);
+				Font font = g.GetFont(null);
 				g.SetColor(Graphics.GetColorOfRGB(0, 0, 0x40));
 				g.FillRect(0f, 0f, 240f, 240f);
 				g.SetColor(Graphics.GetColorOfRGB(0xff, 0xff, 0xff));
 				str = "セーブデータの送信中...";
-				g.DrawString(str, 120 - (font2.StringWidth(str) / 2), 100f);
+				g.DrawString(str, 120 - (font.StringWidth(str) / 2), 100f);
 				str = "電源キーを押さないでください。";
-				g.DrawString(str, 120 - (font2.StringWidth(str) / 2), 116f);
+				g.DrawString(str, 120 - (font.StringWidth(str) / 2), 116f);
 			}
 		}
 
@@ -200,39 +200,39 @@ namespace form{
 		
 		public sbyte[] Correct_SaveData()
 		{
-			byte[] b1 = null;
-			byte[] b2 = null;
+			byte[] systemData = null;
+			byte[] gameData = null;
 			RecordStore record = RecordStore.OpenRecordStore(0);
 			try
 			{
-				b1 = record.ReadRecord(0);
-				b2 = record.ReadRecord(1);
+				systemData = record.ReadRecord(0);
+				gameData = record.ReadRecord(1);
 			}
 			finally
 			{
 				record.CloseRecordStore();
 			}
-			int length = 0;
-			sbyte[] buffer = new sbyte[4 + b1.Length + 4 + b2.Length];
+			int pos = 0;
+			sbyte[] buffer = new sbyte[4 + systemData.Length + 4 + gameData.Length];
 			for (int index = 0; index < 4; index++)
 			{
-				buffer[length + index] = (sbyte) ((b1.Length >> (8 * index)) & 0xff);
+				buffer[pos + index] = (sbyte) ((systemData.Length >> (8 * index)) & 0xff);
 			}
-			length += 4;
-			JSystem.Arraycopy(b1, 0, buffer, length, b1.Length);
-			length += b1.Length;
+			pos += 4;
+			JSystem.Arraycopy(systemData, 0, buffer, pos, systemData.Length);
+			pos += systemData.Length;
 			for (int i = 0; i < 4; i++)
 			{
-				buffer[length + i] = (sbyte) ((b2.Length >> (8 * i)) & 0xff);
+				buffer[pos + i] = (sbyte) ((gameData.Length >> (8 * i)) & 0xff);
 			}
-			length += 4;
-			JSystem.Arraycopy(b2, 0, buffer, length, b2.Length);
+			pos += 4;
+			JSystem.Arraycopy(gameData, 0, buffer, pos, gameData.Length);
 			return buffer;
 		}
 		
 		public byte[][] Div_SaveData(byte[] data)
 		{
-			byte[][] numArray = new byte[2][];
+			byte[][] parts = new byte[2][];
 			int sourceIndex = 0;
 			int length = 0;
 			for (int i = 0; i < 4; i++)
@@ -240,18 +240,18 @@ namespace form{
 				length |= (data[sourceIndex + i] & 0xff) << ((8 * i) & 0x1f);
 			}
 			sourceIndex += 4;
-			numArray[0] = new byte[length];
-			JSystem.Arraycopy(data, sourceIndex, numArray[0], 0, numArray[0].Length);
-			sourceIndex += numArray[0].Length;
-			int num3 = 0;
+			parts[0] = new byte[length];
+			JSystem.Arraycopy(data, sourceIndex, parts[0], 0, parts[0].Length);
+			sourceIndex += parts[0].Length;
+			int secondLength = 0;
 			for (int j = 0; j < 4; j++)
 			{
-				num3 |= (data[sourceIndex + j] & 0xff) << ((8 * j) & 0x1f);
+				secondLength |= (data[sourceIndex + j] & 0xff) << ((8 * j) & 0x1f);
 			}
 			sourceIndex += 4;
-			numArray[1] = new byte[num3];
-			JSystem.Arraycopy(data, sourceIndex, numArray[1], 0, numArray[1].Length);
-			return numArray;
+			parts[1] = new byte[secondLength];
+			JSystem.Arraycopy(data, sourceIndex, parts[1], 0, parts[1].Length);
+			return parts;
 		}
 
 
@@ -260,14 +260,13 @@ namespace form{
 			int i;
 			int j;
 			int k;
-			int num5;
-			int num6;
-			int num7;
-			int num11;
-			int num17;
-			int num18;
-			int num24;
-			int num25;
+			int ballHuman;
+			int deskHuman;
+			int ballX;
+			int followRise;
+			int walker;
+			int bubble;
+			int tailRise;
 			if (GameForm.ObjecRefresh != 0)
 			{
 				for (i = 0; i < GameForm.ObjecMax; i++)
@@ -292,7 +291,6 @@ namespace form{
 					}
 				}
 			}
-			int num2 = 0;
 			GameForm.DebugDrawMax = 0;
 			for (j = 0; j < GameForm.ObjecMax; j++)
 			{
@@ -302,10 +300,10 @@ namespace form{
 					{
 						if ((GameForm.ObjecSyurui[GameForm.ObjecUpDown[j]] == 4) && (GameForm.ObjecPoint[GameForm.ObjecUpDown[j]] >= 0))
 						{
-							num5 = GameForm.ObjecPoint[GameForm.ObjecUpDown[j]];
-							if (((GameForm.HumanBallMode[num5] == 2) && (GameForm.HumanBallTime[num5] > 0)) && (GameForm.HumanBallTime[num5] <= 0x5f))
+							ballHuman = GameForm.ObjecPoint[GameForm.ObjecUpDown[j]];
+							if (((GameForm.HumanBallMode[ballHuman] == 2) && (GameForm.HumanBallTime[ballHuman] > 0)) && (GameForm.HumanBallTime[ballHuman] <= 0x5f))
 							{
-								this.DrawImage(g, imgMain, ((GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]]) + 6) - 0x11, (GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]]) - 0x24, 0x6c + (((GameForm.HumanBallTime[num5] / 2) % 4) * 0x21), 0xaf, 0x21, 0x41);
+								this.DrawImage(g, imgMain, ((GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]]) + 6) - 0x11, (GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]]) - 0x24, 0x6c + (((GameForm.HumanBallTime[ballHuman] / 2) % 4) * 0x21), 0xaf, 0x21, 0x41);
 								GameForm.DebugDrawMax++;
 							}
 						}
@@ -324,20 +322,20 @@ namespace form{
 						}
 						if ((GameForm.ObjecSyurui[GameForm.ObjecUpDown[j]] == 3) && (GameForm.ObjecPoint[GameForm.ChairMainObjec[GameForm.ObjecPoint[GameForm.ObjecUpDown[j]]]] >= 0))
 						{
-							num6 = GameForm.ObjecPoint[GameForm.ChairMainObjec[GameForm.ObjecPoint[GameForm.ObjecUpDown[j]]]];
-							if (((GameForm.HumanStop[num6] == 1) && ((((GameForm.HumanNowPoint[num6] == 3) || (GameForm.HumanNowPoint[num6] == 4)) || (GameForm.HumanNowPoint[num6] == 7)) || (GameForm.HumanNowPoint[num6] == 8))) && (((GameForm.HumanDevProcess[num6] / 200) > 0) && (((GameForm.PCImgData[GameForm.KaishaPC][11] > 0) && (GameForm.PCImgData[GameForm.KaishaPC][12] > 0)))))
+							deskHuman = GameForm.ObjecPoint[GameForm.ChairMainObjec[GameForm.ObjecPoint[GameForm.ObjecUpDown[j]]]];
+							if (((GameForm.HumanStop[deskHuman] == 1) && ((((GameForm.HumanNowPoint[deskHuman] == 3) || (GameForm.HumanNowPoint[deskHuman] == 4)) || (GameForm.HumanNowPoint[deskHuman] == 7)) || (GameForm.HumanNowPoint[deskHuman] == 8))) && (((GameForm.HumanDevProcess[deskHuman] / 200) > 0) && (((GameForm.PCImgData[GameForm.KaishaPC][11] > 0) && (GameForm.PCImgData[GameForm.KaishaPC][12] > 0)))))
 							{
-								this.DrawImage(g, imgBihin_[0], (GameForm.ObjecX[GameForm.PCObjec[GameForm.HumanNowPoint[num6]]] + GameForm.ObjecZX[GameForm.PCObjec[GameForm.HumanNowPoint[num6]]]) + GameForm.PCImgData[GameForm.KaishaPC][11], (GameForm.ObjecY[GameForm.PCObjec[GameForm.HumanNowPoint[num6]]] + GameForm.ObjecZY[GameForm.PCObjec[GameForm.HumanNowPoint[num6]]]) + GameForm.PCImgData[GameForm.KaishaPC][12], GameForm.PCImgData[GameForm.KaishaPC][13], GameForm.PCImgData[GameForm.KaishaPC][14] + (((GameForm.HumanDevProcess[num6] / 200) - 1) * GameForm.PCImgData[GameForm.KaishaPC][0x10]), GameForm.PCImgData[GameForm.KaishaPC][15], GameForm.PCImgData[GameForm.KaishaPC][0x10]);
+								this.DrawImage(g, imgBihin_[0], (GameForm.ObjecX[GameForm.PCObjec[GameForm.HumanNowPoint[deskHuman]]] + GameForm.ObjecZX[GameForm.PCObjec[GameForm.HumanNowPoint[deskHuman]]]) + GameForm.PCImgData[GameForm.KaishaPC][11], (GameForm.ObjecY[GameForm.PCObjec[GameForm.HumanNowPoint[deskHuman]]] + GameForm.ObjecZY[GameForm.PCObjec[GameForm.HumanNowPoint[deskHuman]]]) + GameForm.PCImgData[GameForm.KaishaPC][12], GameForm.PCImgData[GameForm.KaishaPC][13], GameForm.PCImgData[GameForm.KaishaPC][14] + (((GameForm.HumanDevProcess[deskHuman] / 200) - 1) * GameForm.PCImgData[GameForm.KaishaPC][0x10]), GameForm.PCImgData[GameForm.KaishaPC][15], GameForm.PCImgData[GameForm.KaishaPC][0x10]);
 								GameForm.DebugDrawMax++;
 							}
-							if (GameForm.HumanBallTime[num6] > 0)
+							if (GameForm.HumanBallTime[deskHuman] > 0)
 							{
-								num7 = GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]];
-								int num9 = (GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]]) - 12;
-								int[] numArray = null;
-								if ((GameForm.HumanNowPoint[num6] >= 0) && (GameForm.HumanNowPoint[num6] <= 8))
+								ballX = GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]];
+								int ballY = (GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]]) - 12;
+								int[] ballPlace = null;
+								if ((GameForm.HumanNowPoint[deskHuman] >= 0) && (GameForm.HumanNowPoint[deskHuman] <= 8))
 								{
-									numArray = new int[9]
+									ballPlace = new int[9]
 									{
 										2,
 										1,
@@ -351,24 +349,24 @@ namespace form{
 									};
 									if ((GameForm.KaishaOffice == 0) || (GameForm.KaishaOffice == 1))
 									{
-										numArray[0] = 1;
+										ballPlace[0] = 1;
 									}
-									if (numArray[GameForm.HumanNowPoint[num6]] == 1)
+									if (ballPlace[GameForm.HumanNowPoint[deskHuman]] == 1)
 									{
-										num7 = GameForm.DeskZahyou[GameForm.KaishaOffice][GameForm.HumanNowPoint[num6]][0] + 0xf;
-										num9 = GameForm.DeskZahyou[GameForm.KaishaOffice][GameForm.HumanNowPoint[num6]][1] - 10;
+										ballX = GameForm.DeskZahyou[GameForm.KaishaOffice][GameForm.HumanNowPoint[deskHuman]][0] + 0xf;
+										ballY = GameForm.DeskZahyou[GameForm.KaishaOffice][GameForm.HumanNowPoint[deskHuman]][1] - 10;
 									}
 									else
 									{
-										num7 = GameForm.DeskZahyou[GameForm.KaishaOffice][GameForm.HumanNowPoint[num6]][0] + 20;
-										num9 = GameForm.DeskZahyou[GameForm.KaishaOffice][GameForm.HumanNowPoint[num6]][1] - 8;
+										ballX = GameForm.DeskZahyou[GameForm.KaishaOffice][GameForm.HumanNowPoint[deskHuman]][0] + 20;
+										ballY = GameForm.DeskZahyou[GameForm.KaishaOffice][GameForm.HumanNowPoint[deskHuman]][1] - 8;
 									}
 								}
-								int num10 = 0;
-								int num12 = 0;
-								if (GameForm.HumanBallIndex[num6] == 4)
+								int rise = 0;
+								int digitRow = 0;
+								if (GameForm.HumanBallIndex[deskHuman] == 4)
 								{
-									num12 = 1;
+									digitRow = 1;
 								}
 								if (main.Anim.TUp_1 == null)
 								{
@@ -391,135 +389,135 @@ namespace form{
 										0x13
 									};
 								}
-								int num13 = font.StringWidth(HumanBallNumber[num6] + string.Empty) / 6 * 7;
-								int num14 = 0;
-								if ((GameForm.HumanBallNumber[num6] > 1) && (GameForm.HumanBallMode[num6] <= 1))
+								int numberWidth = font.StringWidth(HumanBallNumber[deskHuman] + string.Empty) / 6 * 7;
+								int shiftX = 0;
+								if ((GameForm.HumanBallNumber[deskHuman] > 1) && (GameForm.HumanBallMode[deskHuman] <= 1))
 								{
-									num14 = -10;
+									shiftX = -10;
 								}
-								if (((((num7 + 2) + 2) + 15) + num13) + num14 + 7 >= 240)
+								if (((((ballX + 2) + 2) + 15) + numberWidth) + shiftX + 7 >= 240)
 								{
-									num14 -= -240 + (((num7 + 2) + 2) + 15) + num13 + num14 + 7;
+									shiftX -= -240 + (((ballX + 2) + 2) + 15) + numberWidth + shiftX + 7;
 								}
-								if (GameForm.HumanBallMode[num6] <= 1)
+								if (GameForm.HumanBallMode[deskHuman] <= 1)
 								{
-									if (HumanBallTime[num6] < main.Anim.TUp_1.Length)
+									if (HumanBallTime[deskHuman] < main.Anim.TUp_1.Length)
 									{
-										num10 = -main.Anim.TUp_1[GameForm.HumanBallTime[num6]];
+										rise = -main.Anim.TUp_1[GameForm.HumanBallTime[deskHuman]];
 									}
 									else
 									{
-										num10 = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
+										rise = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
 									}
-									if (GameForm.HumanBallIndex[num6] == 5)
+									if (GameForm.HumanBallIndex[deskHuman] == 5)
 									{
-										if (GameForm.HumanBallTime[num6] <= 8)
+										if (GameForm.HumanBallTime[deskHuman] <= 8)
 										{
-											this.DrawImage(g, imgMain, (num7 + 2) + num14, (num9 + num10) + 2, 0xcc, 0x6f, 0x12, 0x12);
+											this.DrawImage(g, imgMain, (ballX + 2) + shiftX, (ballY + rise) + 2, 0xcc, 0x6f, 0x12, 0x12);
 										}
-										else if (GameForm.HumanBallTime[num6] <= 12)
+										else if (GameForm.HumanBallTime[deskHuman] <= 12)
 										{
-											this.DrawImage(g, imgMain, (num7 + 2) + num14, (num9 + num10) + 2, 0xde, 0x6f, 0x12, 0x12);
+											this.DrawImage(g, imgMain, (ballX + 2) + shiftX, (ballY + rise) + 2, 0xde, 0x6f, 0x12, 0x12);
 										}
-										else if (GameForm.HumanBallTime[num6] <= 15)
+										else if (GameForm.HumanBallTime[deskHuman] <= 15)
 										{
-											this.DrawImage(g, bugEff_, ((num7 + 2) - 7) + num14, (num9 + num10) - 2, 0, 0, 0x21, 0x1a);
+											this.DrawImage(g, bugEff_, ((ballX + 2) - 7) + shiftX, (ballY + rise) - 2, 0, 0, 0x21, 0x1a);
 										}
-										else if (GameForm.HumanBallTime[num6] <= 0x12)
+										else if (GameForm.HumanBallTime[deskHuman] <= 0x12)
 										{
-											this.DrawImage(g, bugEff_, ((num7 + 2) - 7) + num14, (num9 + num10) - 2, 0x21, 0, 0x21, 0x1a);
+											this.DrawImage(g, bugEff_, ((ballX + 2) - 7) + shiftX, (ballY + rise) - 2, 0x21, 0, 0x21, 0x1a);
 										}
-										else if (GameForm.HumanBallTime[num6] <= 0x15)
+										else if (GameForm.HumanBallTime[deskHuman] <= 0x15)
 										{
-											this.DrawImage(g, bugEff_, ((num7 + 2) - 7) + num14, (num9 + num10) - 2, 0x42, 0, 0x21, 0x1a);
+											this.DrawImage(g, bugEff_, ((ballX + 2) - 7) + shiftX, (ballY + rise) - 2, 0x42, 0, 0x21, 0x1a);
 										}
 										GameForm.DebugDrawMax++;
 									}
 									else
 									{
-										this.DrawImage(g, imgMain, (num7 + 2) + num14, (num9 + num10) + 2, 0x84 + ((GameForm.HumanBallIndex[num6] % 6) * 0x12), 0x6f + ((GameForm.HumanBallIndex[num6] / 6) * 0x12), 0x12, 0x12);
+										this.DrawImage(g, imgMain, (ballX + 2) + shiftX, (ballY + rise) + 2, 0x84 + ((GameForm.HumanBallIndex[deskHuman] % 6) * 0x12), 0x6f + ((GameForm.HumanBallIndex[deskHuman] / 6) * 0x12), 0x12, 0x12);
 										GameForm.DebugDrawMax++;
 									}
-									num11 = 0;
-									if (HumanBallTime[num6] - 1 < main.Anim.TUp_1.Length)
+									followRise = 0;
+									if (HumanBallTime[deskHuman] - 1 < main.Anim.TUp_1.Length)
 									{
-										if (GameForm.HumanBallTime[num6] - 1 < 0)
+										if (GameForm.HumanBallTime[deskHuman] - 1 < 0)
 										{
-											num11 = -main.Anim.TUp_1[0];
+											followRise = -main.Anim.TUp_1[0];
 										}
 										else
 										{
-											num11 = -main.Anim.TUp_1[GameForm.HumanBallTime[num6] - 1];
+											followRise = -main.Anim.TUp_1[GameForm.HumanBallTime[deskHuman] - 1];
 										}
 									}
 									else
 									{
-										num11 = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
+										followRise = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
 									}
-									if (GameForm.HumanBallNumber[num6] > 1)
+									if (GameForm.HumanBallNumber[deskHuman] > 1)
 									{
-										this.DrawImage(g, imgMain, ((num7 + 2) + 0x11) + num14, (((num9 + num11) + 2) + 4) + 2, 0x59 + (num12 * 14), 0x57, 7, 7);
+										this.DrawImage(g, imgMain, ((ballX + 2) + 0x11) + shiftX, (((ballY + followRise) + 2) + 4) + 2, 0x59 + (digitRow * 14), 0x57, 7, 7);
 										GameForm.DebugDrawMax++;
-										num11 = 0;
-										if (HumanBallTime[num6] - 2 < main.Anim.TUp_1.Length)
+										followRise = 0;
+										if (HumanBallTime[deskHuman] - 2 < main.Anim.TUp_1.Length)
 										{
-											if (GameForm.HumanBallTime[num6] - 2 < 0)
+											if (GameForm.HumanBallTime[deskHuman] - 2 < 0)
 											{
-												num11 = -main.Anim.TUp_1[0];
+												followRise = -main.Anim.TUp_1[0];
 											}
 											else
 											{
-												num11 = -main.Anim.TUp_1[GameForm.HumanBallTime[num6] - 2];
+												followRise = -main.Anim.TUp_1[GameForm.HumanBallTime[deskHuman] - 2];
 											}
 										}
 										else
 										{
-											num11 = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
+											followRise = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
 										}
-										this.DrawImage(g, imgMain, ((((num7 + 2) + 2) + 15) + num13) + num14, ((num9 + num11) + 2) + 4, 0xa8 + ((HumanBallNumber[num6] % 10) * 7), 0x5b + (10 * num12), 7, 10);
+										this.DrawImage(g, imgMain, ((((ballX + 2) + 2) + 15) + numberWidth) + shiftX, ((ballY + followRise) + 2) + 4, 0xa8 + ((HumanBallNumber[deskHuman] % 10) * 7), 0x5b + (10 * digitRow), 7, 10);
 										GameForm.DebugDrawMax++;
-										if (GameForm.HumanBallNumber[num6] >= 10)
+										if (GameForm.HumanBallNumber[deskHuman] >= 10)
 										{
-											this.DrawImage(g, imgMain, (((((num7 + 2) + 2) + 15) - 7) + num13) + num14, ((num9 + num11) + 2) + 4, 0xa8 + (((GameForm.HumanBallNumber[num6] / 10) % 10) * 7), 0x5b + (10 * num12), 7, 10);
+											this.DrawImage(g, imgMain, (((((ballX + 2) + 2) + 15) - 7) + numberWidth) + shiftX, ((ballY + followRise) + 2) + 4, 0xa8 + (((GameForm.HumanBallNumber[deskHuman] / 10) % 10) * 7), 0x5b + (10 * digitRow), 7, 10);
 											GameForm.DebugDrawMax++;
 										}
 									}
 								}
 								else
 								{
-									if (HumanBallTime[num6] < main.Anim.TUp_1.Length)
+									if (HumanBallTime[deskHuman] < main.Anim.TUp_1.Length)
 									{
-										num10 = -main.Anim.TUp_1[GameForm.HumanBallTime[num6]];
+										rise = -main.Anim.TUp_1[GameForm.HumanBallTime[deskHuman]];
 									}
 									else
 									{
-										num10 = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
+										rise = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
 									}
-									this.DrawImage(g, imgMain, ((num7 + 2) + num14) - 2, (num9 + num10) + 2, 0x84 + ((GameForm.HumanBallIndex[num6] % 6) * 0x12), 0x6f + ((GameForm.HumanBallIndex[num6] / 6) * 0x12), 0x12, 0x12);
+									this.DrawImage(g, imgMain, ((ballX + 2) + shiftX) - 2, (ballY + rise) + 2, 0x84 + ((GameForm.HumanBallIndex[deskHuman] % 6) * 0x12), 0x6f + ((GameForm.HumanBallIndex[deskHuman] / 6) * 0x12), 0x12, 0x12);
 									GameForm.DebugDrawMax++;
-									num24 = 0;
-									if (HumanBallTime[num6] - 2 < main.Anim.TUp_1.Length)
+									tailRise = 0;
+									if (HumanBallTime[deskHuman] - 2 < main.Anim.TUp_1.Length)
 									{
-										if (GameForm.HumanBallTime[num6] - 2 < 0)
+										if (GameForm.HumanBallTime[deskHuman] - 2 < 0)
 										{
-											num24 = -main.Anim.TUp_1[0];
+											tailRise = -main.Anim.TUp_1[0];
 										}
 										else
 										{
-											num24 = -main.Anim.TUp_1[GameForm.HumanBallTime[num6] - 2];
+											tailRise = -main.Anim.TUp_1[GameForm.HumanBallTime[deskHuman] - 2];
 										}
 									}
 									else
 									{
-										num24 = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
+										tailRise = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
 									}
-									this.DrawImage(g, imgMain, ((num7 + 2) + 0x11) + num14, (((num9 + num24) + 2) + 4) + 2, 0x59 + (num12 * 14), 0x55 + 2, 7, 7);
+									this.DrawImage(g, imgMain, ((ballX + 2) + 0x11) + shiftX, (((ballY + tailRise) + 2) + 4) + 2, 0x59 + (digitRow * 14), 0x55 + 2, 7, 7);
 									GameForm.DebugDrawMax++;
-									this.DrawImage(g, imgMain, ((((num7 + 2) + 2) + 15) + num13) + num14, ((num9 + num24) + 2) + 4, 0xa8 + ((HumanBallNumber[num6] % 10) * 7), 0x5b + (10 * num12), 7, 10);
+									this.DrawImage(g, imgMain, ((((ballX + 2) + 2) + 15) + numberWidth) + shiftX, ((ballY + tailRise) + 2) + 4, 0xa8 + ((HumanBallNumber[deskHuman] % 10) * 7), 0x5b + (10 * digitRow), 7, 10);
 									GameForm.DebugDrawMax++;
-									if (GameForm.HumanBallNumber[num6] >= 10)
+									if (GameForm.HumanBallNumber[deskHuman] >= 10)
 									{
-										this.DrawImage(g, imgMain, (((((num7 + 2) + 2) + 15) - 7) + num13) + num14, ((num9 + num24) + 2) + 4, 0xa8 + (((GameForm.HumanBallNumber[num6] / 10) % 10) * 7), 0x5b + (10 * num12), 7, 10);
+										this.DrawImage(g, imgMain, (((((ballX + 2) + 2) + 15) - 7) + numberWidth) + shiftX, ((ballY + tailRise) + 2) + 4, 0xa8 + (((GameForm.HumanBallNumber[deskHuman] / 10) % 10) * 7), 0x5b + (10 * digitRow), 7, 10);
 										GameForm.DebugDrawMax++;
 									}
 								}
@@ -528,19 +526,15 @@ namespace form{
 					}
 					else if (GameForm.ObjecSyurui[GameForm.ObjecUpDown[j]] == 1)
 					{
-						num2++;
-						num17 = GameForm.ObjecPoint[GameForm.ObjecUpDown[j]];
-						if (GameForm.HumanFukiTime[num17] > 0)
+						walker = GameForm.ObjecPoint[GameForm.ObjecUpDown[j]];
+						if (GameForm.HumanFukiTime[walker] > 0)
 						{
-							num18 = GameForm.HumanFukiIndex[num17];
-							GameForm.DrawFukidashi(g, ((GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]]) + GameForm.ObjecWX[GameForm.ObjecUpDown[j]]) - 7, GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]], num18, GameForm.HumanFukiTime[num17], 0);
+							bubble = GameForm.HumanFukiIndex[walker];
+							GameForm.DrawFukidashi(g, ((GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]]) + GameForm.ObjecWX[GameForm.ObjecUpDown[j]]) - 7, GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]], bubble, GameForm.HumanFukiTime[walker], 0);
 						}
-						int num23 = GameForm.HumanBodyG[num17];
-						num24 = GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]];
-						num25 = GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]];
 						if (((GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]]) < 199) && (((GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]]) > 15) || ((GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]]) > 50)))
 						{
-							this.DrawHuman(g, GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]], GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]], GameForm.HumanFaceG[num17], GameForm.HumanBodyG[num17], GameForm.ObjecAnime[GameForm.ObjecUpDown[j]]);
+							this.DrawHuman(g, GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]], GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]], GameForm.HumanFaceG[walker], GameForm.HumanBodyG[walker], GameForm.ObjecAnime[GameForm.ObjecUpDown[j]]);
 						}
 					}
 				}
@@ -550,8 +544,7 @@ namespace form{
 		public override int GetTouchValue(int type, int index)
 		{
 			type = (int) (type & 0xffff0000L);
-			int num = type;
-			switch (num)
+			switch (type)
 			{
 				case 0x20000:
 					return this.select_;
@@ -612,8 +605,7 @@ namespace form{
 		public override void SetTouchValue(int type, int value)
 		{
 			type = (int) (type & 0xffff0000L);
-			int num = type;
-			switch (num)
+			switch (type)
 			{
 				case 0x20000:
 					this.select_ = value;
@@ -702,8 +694,7 @@ namespace form{
 		public void CaptureMode(int unlock_type)
 		{
 			this.captured_ = false;
-			GameForm context = this;
-			context.unlockShare_ = unlock_type != 0;
+			this.unlockShare_ = unlock_type != 0;
 			this.ChangeState(1);
 		}
 		
@@ -740,8 +731,8 @@ namespace form{
 		    {
 				if (result != null)
 				{
-					data.StreamingData i = data.StreamingData.GetInstance();
-					if (i.CheckIfHaveBanWord(this.panel.result_))
+					data.StreamingData streamingData = data.StreamingData.GetInstance();
+					if (streamingData.CheckIfHaveBanWord(this.panel.result_))
 					{
 						ModeFormZenkai = -1;
 						PanelMode = 0;

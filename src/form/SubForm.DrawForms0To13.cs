@@ -36,8 +36,7 @@ namespace form
              */
             if (GameForm.ModeMenu!=0)
             {
-                ref int dx = ref GameForm.MenuTime[0];
-                dx ++;
+                GameForm.MenuTime[0]++;
                 if (GameForm.MenuTime[0]>3)
                 {
                     GameForm.MenuTime[0]=3;
@@ -125,31 +124,31 @@ namespace form
              */
             if (GameForm.ModeForm==5)
             {
-                string[] arrMenu144=new string[] { LT("教育する"),LT("ﾚﾍﾞﾙｱｯﾌﾟ"),LT("雇用する"),LT("解雇する") };
-                DrawMenu(g,arrMenu144,84,25+GameForm.MenuSubY*25,GameForm.StatusY,75);
+                string[] menu=new string[] { LT("教育する"),LT("ﾚﾍﾞﾙｱｯﾌﾟ"),LT("雇用する"),LT("解雇する") };
+                DrawMenu(g,menu,84,25+GameForm.MenuSubY*25,GameForm.StatusY,75);
             }
 
             /* --- データメニュー
              */
             if (GameForm.ModeForm==6)
             {
-                string[] arrA=new string[] { LT("セーブ"),LT("設定変更"),LT("遊び方"),LT("ハイスコア"),LT("ｹﾞｰﾑ終了") };
+                string[] withEnd=new string[] { LT("セーブ"),LT("設定変更"),LT("遊び方"),LT("ハイスコア"),LT("ｹﾞｰﾑ終了") };
 
-                string[] arrB=new string[] { LT("セーブ"),LT("設定変更"),LT("遊び方"),LT("ハイスコア") };
+                string[] withoutEnd=new string[] { LT("セーブ"),LT("設定変更"),LT("遊び方"),LT("ハイスコア") };
 
-                string[] arrMenu132;
+                string[] menu;
 
                 if (GameDefines.b_IsMiGuChannel)
                 {
                     //この場合ゲーム終了削除
-                    arrMenu132=arrB;
+                    menu=withoutEnd;
                 }
                 else
                 {
                     //通常
-                    arrMenu132=arrA;
+                    menu=withEnd;
                 }
-                DrawMenu(g,arrMenu132,84,14+GameForm.MenuSubY*25,GameForm.StatusY,81);
+                DrawMenu(g,menu,84,14+GameForm.MenuSubY*25,GameForm.StatusY,81);
             }
 
             /* --- 遊び方メニュー
@@ -194,7 +193,7 @@ namespace form
                 }
                 else
                 {
-                    string[,] arrC=new string[,] {
+                    string[,] pages=new string[,] {
                         { "　このゲームはゲーム会社","経営シミュレーションゲー","ムです。","　ミリオンヒットするゲー","ムを開発して日本ゲーム大","賞グランプリを狙っていき","ましょう。" },
                         { "▼ゲームの流れ","　まず社員を増やします。","　ゲームを開発すれば売上","が出ますが、最初は受注開","発でお金を貯めながら、","社員教育をして会社に力を","つけるのも良いでしょう。" },
                         { "▼研究データ","　画面左上のフロッピーの","数字は研究データです。","　ゲームの開発やバグつぶ","しで蓄積され、社員のレベ","ルアップやテクノロジーに","使えます。" },
@@ -231,13 +230,13 @@ namespace form
                         font.SetSize(11,true);
                         g.SetFont(font);
                     }
-                    apdat_.frmGame_.DrawString(g,LT(arrC[GameForm.HelpX,0]),48,79);
-                    apdat_.frmGame_.DrawString(g,LT(arrC[GameForm.HelpX,1]),48,97);
-                    apdat_.frmGame_.DrawString(g,LT(arrC[GameForm.HelpX,2]),48,115);
-                    apdat_.frmGame_.DrawString(g,LT(arrC[GameForm.HelpX,3]),48,133);
-                    apdat_.frmGame_.DrawString(g,LT(arrC[GameForm.HelpX,4]),48,151);
-                    apdat_.frmGame_.DrawString(g,LT(arrC[GameForm.HelpX,5]),48,169);
-                    apdat_.frmGame_.DrawString(g,LT(arrC[GameForm.HelpX,6]),48,187);
+                    apdat_.frmGame_.DrawString(g,LT(pages[GameForm.HelpX,0]),48,79);
+                    apdat_.frmGame_.DrawString(g,LT(pages[GameForm.HelpX,1]),48,97);
+                    apdat_.frmGame_.DrawString(g,LT(pages[GameForm.HelpX,2]),48,115);
+                    apdat_.frmGame_.DrawString(g,LT(pages[GameForm.HelpX,3]),48,133);
+                    apdat_.frmGame_.DrawString(g,LT(pages[GameForm.HelpX,4]),48,151);
+                    apdat_.frmGame_.DrawString(g,LT(pages[GameForm.HelpX,5]),48,169);
+                    apdat_.frmGame_.DrawString(g,LT(pages[GameForm.HelpX,6]),48,187);
                     if (!Jp())
                     {
                         font.SetSize(point,true);
@@ -252,35 +251,23 @@ namespace form
             if (GameForm.ModeForm==8)
             {
                 int cnt=0;
-                string[] arrMenu213 = new string[6];
-                string[] arrMenu214=arrMenu213;
-                int i119 = cnt;
-                cnt++;
-                arrMenu214[i119]=LT("新規企画");
-                string[] arrTemp4=arrMenu213;
-                int i121 = cnt;
-                cnt++;
-                arrTemp4[i121]=LT("受注開発");
+                string[] items = new string[6];
+                items[cnt++]=LT("新規企画");
+                items[cnt++]=LT("受注開発");
                 if (GameForm.KaishaDendou>0 || GameForm.KaishaOffice>=2)
                 {
-                    string[] arrTemp5=arrMenu213;
-                    int i122 = cnt;
-                    cnt++;
-                    arrTemp5[i122]=LT("続編開発");
+                    items[cnt++]=LT("続編開発");
                 }
                 if (GameForm.KaishaOffice>=2)
                 {
-                    string[] arrTemp6=arrMenu213;
-                    int i123 = cnt;
-                    cnt++;
-                    arrTemp6[i123]=LT("ﾊｰﾄﾞ開発");
+                    items[cnt++]=LT("ﾊｰﾄﾞ開発");
                 }
-                string[] arrMenu212 = new string[cnt];
+                string[] menu = new string[cnt];
                 for (i=0; i<cnt; i++)
                 {
-                    arrMenu212[i]=arrMenu213[i];
+                    menu[i]=items[i];
                 }
-                DrawMenu(g,arrMenu212,84,25+GameForm.MenuSubY*25,GameForm.StatusY,75);
+                DrawMenu(g,menu,84,25+GameForm.MenuSubY*25,GameForm.StatusY,75);
             }
 
             /* --- 環境変更
@@ -318,39 +305,39 @@ namespace form
                 apdat_.frmGame_.DrawString(g,LT("BGM"),38,107);
                 apdat_.frmGame_.DrawString(g,LT("効果音"),38,139);
                 apdat_.frmGame_.DrawString(g,LT("画面"),38,171);
-                string strTemp55=LT("普通");
-                string strTemp56=LT("高速");
-                Font fntTemp50=new Font();
-                int k9=fntTemp50.StringWidth(strTemp55);
-                int l9=fntTemp50.StringWidth(strTemp56);
+                string leftLabel=LT("普通");
+                string rightLabel=LT("高速");
+                Font font=new Font();
+                int leftWidth=font.StringWidth(leftLabel);
+                int rightWidth=font.StringWidth(rightLabel);
                 g.SetColor(Graphics.GetColorOfRGB(159,189,255));
                 if (GameForm.GameSpeed==0)
                 {
-                    apdat_.frmGame_.FillRect(g,117,63,k9+6,14);
+                    apdat_.frmGame_.FillRect(g,117,63,leftWidth+6,14);
                 }
                 else
                 {
-                    apdat_.frmGame_.FillRect(g,120+k9+10-3,63,l9+6,14);
+                    apdat_.frmGame_.FillRect(g,120+leftWidth+10-3,63,rightWidth+6,14);
                 }
                 g.SetColor(Graphics.GetColorOfRGB(30,30,30));
-                apdat_.frmGame_.DrawString(g,strTemp55,120,75);
-                apdat_.frmGame_.DrawString(g,strTemp56,120+k9+10,75);
-                strTemp55=LT("描画優先");
-                strTemp56=LT("速度優先");
-                k9=fntTemp50.StringWidth(strTemp55);
-                l9=fntTemp50.StringWidth(strTemp56);
+                apdat_.frmGame_.DrawString(g,leftLabel,120,75);
+                apdat_.frmGame_.DrawString(g,rightLabel,120+leftWidth+10,75);
+                leftLabel=LT("描画優先");
+                rightLabel=LT("速度優先");
+                leftWidth=font.StringWidth(leftLabel);
+                rightWidth=font.StringWidth(rightLabel);
                 g.SetColor(Graphics.GetColorOfRGB(159,189,255));
                 if (apdat_.sysSave_.ints[14]!=0)
                 {
-                    apdat_.frmGame_.FillRect(g,96,158,k9+6,14);
+                    apdat_.frmGame_.FillRect(g,96,158,leftWidth+6,14);
                 }
                 else
                 {
-                    apdat_.frmGame_.FillRect(g,99+k9+10-3,158,l9+6,14);
+                    apdat_.frmGame_.FillRect(g,99+leftWidth+10-3,158,rightWidth+6,14);
                 }
                 g.SetColor(Graphics.GetColorOfRGB(30,30,30));
-                apdat_.frmGame_.DrawString(g,strTemp55,99,171);
-                apdat_.frmGame_.DrawString(g,strTemp56,99+k9+10,171);
+                apdat_.frmGame_.DrawString(g,leftLabel,99,171);
+                apdat_.frmGame_.DrawString(g,rightLabel,99+leftWidth+10,171);
                 surface.GameView.AddTouch(g,5,0,53,240,32,64*1024*14,TouchOption.Create(5)); // ｹﾞｰﾑｽﾋﾟｰﾄﾞ
                 surface.GameView.AddTouch(g,5,0,85,240,32,64*1024*14+1,TouchOption.Create(5)); // BGM
                 surface.GameView.AddTouch(g,5,0,117,240,42,64*1024*14+2,TouchOption.Create(5)); // 効果音
@@ -361,7 +348,7 @@ namespace form
                 }
                 g.SetColor(Graphics.GetColorOfRGB(25,25,120));
                 g.DrawImage(GameForm.imgMain,111-GameForm.KeyAnimeT/2%3-2,64f,20,0,4,8); // 左ボタン
-                g.DrawImage(GameForm.imgMain,120+k9+10+l9+10+GameForm.KeyAnimeT/2%3,64f,16,0,4,8); // 右ボタン
+                g.DrawImage(GameForm.imgMain,120+leftWidth+10+rightWidth+10+GameForm.KeyAnimeT/2%3,64f,16,0,4,8); // 右ボタン
                 surface.GameView.AddTouch(g,3,91,51,80,38,7*64*1024); // 右ﾎﾞﾀﾝ
                 surface.GameView.AddTouch(g,3,146,51,80,38,7*64*1024+1); // 左ﾎﾞﾀﾝ
                 surface.GameView.AddTouch(g,21,104,94,16,16,1376256|(GameForm.SoundVolume[0] - 1 + 6) % 6,new TouchOption().Margin(40,6,9,7)); // 1つ減らす BGM
@@ -369,7 +356,7 @@ namespace form
                 surface.GameView.AddTouch(g,21,104,126,16,16,1441792|(GameForm.SoundVolume[1] - 1 + 6) % 6,new TouchOption().Margin(40,6,9,17)); // 1つ減らす 効果音
                 surface.GameView.AddTouch(g,20,180,126,16,16,1441792|(GameForm.SoundVolume[1] + 1 + 6) % 6,new TouchOption().Margin(6,50,9,17)); // 1つ増やす 効果音
                 g.DrawImage(GameForm.imgMain,94-GameForm.KeyAnimeT/2%3-2,160f,20,0,4,8); // 左ボタン
-                g.DrawImage(GameForm.imgMain,99+k9+10+l9+10+GameForm.KeyAnimeT/2%3,160f,16,0,4,8); // 右ボタン
+                g.DrawImage(GameForm.imgMain,99+leftWidth+10+rightWidth+10+GameForm.KeyAnimeT/2%3,160f,16,0,4,8); // 右ボタン
                 surface.GameView.AddTouch(g,3,81,151,80,38,1507329); // 右ﾎﾞﾀﾝ
                 surface.GameView.AddTouch(g,3,136,151,80,38,1507328); // 左ﾎﾞﾀﾝ
 
@@ -422,16 +409,11 @@ namespace form
                 int[] arrParaTotal=new int[5];
                 for (i=0; i<GameForm.ListMax; i++)
                 {
-                    ref int x8 = ref arrParaTotal[0];
-                    x8=x8+apdat_.frmGame_.ParaData(GameForm.ZisyaSyain[GameForm.List[i]],0);
-                    ref int x9 = ref arrParaTotal[1];
-                    x9=x9+apdat_.frmGame_.ParaData(GameForm.ZisyaSyain[GameForm.List[i]],1);
-                    ref int x10 = ref arrParaTotal[2];
-                    x10=x10+apdat_.frmGame_.ParaData(GameForm.ZisyaSyain[GameForm.List[i]],2);
-                    ref int x11 = ref arrParaTotal[3];
-                    x11=x11+apdat_.frmGame_.ParaData(GameForm.ZisyaSyain[GameForm.List[i]],3);
-                    ref int x12 = ref arrParaTotal[4];
-                    x12=x12+GameForm.SyainKyuryo[GameForm.ZisyaSyain[GameForm.List[i]]];
+                    arrParaTotal[0]+=apdat_.frmGame_.ParaData(GameForm.ZisyaSyain[GameForm.List[i]],0);
+                    arrParaTotal[1]+=apdat_.frmGame_.ParaData(GameForm.ZisyaSyain[GameForm.List[i]],1);
+                    arrParaTotal[2]+=apdat_.frmGame_.ParaData(GameForm.ZisyaSyain[GameForm.List[i]],2);
+                    arrParaTotal[3]+=apdat_.frmGame_.ParaData(GameForm.ZisyaSyain[GameForm.List[i]],3);
+                    arrParaTotal[4]+=GameForm.SyainKyuryo[GameForm.ZisyaSyain[GameForm.List[i]]];
                 }
                 g.SetColor(Graphics.GetColorOfRGB(60,100,200));
                 if (Language.Japanese())

@@ -780,13 +780,13 @@ public partial class SubForm : MyFormBase
                 // Seven category rows, 15 px apart from baseline 101. SyusiList[row][0] is drawn
                 // in the income column and SyusiList[row][1] in the expense column. The period
                 // slot is 2 − FormY, so page 0 reads slot 2 and page 2 reads slot 0.
-                string[] text20 = { "ｹﾞｰﾑｿﾌﾄ", "受注開発", "備品設備", "ｱｲﾃﾑ関連", "宣伝広告", "人件費", "その他" };
+                string[] categories = { "ｹﾞｰﾑｿﾌﾄ", "受注開発", "備品設備", "ｱｲﾃﾑ関連", "宣伝広告", "人件費", "その他" };
                 for (i = 0; i < 7; i++)
                 {
                     g.SetColor(Graphics.GetColorOfRGB(240, 240, 255));
                     apdat_.frmGame_.FillRect(g, 26, 90 + 15 * i + 11, 185, 1);
                     g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
-                    apdat_.frmGame_.DrawString(g, MyFormBase.LT(text20[i]), 28, 101 + 15 * i);
+                    apdat_.frmGame_.DrawString(g, MyFormBase.LT(categories[i]), 28, 101 + 15 * i);
                     g.SetColor(Graphics.GetColorOfRGB(30, 30, 230));
                     apdat_.frmGame_.DrawString(g, MyFormBase.YEN("万", GameForm.SyusiList[i][0][2 - GameForm.FormY], false), 154, 101 + 15 * i, 1);
                     g.SetColor(Graphics.GetColorOfRGB(230, 30, 30));
