@@ -24,17 +24,17 @@ namespace form
 		/// </summary>
 		public void DrawForms30To44(Graphics g)
 		{
-			// num, num2 and num3 each hold one screen's computed total (profit, fan growth
-			// percent, total shipments). num4 and num5 are a reusable x/y anchor that each block
+			// profit, fanGrowth and totalSyukka each hold one screen's computed total (profit, fan growth
+			// percent, total shipments). x and y are a reusable x/y anchor that each block
 			// sets again before use, so no value carries from one screen to another.
-			int num;
-			int num2;
-			int num3;
-			int num4;
-			int num5;
+			int profit;
+			int fanGrowth;
+			int totalSyukka;
+			int x;
+			int y;
 			// Stays empty except on the skill challenge screen, where it holds the item-in-use
 			// title so the icon can be centred on that string's width.
-			string text = string.Empty;
+			string itemTitle = string.Empty;
 			// Sprite debug view. It only reads the Debug* fields and KeyAnimeT, so it changes no
 			// game state.
 			if (GameForm.ModeForm == 30)
@@ -50,8 +50,8 @@ namespace form
 				this.apdat_.frmGame_.FillRect(g, 12, 12, 216, 216);
 				// Anchor of the settings panel on the right. Its rows are 15 px apart, matching
 				// the DebugStatusY highlight below.
-				num4 = 180;
-				num5 = 148;
+				x = 180;
+				y = 148;
 				// DebugHumanMode 0 shows every pose of one face/body pair. Mode 1 shows
 				// pose-0-style frames of every face and body at once. Any other value draws only
 				// the frame.
@@ -60,137 +60,137 @@ namespace form
 					g.SetColor(Graphics.GetColorOfRGB(175, 175, 255));
 					// Highlight bar for the selected setting row. Example: DebugStatusY 2 puts its
 					// top at 148 + 30 = 178, behind the row whose text baseline is 148 + 30 + 12.
-					this.apdat_.frmGame_.FillRect(g, num4 - 2, num5 + GameForm.DebugStatusY * 15, 40, 14);
+					this.apdat_.frmGame_.FillRect(g, x - 2, y + GameForm.DebugStatusY * 15, 40, 14);
 					// Left and right arrows beside the highlighted row. KeyAnimeT / 2 % 3 cycles
 					// 0, 1, 2 every two ticks and moves both arrows outward by that amount, so
 					// they pulse away from the bar.
-					this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, num4 - 4 - 4 - GameForm.KeyAnimeT / 2 % 3, num5 + 2 + GameForm.DebugStatusY * 15, 20, 0, 4, 8);
-					this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, num4 + 36 + 4 + GameForm.KeyAnimeT / 2 % 3, num5 + 2 + GameForm.DebugStatusY * 15, 16, 0, 4, 8);
+					this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, x - 4 - 4 - GameForm.KeyAnimeT / 2 % 3, y + 2 + GameForm.DebugStatusY * 15, 20, 0, 4, 8);
+					this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, x + 36 + 4 + GameForm.KeyAnimeT / 2 % 3, y + 2 + GameForm.DebugStatusY * 15, 16, 0, 4, 8);
 					g.SetColor(Graphics.GetColorOfRGB(0, 0, 0));
 					// Five value rows at offsets 12, 27, 42, 57 and 72, the same 15 px pitch the
 					// highlight uses, so DebugStatusY 0 to 4 lines up with these rows.
-					this.apdat_.frmGame_.DrawString(g, "顔 " + GameForm.DebugFaceIndex, num4, num5 + 12);
-					this.apdat_.frmGame_.DrawString(g, "体 " + GameForm.DebugBodyIndex, num4, num5 + 15 + 12);
-					this.apdat_.frmGame_.DrawString(g, "向き " + GameForm.DebugHumanDirec, num4, num5 + 30 + 12);
+					this.apdat_.frmGame_.DrawString(g, "顔 " + GameForm.DebugFaceIndex, x, y + 12);
+					this.apdat_.frmGame_.DrawString(g, "体 " + GameForm.DebugBodyIndex, x, y + 15 + 12);
+					this.apdat_.frmGame_.DrawString(g, "向き " + GameForm.DebugHumanDirec, x, y + 30 + 12);
 					// Each toggle treats 0 as one label and any non-zero value as the other.
 					if (GameForm.DebugVisKage == 0)
 					{
-						this.apdat_.frmGame_.DrawString(g, "影  ｵﾌ", num4, num5 + 45 + 12);
+						this.apdat_.frmGame_.DrawString(g, "影  ｵﾌ", x, y + 45 + 12);
 					}
 					else
 					{
-						this.apdat_.frmGame_.DrawString(g, "影  ON", num4, num5 + 45 + 12);
+						this.apdat_.frmGame_.DrawString(g, "影  ON", x, y + 45 + 12);
 					}
 					if (GameForm.DebugVisNumber == 0)
 					{
-						this.apdat_.frmGame_.DrawString(g, "数字ｵﾌ", num4, num5 + 60 + 12);
+						this.apdat_.frmGame_.DrawString(g, "数字ｵﾌ", x, y + 60 + 12);
 					}
 					else
 					{
-						this.apdat_.frmGame_.DrawString(g, "数字ON", num4, num5 + 60 + 12);
+						this.apdat_.frmGame_.DrawString(g, "数字ON", x, y + 60 + 12);
 					}
 					if (GameForm.DebugVisSyurui == 0)
 					{
-						this.apdat_.frmGame_.DrawString(g, " 社員", num4, num5 + 75 + 12);
+						this.apdat_.frmGame_.DrawString(g, " 社員", x, y + 75 + 12);
 					}
 					else
 					{
-						this.apdat_.frmGame_.DrawString(g, " 受付", num4, num5 + 75 + 12);
+						this.apdat_.frmGame_.DrawString(g, " 受付", x, y + 75 + 12);
 					}
 					
 					// Grey 16 by 32 backing cells in a 4 by 4 grid at 18 px and 34 px pitch.
 					// Example: i = 5 gives column 1, row 1, so the cell sits at (48, 54).
 					for (int i = 0; i < 16; i++)
 					{
-						num4 = 30 + i % 4 * 18;
-						num5 = 20 + i / 4 * 34;
+						x = 30 + i % 4 * 18;
+						y = 20 + i / 4 * 34;
 						g.SetColor(Graphics.GetColorOfRGB(230, 230, 230));
-						this.apdat_.frmGame_.FillRect(g, num4, num5, 16, 32);
+						this.apdat_.frmGame_.FillRect(g, x, y, 16, 32);
 					}
 					// Poses 0 to 15 drawn into the grey cells in reading order. Each call assigns
-					// num4 and num5 inline, so after the last one the anchor is left at (84, 122)
+					// x and y inline, so after the last one the anchor is left at (84, 122)
 					// until the reset below.
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 30, num5 = 20, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 0);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 48, num5 = 20, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 1);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 66, num5 = 20, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 2);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 84, num5 = 20, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 3);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 30, num5 = 54, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 4);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 48, num5 = 54, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 5);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 66, num5 = 54, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 6);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 84, num5 = 54, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 7);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 30, num5 = 88, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 8);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 48, num5 = 88, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 9);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 66, num5 = 88, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 10);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 84, num5 = 88, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 11);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 30, num5 = 122, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 12);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 48, num5 = 122, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 13);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 66, num5 = 122, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 14);
-					this.apdat_.frmGame_.DrawHuman(g, num4 = 84, num5 = 122, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 15);
+					this.apdat_.frmGame_.DrawHuman(g, x = 30, y = 20, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 0);
+					this.apdat_.frmGame_.DrawHuman(g, x = 48, y = 20, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 1);
+					this.apdat_.frmGame_.DrawHuman(g, x = 66, y = 20, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 2);
+					this.apdat_.frmGame_.DrawHuman(g, x = 84, y = 20, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 3);
+					this.apdat_.frmGame_.DrawHuman(g, x = 30, y = 54, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 4);
+					this.apdat_.frmGame_.DrawHuman(g, x = 48, y = 54, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 5);
+					this.apdat_.frmGame_.DrawHuman(g, x = 66, y = 54, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 6);
+					this.apdat_.frmGame_.DrawHuman(g, x = 84, y = 54, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 7);
+					this.apdat_.frmGame_.DrawHuman(g, x = 30, y = 88, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 8);
+					this.apdat_.frmGame_.DrawHuman(g, x = 48, y = 88, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 9);
+					this.apdat_.frmGame_.DrawHuman(g, x = 66, y = 88, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 10);
+					this.apdat_.frmGame_.DrawHuman(g, x = 84, y = 88, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 11);
+					this.apdat_.frmGame_.DrawHuman(g, x = 30, y = 122, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 12);
+					this.apdat_.frmGame_.DrawHuman(g, x = 48, y = 122, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 13);
+					this.apdat_.frmGame_.DrawHuman(g, x = 66, y = 122, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 14);
+					this.apdat_.frmGame_.DrawHuman(g, x = 84, y = 122, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 15);
 					// The anchor is set back to the grid origin because the extra columns are
 					// placed relative to it, starting 76 px to the right at x 106.
-					num4 = 30;
-					num5 = 20;
+					x = 30;
+					y = 20;
 					// With DebugVisSyurui 0, poses 16 to 41 are laid out in further rows to the
 					// right and below. Any other value shows only poses 16 and 17.
 					if (GameForm.DebugVisSyurui == 0)
 					{
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76, num5, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 16);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 20, num5, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 17);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 40, num5, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 18);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 60, num5, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 19);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76, num5 + 34, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 20);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 20, num5 + 34, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 21);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 40, num5 + 34, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 22);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 60, num5 + 34, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 23);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 80, num5 + 34, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 24);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76, num5 + 62, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 25);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 20, num5 + 62, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 26);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 40, num5 + 62, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 27);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 60, num5 + 62, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 28);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 80, num5 + 62, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 29);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76, num5 + 96, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 30);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 20, num5 + 96, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 31);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 40, num5 + 96, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 32);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 60, num5 + 96, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 33);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76, y, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 16);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 20, y, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 17);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 40, y, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 18);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 60, y, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 19);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76, y + 34, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 20);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 20, y + 34, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 21);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 40, y + 34, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 22);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 60, y + 34, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 23);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 80, y + 34, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 24);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76, y + 62, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 25);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 20, y + 62, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 26);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 40, y + 62, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 27);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 60, y + 62, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 28);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 80, y + 62, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 29);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76, y + 96, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 30);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 20, y + 96, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 31);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 40, y + 96, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 32);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 60, y + 96, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 33);
 						// Animated preview alternating two poses every 6 ticks: 20 +
 						// (DebugHumanDirec % 2) * 5 + (KeyAnimeT / 6 % 2). Example: direction 3
 						// and KeyAnimeT 7 give 20 + 5 + 1 = 26.
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 46, num5 + 150, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 20 + GameForm.DebugHumanDirec % 2 * 5 + GameForm.KeyAnimeT / 6 % 2);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76, num5 + 124, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 34);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 20, num5 + 124, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 35);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76, num5 + 124 + 22, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 36);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 20, num5 + 124 + 22, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 37);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76, num5 + 124 + 44, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 38);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 20, num5 + 124 + 44, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 39);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76, num5 + 124 + 66, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 40);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 20, num5 + 124 + 66, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 41);
+						this.apdat_.frmGame_.DrawHuman(g, x + 46, y + 150, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 20 + GameForm.DebugHumanDirec % 2 * 5 + GameForm.KeyAnimeT / 6 % 2);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76, y + 124, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 34);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 20, y + 124, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 35);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76, y + 124 + 22, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 36);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 20, y + 124 + 22, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 37);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76, y + 124 + 44, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 38);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 20, y + 124 + 44, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 39);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76, y + 124 + 66, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 40);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 20, y + 124 + 66, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 41);
 					}
 					else
 					{
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76, num5, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 16);
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 76 + 20, num5, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 17);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76, y, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 16);
+						this.apdat_.frmGame_.DrawHuman(g, x + 76 + 20, y, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 17);
 					}
 					// Walking preview for the chosen direction at (30, 170). Each direction owns
 					// four consecutive poses starting at DebugHumanDirec * 4, and this one
 					// alternates the first two. Example: direction 2 gives poses 8 and 9.
-					this.apdat_.frmGame_.DrawHuman(g, num4, num5 + 150, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, GameForm.DebugHumanDirec * 4 + GameForm.KeyAnimeT / 6 % 2);
+					this.apdat_.frmGame_.DrawHuman(g, x, y + 150, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, GameForm.DebugHumanDirec * 4 + GameForm.KeyAnimeT / 6 % 2);
 					// Second preview at x 54 steps through four phases of 2 ticks each: base, base
 					// + 2, base, base + 3. The base + 1 pose never appears here.
 					if (GameForm.KeyAnimeT / 2 % 4 == 0)
 					{
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 24, num5 + 150, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, GameForm.DebugHumanDirec * 4);
+						this.apdat_.frmGame_.DrawHuman(g, x + 24, y + 150, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, GameForm.DebugHumanDirec * 4);
 					}
 					if (GameForm.KeyAnimeT / 2 % 4 == 1)
 					{
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 24, num5 + 150, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, GameForm.DebugHumanDirec * 4 + 2);
+						this.apdat_.frmGame_.DrawHuman(g, x + 24, y + 150, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, GameForm.DebugHumanDirec * 4 + 2);
 					}
 					if (GameForm.KeyAnimeT / 2 % 4 == 2)
 					{
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 24, num5 + 150, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, GameForm.DebugHumanDirec * 4);
+						this.apdat_.frmGame_.DrawHuman(g, x + 24, y + 150, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, GameForm.DebugHumanDirec * 4);
 					}
 					if (GameForm.KeyAnimeT / 2 % 4 == 3)
 					{
-						this.apdat_.frmGame_.DrawHuman(g, num4 + 24, num5 + 150, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, GameForm.DebugHumanDirec * 4 + 3);
+						this.apdat_.frmGame_.DrawHuman(g, x + 24, y + 150, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, GameForm.DebugHumanDirec * 4 + 3);
 					}
 				}
 				else if (GameForm.DebugHumanMode == 1)
@@ -198,8 +198,8 @@ namespace form
 					// Sheet view scrolled by StatusX columns of 18 px and StatusY steps of 34 px.
 					// Columns are body indices 0 to 24 and rows are face indices 0 to 47, drawn 32
 					// px apart.
-					num4 = 30 - GameForm.StatusX * 18;
-					num5 = 20 - GameForm.StatusY * 34;
+					x = 30 - GameForm.StatusX * 18;
+					y = 20 - GameForm.StatusY * 34;
 					for (int j = 0; j < 25; j++)
 					{
 						for (int k = 0; k < 48; k++)
@@ -207,7 +207,7 @@ namespace form
 							// Face comes from the row k and body from the column j. Every cell
 							// shares one direction pose, animated by the same 6-tick toggle as the
 							// previews.
-							this.apdat_.frmGame_.DrawHuman(g, num4 + j * 18, num5 + k * 32, k, j, GameForm.DebugHumanDirec * 4 + GameForm.KeyAnimeT / 6 % 2);
+							this.apdat_.frmGame_.DrawHuman(g, x + j * 18, y + k * 32, k, j, GameForm.DebugHumanDirec * 4 + GameForm.KeyAnimeT / 6 % 2);
 						}
 					}
 					// Column numbers get a white outline: the number is drawn four times one pixel
@@ -216,12 +216,12 @@ namespace form
 					for (int l = 0; l < 25; l++)
 					{
 						g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
-						this.apdat_.frmGame_.DrawString(g, l.ToString(), num4 + l * 18 + 4 - 1, 14);
-						this.apdat_.frmGame_.DrawString(g, l.ToString(), num4 + l * 18 + 4 + 1, 14);
-						this.apdat_.frmGame_.DrawString(g, l.ToString(), num4 + l * 18 + 4, 13);
-						this.apdat_.frmGame_.DrawString(g, l.ToString(), num4 + l * 18 + 4, 15);
+						this.apdat_.frmGame_.DrawString(g, l.ToString(), x + l * 18 + 4 - 1, 14);
+						this.apdat_.frmGame_.DrawString(g, l.ToString(), x + l * 18 + 4 + 1, 14);
+						this.apdat_.frmGame_.DrawString(g, l.ToString(), x + l * 18 + 4, 13);
+						this.apdat_.frmGame_.DrawString(g, l.ToString(), x + l * 18 + 4, 15);
 						g.SetColor(Graphics.GetColorOfRGB(255, 30, 30));
-						this.apdat_.frmGame_.DrawString(g, l.ToString(), num4 + l * 18 + 4, 14);
+						this.apdat_.frmGame_.DrawString(g, l.ToString(), x + l * 18 + 4, 14);
 					}
 					// Row numbers are outlined the same way at a fixed x of 4, so they stay on
 					// screen while scrolling horizontally. The + 20 puts each one near the middle
@@ -229,12 +229,12 @@ namespace form
 					for (int m = 0; m < 48; m++)
 					{
 						g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
-						this.apdat_.frmGame_.DrawString(g, m.ToString(), 3, num5 + m * 32 + 12 + 8);
-						this.apdat_.frmGame_.DrawString(g, m.ToString(), 5, num5 + m * 32 + 12 + 8);
-						this.apdat_.frmGame_.DrawString(g, m.ToString(), 4, num5 + m * 32 + 12 + 8 - 1);
-						this.apdat_.frmGame_.DrawString(g, m.ToString(), 4, num5 + m * 32 + 12 + 8 + 1);
+						this.apdat_.frmGame_.DrawString(g, m.ToString(), 3, y + m * 32 + 12 + 8);
+						this.apdat_.frmGame_.DrawString(g, m.ToString(), 5, y + m * 32 + 12 + 8);
+						this.apdat_.frmGame_.DrawString(g, m.ToString(), 4, y + m * 32 + 12 + 8 - 1);
+						this.apdat_.frmGame_.DrawString(g, m.ToString(), 4, y + m * 32 + 12 + 8 + 1);
 						g.SetColor(Graphics.GetColorOfRGB(255, 30, 30));
-						this.apdat_.frmGame_.DrawString(g, m.ToString(), 4, num5 + m * 32 + 12 + 8);
+						this.apdat_.frmGame_.DrawString(g, m.ToString(), 4, y + m * 32 + 12 + 8);
 					}
 				}
 			}
@@ -250,24 +250,24 @@ namespace form
 				surface.GameView.AddTouch(g, 1, 206 + GameForm.KeyAnimeT / 2 % 3, 50, 4, 8, 18, new kairo.unity.surface.TouchOption().Margin(35, 35, 30, 30));
 				// Builds an index list ordered by KaishaBestHonsu from highest to lowest with an
 				// insertion sort. The <= test stops on ties, so equal values keep their original
-				// order. Example: values 5, 9, 7 give the order 1, 2, 0. Only array[0], the index
+				// order. Example: values 5, 9, 7 give the order 1, 2, 0. Only bestOrder[0], the index
 				// of the top value, is read later.
-				int[] array = new int[10];
+				int[] bestOrder = new int[10];
 				for (int n = 0; n < GameForm.BestListMax; n++)
 				{
-					array[n] = n;
+					bestOrder[n] = n;
 				}
-				for (int num6 = 0; num6 < GameForm.BestListMax; num6++)
+				for (int next = 0; next < GameForm.BestListMax; next++)
 				{
-					for (int num7 = num6; num7 > 0; num7--)
+					for (int pos = next; pos > 0; pos--)
 					{
-						if (GameForm.KaishaBestHonsu[array[num7]] <= GameForm.KaishaBestHonsu[array[num7 - 1]])
+						if (GameForm.KaishaBestHonsu[bestOrder[pos]] <= GameForm.KaishaBestHonsu[bestOrder[pos - 1]])
 						{
 							break;
 						}
-						int num8 = array[num7 - 1];
-						array[num7 - 1] = array[num7];
-						array[num7] = num8;
+						int swap = bestOrder[pos - 1];
+						bestOrder[pos - 1] = bestOrder[pos];
+						bestOrder[pos] = swap;
 					}
 				}
 				// Page 0: company summary.
@@ -275,20 +275,20 @@ namespace form
 				{
 					// Counts genre and content entries whose Enabled value is at least 2. Entries
 					// at 0 or 1 are left out of the totals drawn at y 127 and 146.
-					int num9 = 0;
-					int num10 = 0;
-					for (int num11 = 0; num11 < GameForm.ZyanruMax; num11++)
+					int genreCount = 0;
+					int contentCount = 0;
+					for (int genre = 0; genre < GameForm.ZyanruMax; genre++)
 					{
-						if (GameForm.ZyanruEnabled[num11] >= 2)
+						if (GameForm.ZyanruEnabled[genre] >= 2)
 						{
-							num9++;
+							genreCount++;
 						}
 					}
-					for (int num12 = 0; num12 < GameForm.NaiyoMax; num12++)
+					for (int content = 0; content < GameForm.NaiyoMax; content++)
 					{
-						if (GameForm.NaiyoEnabled[num12] >= 2)
+						if (GameForm.NaiyoEnabled[content] >= 2)
 						{
-							num10++;
+							contentCount++;
 						}
 					}
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
@@ -342,13 +342,13 @@ namespace form
 						this.apdat_.frmGame_.DrawString(g, JString.ValueOf(GameForm.GameMax), 120, 127, 1);
 						this.apdat_.frmGame_.DrawString(g, JString.ValueOf(GameForm.KaishaDendou), 120, 146, 1);
 					}
-					this.apdat_.frmGame_.DrawString(g, StringUtil.Replace(MyFormBase.LT("<0>個"), JString.ValueOf(num9)), 208, 127, 1);
-					this.apdat_.frmGame_.DrawString(g, StringUtil.Replace(MyFormBase.LT("<0>個"), JString.ValueOf(num10)), 208, 146, 1);
-					num = 0;
-					for (int num13 = 0; num13 < GameForm.SyusiList.Length; num13++)
+					this.apdat_.frmGame_.DrawString(g, StringUtil.Replace(MyFormBase.LT("<0>個"), JString.ValueOf(genreCount)), 208, 127, 1);
+					this.apdat_.frmGame_.DrawString(g, StringUtil.Replace(MyFormBase.LT("<0>個"), JString.ValueOf(contentCount)), 208, 146, 1);
+					profit = 0;
+					for (int row = 0; row < GameForm.SyusiList.Length; row++)
 					{
-						num += GameForm.SyusiList[num13][0][0];
-						num -= GameForm.SyusiList[num13][1][0];
+						profit += GameForm.SyusiList[row][0][0];
+						profit -= GameForm.SyusiList[row][1][0];
 					}
 					// Cursor bar on one of the two selectable rows. 19 * (3 + StatusY) picks the
 					// fourth or fifth 19 px row, so StatusY 0 puts the top at 108 + 57 - 13 = 152
@@ -364,15 +364,15 @@ namespace form
 						this.apdat_.frmGame_.FillRect(g, 119, 108 + 19 * (3 + GameForm.StatusY) - 12 - 1, 91, 14);
 					}
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-					// KaishaBestHonsu[array[0]] is the largest value thanks to the sort above,
+					// KaishaBestHonsu[bestOrder[0]] is the largest value thanks to the sort above,
 					// formatted through JG_hon.
-					this.apdat_.frmGame_.DrawString(g, GameForm.JG_hon(GameForm.KaishaBestHonsu[array[0]]), 208, 165, 1);
+					this.apdat_.frmGame_.DrawString(g, GameForm.JG_hon(GameForm.KaishaBestHonsu[bestOrder[0]]), 208, 165, 1);
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-					if (num < 0)
+					if (profit < 0)
 					{
 						g.SetColor(Graphics.GetColorOfRGB(255, 0, 0));
 					}
-					this.apdat_.frmGame_.DrawString(g, MyFormBase.YEN("万", num), 208, 184, 1);
+					this.apdat_.frmGame_.DrawString(g, MyFormBase.YEN("万", profit), 208, 184, 1);
 					// Arrow at the right end of the cursor bar. It shares the bar's 19 px row
 					// formula and bobs by KeyAnimeT / 2 % 3.
 					this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 210 - GameForm.KeyAnimeT / 2 % 3, 108 + 19 * (3 + GameForm.StatusY) - 12 + 2, 66, 0, 16, 10);
@@ -400,15 +400,15 @@ namespace form
 					// Growth in percent against the earlier figure, using integer division: FanMax
 					// * 100 / GameKakoZinko - 100. Example: 1500 against 1200 gives 125 - 100 =
 					// +25. 1000 against 1200 gives 83 - 100 = -17. A zero earlier figure skips the
-					// division and leaves num2 at 0.
-					num2 = 0;
+					// division and leaves fanGrowth at 0.
+					fanGrowth = 0;
 					if (GameForm.GameKakoZinko > 0)
 					{
-						num2 = GameForm.KaishaFanMax * 100 / GameForm.GameKakoZinko - 100;
+						fanGrowth = GameForm.KaishaFanMax * 100 / GameForm.GameKakoZinko - 100;
 					}
-					// Positive growth is blue with a "+ " prefix. The same expression as num2 is
+					// Positive growth is blue with a "+ " prefix. The same expression as fanGrowth is
 					// recomputed for the text.
-					if (num2 > 0 && GameForm.GameKakoZinko > 0)
+					if (fanGrowth > 0 && GameForm.GameKakoZinko > 0)
 					{
 						g.SetColor(Graphics.GetColorOfRGB(30, 30, 255));
 						if (kairo.unity.util.Language.Japanese())
@@ -420,7 +420,7 @@ namespace form
 							this.apdat_.frmGame_.DrawStringS(g, "+ " + (GameForm.KaishaFanMax * 100 / GameForm.GameKakoZinko - 100) + "%", 204, 210, 1);
 						}
 					}
-					else if (num2 < 0 && GameForm.GameKakoZinko > 0)
+					else if (fanGrowth < 0 && GameForm.GameKakoZinko > 0)
 					{
 						g.SetColor(Graphics.GetColorOfRGB(255, 30, 30));
 						if (kairo.unity.util.Language.Japanese())
@@ -434,7 +434,7 @@ namespace form
 							this.apdat_.frmGame_.DrawStringS(g, "- " + (-(GameForm.KaishaFanMax * 100 / GameForm.GameKakoZinko - 100)) + "%", 204, 210, 1);
 						}
 					}
-					else if (num2 == 0)
+					else if (fanGrowth == 0)
 					{
 						g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 						if (GameForm.GameKakoZinko == 0)
@@ -460,39 +460,39 @@ namespace form
 					// Ten values laid out as two columns of five, read from GameZinko[i % 5][i /
 					// 5]. Column 0 is placed at 32 + 66 = 98 and column 1 at 32 + 132 = 164, with
 					// rows 17 px apart.
-					for (int num14 = 0; num14 < 10; num14++)
+					for (int cell = 0; cell < 10; cell++)
 					{
 						g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-						this.apdat_.frmGame_.DrawString(g, GameForm.GameZinko[num14 % 5][num14 / 5] + string.Empty, 32 + 6 * (11 + 11 * (num14 / 5)), 106 + 17 * (num14 % 5) + 6 + 7, 1);
+						this.apdat_.frmGame_.DrawString(g, GameForm.GameZinko[cell % 5][cell / 5] + string.Empty, 32 + 6 * (11 + 11 * (cell / 5)), 106 + 17 * (cell % 5) + 6 + 7, 1);
 						// Bar length in three linear segments: 0 to 299 maps to 0 to 23 px, 300 to
 						// 499 to 24 to 29 px, and 500 and up to 30 px plus 8 px per 499. Examples:
 						// 150 gives 12, 400 gives 27, 999 gives 38.
-						int num15 = 0;
-						if (GameForm.GameZinko[num14 % 5][num14 / 5] < 300)
+						int barLength = 0;
+						if (GameForm.GameZinko[cell % 5][cell / 5] < 300)
 						{
-							num15 = 24 * GameForm.GameZinko[num14 % 5][num14 / 5] / 300;
+							barLength = 24 * GameForm.GameZinko[cell % 5][cell / 5] / 300;
 						}
-						else if (GameForm.GameZinko[num14 % 5][num14 / 5] < 500)
+						else if (GameForm.GameZinko[cell % 5][cell / 5] < 500)
 						{
-							num15 = 24 + 6 * (GameForm.GameZinko[num14 % 5][num14 / 5] - 300) / 200;
+							barLength = 24 + 6 * (GameForm.GameZinko[cell % 5][cell / 5] - 300) / 200;
 						}
 						else
 						{
-							num15 = 30 + 8 * (GameForm.GameZinko[num14 % 5][num14 / 5] - 500) / 499;
+							barLength = 30 + 8 * (GameForm.GameZinko[cell % 5][cell / 5] - 500) / 499;
 						}
 						// A positive value too small to reach one pixel is forced to 1 px.
 						// Example: 10 gives 240 / 300 = 0, raised to 1. Zero stays empty.
-						if (num15 == 0 && GameForm.GameZinko[num14 % 5][num14 / 5] > 0)
+						if (barLength == 0 && GameForm.GameZinko[cell % 5][cell / 5] > 0)
 						{
-							num15 = 1;
+							barLength = 1;
 						}
-						if (num15 > 0)
+						if (barLength > 0)
 						{
 							// Each bar is two 8 px strips drawn from the same origin plus a 1 px
 							// end cap at x + length.
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 35 + 6 * (11 + 11 * (num14 / 5)), 110 + 17 * (num14 % 5), 134, 148, num15, 8);
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 35 + 6 * (11 + 11 * (num14 / 5)), 110 + 17 * (num14 % 5), 134, 156, num15, 8);
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 35 + 6 * (11 + 11 * (num14 / 5)) + num15, 110 + 17 * (num14 % 5), 185, 148, 1, 8);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 35 + 6 * (11 + 11 * (cell / 5)), 110 + 17 * (cell % 5), 134, 148, barLength, 8);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 35 + 6 * (11 + 11 * (cell / 5)), 110 + 17 * (cell % 5), 134, 156, barLength, 8);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 35 + 6 * (11 + 11 * (cell / 5)) + barLength, 110 + 17 * (cell % 5), 185, 148, 1, 8);
 						}
 					}
 				}
@@ -507,16 +507,16 @@ namespace form
 					}));
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 					this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("発売中のゲーム機 市場シェア"), 120, 82, -1);
-					// One pass over the hardware list gives both the total shipments num3, used
-					// for percentages, and the largest single value num16, used to scale the bars.
-					num3 = 0;
-					int num16 = 0;
-					for (int num17 = 0; num17 < GameForm.HardListMax; num17++)
+					// One pass over the hardware list gives both the total shipments totalSyukka, used
+					// for percentages, and the largest single value maxSyukka, used to scale the bars.
+					totalSyukka = 0;
+					int maxSyukka = 0;
+					for (int entry = 0; entry < GameForm.HardListMax; entry++)
 					{
-						num3 += GameForm.HardSyukka[GameForm.HardList[num17]];
-						if (num16 < GameForm.HardSyukka[GameForm.HardList[num17]])
+						totalSyukka += GameForm.HardSyukka[GameForm.HardList[entry]];
+						if (maxSyukka < GameForm.HardSyukka[GameForm.HardList[entry]])
 						{
-							num16 = GameForm.HardSyukka[GameForm.HardList[num17]];
+							maxSyukka = GameForm.HardSyukka[GameForm.HardList[entry]];
 						}
 					}
 					g.SetColor(Graphics.GetColorOfRGB(180, 200, 255));
@@ -525,48 +525,48 @@ namespace form
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 					// Six visible rows starting at list offset FormY. Rows past HardListMax draw
 					// nothing but still register a tap region, with a null option.
-					for (int num18 = 0; num18 < 6; num18++)
+					for (int row = 0; row < 6; row++)
 					{
-						int num19 = 0;
-						if (GameForm.FormY + num18 < GameForm.HardListMax)
+						int hard = 0;
+						if (GameForm.FormY + row < GameForm.HardListMax)
 						{
-							num19 = GameForm.HardList[GameForm.FormY + num18];
+							hard = GameForm.HardList[GameForm.FormY + row];
 							g.SetColor(Graphics.GetColorOfRGB(70, 50, 90));
 							// Clips to x 1 to 98 so a long hardware name cannot run into the
 							// shipment column. The full-square clip is restored right after.
 							g.SetClip(1f, 0f, 97f, 240f);
-							this.apdat_.frmGame_.DrawString(g, GameForm.HardName[num19], 26, 106 + 16 * num18);
+							this.apdat_.frmGame_.DrawString(g, GameForm.HardName[hard], 26, 106 + 16 * row);
 							g.SetClip(0f, 0f, 240f, 240f);
 							if (MyFormBase.Jp())
 							{
 								// Shipments divided by 10000 before formatting. Japanese and other
 								// languages pass different unit strings to YEN.
-								this.apdat_.frmGame_.DrawString(g, MyFormBase.YEN("万", GameForm.HardSyukka[num19] / 10000, false), 143, 106 + 16 * num18, 1);
+								this.apdat_.frmGame_.DrawString(g, MyFormBase.YEN("万", GameForm.HardSyukka[hard] / 10000, false), 143, 106 + 16 * row, 1);
 							}
 							else
 							{
-								this.apdat_.frmGame_.DrawString(g, MyFormBase.YEN("K", GameForm.HardSyukka[num19] / 10000, false), 143, 106 + 16 * num18, 1);
+								this.apdat_.frmGame_.DrawString(g, MyFormBase.YEN("K", GameForm.HardSyukka[hard] / 10000, false), 143, 106 + 16 * row, 1);
 							}
 							g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 							// Share of total shipments. The 100L makes the product a long, so
 							// counts above about 21 million do not overflow int when multiplied by
 							// 100. Example: 3,000,000 of 12,000,000 gives 25%.
-							this.apdat_.frmGame_.DrawString(g, (GameForm.HardSyukka[num19] * 100L / num3) + "%", 211, 106 + 16 * num18, 1);
+							this.apdat_.frmGame_.DrawString(g, (GameForm.HardSyukka[hard] * 100L / totalSyukka) + "%", 211, 106 + 16 * row, 1);
 							// Bar scaled so the best-selling machine gets 38 px. Example:
 							// 6,000,000 against a maximum of 12,000,000 gives 19 px. Anything
 							// shorter is raised to 3 px so small shares stay visible.
-							int num20 = (int)(GameForm.HardSyukka[num19] * 38L / num16);
-							if (num20 < 3)
+							int barLength = (int)(GameForm.HardSyukka[hard] * 38L / maxSyukka);
+							if (barLength < 3)
 							{
-								num20 = 3;
+								barLength = 3;
 							}
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 147, 96 + 16 * num18, 134, 148, num20, 8);
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 147, 96 + 16 * num18, 134, 156, num20, 8);
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 147 + num20, 96 + 16 * num18, 185, 148, 1, 8);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 147, 96 + 16 * row, 134, 148, barLength, 8);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 147, 96 + 16 * row, 134, 156, barLength, 8);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 147 + barLength, 96 + 16 * row, 185, 148, 1, 8);
 						}
 						// Tap code for each row is the base value OR the row index 0 to 5. The
 						// base has those low bits clear, so every row gets a distinct code.
-						surface.GameView.AddTouch(g, 11, 25, 106 + 16 * num18 - 13, 187, 14, 917504 | num18, (GameForm.FormY + num18 >= GameForm.HardListMax) ? null : kairo.unity.surface.TouchOption.Create(16).Margin(25, 0, 3, 2));
+						surface.GameView.AddTouch(g, 11, 25, 106 + 16 * row - 13, 187, 14, 917504 | row, (GameForm.FormY + row >= GameForm.HardListMax) ? null : kairo.unity.surface.TouchOption.Create(16).Margin(25, 0, 3, 2));
 					}
 					// Past development count of the highlighted machine, the console that list entry FormY +
 					// StatusY holds. It is drawn only when that entry exists.
@@ -586,7 +586,7 @@ namespace form
 				// unused because seats start at 1. Office 0 fills four seats, office 1 six and
 				// office 2 eight. Each row has nine entries, so KaishaZisyaMax can be at most 9
 				// here.
-				int[][] array2 = new int[][]
+				int[][] deskX = new int[][]
 				{
 					new int[]
 					{
@@ -627,7 +627,7 @@ namespace form
 				};
 				// Desk y positions for the same seats. Odd seats form the right column and even
 				// seats the left, each step down shifting the column.
-				int[][] array3 = new int[][]
+				int[][] deskY = new int[][]
 				{
 					new int[]
 					{
@@ -668,84 +668,84 @@ namespace form
 				};
 				// Seat n on screen corresponds to DeskSyain[n] and to DeskMoto n - 1, hence the -
 				// 1 in the comparisons below.
-				for (int num21 = 1; num21 < GameForm.KaishaZisyaMax; num21++)
+				for (int seat = 1; seat < GameForm.KaishaZisyaMax; seat++)
 				{
-					int num22 = array2[GameForm.KaishaOffice][num21];
-					int num23 = array3[GameForm.KaishaOffice][num21];
-					num4 = num22;
-					num5 = num23;
+					int left = deskX[GameForm.KaishaOffice][seat];
+					int top = deskY[GameForm.KaishaOffice][seat];
+					x = left;
+					y = top;
 					// The picked source desk is lifted 2 px and gets a frame 2 px taller, drawn
 					// three times with growing height so the bottom edge is thick.
-					if (GameForm.FormTime == 1 && GameForm.DeskMoto == num21 - 1)
+					if (GameForm.FormTime == 1 && GameForm.DeskMoto == seat - 1)
 					{
-						num5 -= 2;
+						y -= 2;
 						g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
-						g.DrawRect(num22, num5, 69f, 35f);
+						g.DrawRect(left, y, 69f, 35f);
 						g.SetColor(Graphics.GetColorOfRGB(64, 64, 255));
-						g.DrawRect(num22 + 1, num5 + 1, 67f, 31f);
-						g.DrawRect(num22 + 1, num5 + 1, 67f, 32f);
-						g.DrawRect(num22 + 1, num5 + 1, 67f, 33f);
+						g.DrawRect(left + 1, y + 1, 67f, 31f);
+						g.DrawRect(left + 1, y + 1, 67f, 32f);
+						g.DrawRect(left + 1, y + 1, 67f, 33f);
 						// Tap code packs the column in bit 8 (seat % 2) and the row in the low
 						// bits. Example with KaishaZisyaMax 7 (three rows): seat 3 gives 1 << 8
 						// and row (2 / 2) % 3 = 1. Seat 4 gives column 0 and the same row 1.
-						surface.GameView.AddTouch(g, 3, num22, num5, 70, 36, 983040 | num21 % 2 << 8 | (num21 - 1) / 2 % ((GameForm.KaishaZisyaMax - 1) / 2));
+						surface.GameView.AddTouch(g, 3, left, y, 70, 36, 983040 | seat % 2 << 8 | (seat - 1) / 2 % ((GameForm.KaishaZisyaMax - 1) / 2));
 					}
 					else
 					{
 						g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
-						g.DrawRect(num22, num5, 69f, 33f);
+						g.DrawRect(left, y, 69f, 33f);
 						g.SetColor(Graphics.GetColorOfRGB(64, 64, 255));
-						g.DrawRect(num22 + 1, num5 + 1, 67f, 31f);
-						surface.GameView.AddTouch(g, 3, num22, num5, 69, 33, 983040 | num21 % 2 << 8 | (num21 - 1) / 2 % ((GameForm.KaishaZisyaMax - 1) / 2));
+						g.DrawRect(left + 1, y + 1, 67f, 31f);
+						surface.GameView.AddTouch(g, 3, left, y, 69, 33, 983040 | seat % 2 << 8 | (seat - 1) / 2 % ((GameForm.KaishaZisyaMax - 1) / 2));
 					}
 					// Cursor seat is 2 - StatusX + 2 * StatusY. StatusX 0, StatusY 0 gives seat 2,
 					// the left desk of the top row. StatusX 1 gives seat 1 on the right.
-					if (1 - GameForm.StatusX + GameForm.StatusY * 2 == num21 - 1)
+					if (1 - GameForm.StatusX + GameForm.StatusY * 2 == seat - 1)
 					{
 						g.SetColor(Graphics.GetColorOfRGB(56, 255, 56));
-						g.DrawRect(num22 + 1, num5 + 1, 67f, 31f);
+						g.DrawRect(left + 1, y + 1, 67f, 31f);
 					}
 					// With ModeNoAlpha 0 the card fill is blended at level 220, and the render
 					// mode is set back to 0, 255, 0 at once so later drawing is opaque. Otherwise
 					// an opaque white fill is used.
 					if (GameForm.ModeNoAlpha == 0)
 					{
-						int num24 = 220;
+						int alpha = 220;
 						g.SetColor(Graphics.GetColorOfRGB(241, 238, 230));
-						g.SetRenderMode(1, num24, 255 - num24);
-						g.FillRect(num22 + 2, num5 + 2, 66f, 30f);
+						g.SetRenderMode(1, alpha, 255 - alpha);
+						g.FillRect(left + 2, y + 2, 66f, 30f);
 						g.SetRenderMode(0, 255, 0);
 					}
 					else
 					{
 						g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
-						this.apdat_.frmGame_.FillRect(g, num22 + 2, num5 + 2, 66, 30);
+						this.apdat_.frmGame_.FillRect(g, left + 2, y + 2, 66, 30);
 					}
 					// A negative DeskSyain value marks an empty seat, which shows the empty-seat
 					// label and no character.
-					if (GameForm.DeskSyain[num21] >= 0)
+					if (GameForm.DeskSyain[seat] >= 0)
 					{
 						// Clipped to 16 by 16 so only the top of pose 8 appears as a portrait on
 						// the card.
-						g.SetClip(num22 + 12, num5 + 1, 16f, 16f);
-						this.apdat_.frmGame_.DrawHuman(g, num22 + 12, num5 + 1, GameForm.SyainFaceG[GameForm.DeskSyain[num21]], GameForm.SyainBodyG[GameForm.DeskSyain[num21]], 8);
+						g.SetClip(left + 12, y + 1, 16f, 16f);
+						this.apdat_.frmGame_.DrawHuman(g, left + 12, y + 1, GameForm.SyainFaceG[GameForm.DeskSyain[seat]], GameForm.SyainBodyG[GameForm.DeskSyain[seat]], 8);
 						g.SetClip(0f, 0f, 240f, 240f);
 						g.SetColor(Graphics.GetColorOfRGB(60, 100, 255));
-						this.apdat_.frmGame_.DrawString(g, GameForm.SyainMiniName[GameForm.DeskSyain[num21]], num22 + 16 + 21 - 5, num5 + 15);
+						this.apdat_.frmGame_.DrawString(g, GameForm.SyainMiniName[GameForm.DeskSyain[seat]], left + 16 + 21 - 5, y + 15);
 						g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-						this.apdat_.frmGame_.DrawString(g, GameForm.JobTypeName[GameForm.SyainJobType[GameForm.DeskSyain[num21]]], num22 + 2 + 33, num5 + 30, -1);
+						this.apdat_.frmGame_.DrawString(g, GameForm.JobTypeName[GameForm.SyainJobType[GameForm.DeskSyain[seat]]], left + 2 + 33, y + 30, -1);
 					}
 					else
 					{
 						g.SetColor(Graphics.GetColorOfRGB(64, 64, 64));
-						this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("空席"), num22 + 2 + 33, num5 + 22, -1);
+						this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("空席"), left + 2 + 33, y + 22, -1);
 					}
 				}
 				g.ClearClip();
 				// Same cursor seat formula as above, shifted by 1 to index the position tables. It
 				// places the bobbing arrow at the desk's right side.
-				int num25 = 1 - GameForm.StatusX + GameForm.StatusY * 2 + 1;
-				this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, array2[GameForm.KaishaOffice][num25] + 64 + GameForm.KeyAnimeT / 3 % 2, array3[GameForm.KaishaOffice][num25] + 18, 66, 0, 16, 10);
+				int cursorSeat = 1 - GameForm.StatusX + GameForm.StatusY * 2 + 1;
+				this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, deskX[GameForm.KaishaOffice][cursorSeat] + 64 + GameForm.KeyAnimeT / 3 % 2, deskY[GameForm.KaishaOffice][cursorSeat] + 18, 66, 0, 16, 10);
 				// Moves the origin to the bottom centre of the real game view, so the bar image at
 				// y 199 sits on the screen's bottom edge. Example: a 400 by 300 view gives origin
 				// (80, 60).
@@ -784,7 +784,7 @@ namespace form
 						if (GameForm.KeyAnimeT % 2 == 0)
 						{
 							g.SetOrigin((base.view_.GetGameWidth() - 240) / 2, (base.view_.GetGameHeight() - 240) / 2);
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, array2[GameForm.KaishaOffice][GameForm.DeskMoto + 1] + 64, array3[GameForm.KaishaOffice][GameForm.DeskMoto + 1] + 18 - 12, 66, 0, 16, 10);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, deskX[GameForm.KaishaOffice][GameForm.DeskMoto + 1] + 64, deskY[GameForm.KaishaOffice][GameForm.DeskMoto + 1] + 18 - 12, 66, 0, 16, 10);
 						}
 					}
 				}
@@ -834,21 +834,21 @@ namespace form
 				g.SetColor(Graphics.GetColorOfRGB(0, 0, 60));
 				if (kairo.unity.util.Language.Japanese())
 				{
-					for (int num26 = 0; num26 < 6; num26++)
+					for (int line = 0; line < 6; line++)
 					{
-						if (GameForm.KaiwaMax > GameForm.KaiwaPage * 6 + num26)
+						if (GameForm.KaiwaMax > GameForm.KaiwaPage * 6 + line)
 						{
-							this.apdat_.frmGame_.DrawString(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 6 + num26], 42, 114 + 18 * num26);
+							this.apdat_.frmGame_.DrawString(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 6 + line], 42, 114 + 18 * line);
 						}
 					}
 				}
 				else
 				{
-					for (int num27 = 0; num27 < 6; num27++)
+					for (int line = 0; line < 6; line++)
 					{
-						if (GameForm.KaiwaMax > GameForm.KaiwaPage * 6 + num27)
+						if (GameForm.KaiwaMax > GameForm.KaiwaPage * 6 + line)
 						{
-							this.apdat_.frmGame_.DrawStringS(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 6 + num27], 42, 114 + 18 * num27);
+							this.apdat_.frmGame_.DrawStringS(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 6 + line], 42, 114 + 18 * line);
 						}
 					}
 				}
@@ -867,10 +867,10 @@ namespace form
 				// Each character's own timer advances once per drawn frame, and the pose
 				// alternates between 8 and 9 every 3 frames. Characters are 18 px apart from x 10,
 				// clipped to the 198 by 82 picture.
-				for (int num28 = 0; num28 < GameForm.HumanDexMax; num28++)
+				for (int human = 0; human < GameForm.HumanDexMax; human++)
 				{
-					GameForm.HumanDexTime[num28]++;
-					this.apdat_.frmGame_.DrawHuman(g, 10 + num28 * 18, 120, GameForm.HumanDexFaceG[num28], GameForm.HumanDexBodyG[num28], 8 + GameForm.HumanDexTime[num28] / 3 % 2);
+					GameForm.HumanDexTime[human]++;
+					this.apdat_.frmGame_.DrawHuman(g, 10 + human * 18, 120, GameForm.HumanDexFaceG[human], GameForm.HumanDexBodyG[human], 8 + GameForm.HumanDexTime[human] / 3 % 2);
 				}
 				// This image is placed just past the last character, so its x follows HumanDexMax.
 				this.apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 16 + GameForm.HumanDexMax * 18 - 28, 105, 198, 0, 35, 47);
@@ -880,38 +880,38 @@ namespace form
 				// shows 30 px. From EventTextTime 17 on it is held at 49 and FormUnload is set to
 				// 1, which also turns on the blinking marker below.
 				GameForm.EventTextTime++;
-				int num29 = GameForm.EventTextTime * 3;
-				if (num29 >= 49)
+				int revealHeight = GameForm.EventTextTime * 3;
+				if (revealHeight >= 49)
 				{
-					num29 = 49;
+					revealHeight = 49;
 					GameForm.FormUnload = 1;
 				}
 				g.SetColor(Graphics.GetColorOfRGB(231, 248, 255));
 				this.apdat_.frmGame_.DrawString(g, GameForm.KaiwaLine[0], 120, 90, -1);
-				g.SetClip(28f, 154f, 182f, num29);
+				g.SetClip(28f, 154f, 182f, revealHeight);
 				// When the page's third line is empty, the text starts 8 px lower, half the 16 px
 				// line pitch, so two lines sit centred in the three-line area.
-				int num30 = 169;
+				int textY = 169;
 				if (GameForm.KaiwaLine[GameForm.KaiwaPage * 3 + 2] == string.Empty)
 				{
-					num30 = 177;
+					textY = 177;
 				}
 				// Three lines from KaiwaPage * 3. Each is drawn first in light blue 1 px lower as
 				// a shadow, then in dark blue on top.
-				for (int num31 = 0; num31 < 3; num31++)
+				for (int line = 0; line < 3; line++)
 				{
 					g.SetColor(Graphics.GetColorOfRGB(220, 240, 255));
 					if (kairo.unity.util.Language.Japanese())
 					{
-						this.apdat_.frmGame_.DrawString(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 3 + num31], 120, num30 + 16 * num31 + 1, -1);
+						this.apdat_.frmGame_.DrawString(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 3 + line], 120, textY + 16 * line + 1, -1);
 						g.SetColor(Graphics.GetColorOfRGB(30, 70, 170));
-						this.apdat_.frmGame_.DrawString(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 3 + num31], 120, num30 + 16 * num31, -1);
+						this.apdat_.frmGame_.DrawString(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 3 + line], 120, textY + 16 * line, -1);
 					}
 					else
 					{
-						this.apdat_.frmGame_.DrawStringS(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 3 + num31], 120, num30 + 16 * num31 + 1, -1);
+						this.apdat_.frmGame_.DrawStringS(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 3 + line], 120, textY + 16 * line + 1, -1);
 						g.SetColor(Graphics.GetColorOfRGB(30, 70, 170));
-						this.apdat_.frmGame_.DrawStringS(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 3 + num31], 120, num30 + 16 * num31, -1);
+						this.apdat_.frmGame_.DrawStringS(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 3 + line], 120, textY + 16 * line, -1);
 					}
 				}
 				g.SetClip(0f, 0f, 240f, 240f);
@@ -968,11 +968,11 @@ namespace form
 					this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("代金"), 96, 170);
 					this.apdat_.frmGame_.DrawString(g, MyFormBase.YEN("万円", this.apdat_.frmGame_.CallItemHiyou(GameForm.List[GameForm.StatusX])), 132, 170);
 				}
-				bool flag = true;
+				bool showHoldings = true;
 				g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 				// Holdings column. A count of 0 shows "none" (Japanese) or 0. An ItemHeruka value
 				// of 1 shows the count with a unit. Any other value shows the done label and
-				// clears flag.
+				// clears showHoldings.
 				if (GameForm.ItemHave[GameForm.List[GameForm.StatusX]] == 0)
 				{
 					if (kairo.unity.util.Language.Japanese())
@@ -998,16 +998,16 @@ namespace form
 					{
 						this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("済み"), 59, 170, -1);
 					}
-					flag = false;
+					showHoldings = false;
 				}
 				g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
-				// With flag cleared, non-Japanese layouts skip the holdings label, because the
+				// With showHoldings cleared, non-Japanese layouts skip the holdings label, because the
 				// done label is drawn centred at x 59 where it would otherwise sit.
 				if (kairo.unity.util.Language.Japanese())
 				{
 					this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("所有"), 35, 170);
 				}
-				else if (flag)
+				else if (showHoldings)
 				{
 					this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("所有"), 33, 170);
 				}
@@ -1045,21 +1045,21 @@ namespace form
 				this.apdat_.frmGame_.DrawString(g, MyFormBase.LT("費用"), 198, 82, 1);
 				g.SetColor(Graphics.GetColorOfRGB(159, 189, 255));
 				this.apdat_.frmGame_.FillRect(g, 27, 93 + 16 * GameForm.StatusY, 184, 14);
-				for (int num33 = 0; num33 < 5; num33++)
+				for (int row = 0; row < 5; row++)
 				{
 					// Every row registers a tap code of the base value OR the row index. Rows past
 					// ListMax get a null option and draw no text. Example: FormX 1, row 2 reads
 					// List[7].
-					surface.GameView.AddTouch(g, 10, 27, 93 + 16 * num33, 184, 14, 917504 | num33, (GameForm.FormX * 5 + num33 >= GameForm.ListMax) ? null : kairo.unity.surface.TouchOption.Create(16));
-					int num34 = 0;
-					if (GameForm.FormX * 5 + num33 < GameForm.ListMax)
+					surface.GameView.AddTouch(g, 10, 27, 93 + 16 * row, 184, 14, 917504 | row, (GameForm.FormX * 5 + row >= GameForm.ListMax) ? null : kairo.unity.surface.TouchOption.Create(16));
+					int policy = 0;
+					if (GameForm.FormX * 5 + row < GameForm.ListMax)
 					{
-						num34 = GameForm.List[GameForm.FormX * 5 + num33];
+						policy = GameForm.List[GameForm.FormX * 5 + row];
 						g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-						this.apdat_.frmGame_.DrawString(g, GameForm.HousinNameOLD[num34], 31, 106 + 16 * num33);
+						this.apdat_.frmGame_.DrawString(g, GameForm.HousinNameOLD[policy], 31, 106 + 16 * row);
 						// Cost is shown as a plus percentage from HousinHiyou, with its right edge
 						// at x 210.
-						this.apdat_.frmGame_.DrawString(g, "+" + GameForm.HousinHiyou[num34] + "％", 210, 106 + 16 * num33, 1);
+						this.apdat_.frmGame_.DrawString(g, "+" + GameForm.HousinHiyou[policy] + "％", 210, 106 + 16 * row, 1);
 					}
 				}
 				this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 190, 188, 189, 0, 27, 21);
@@ -1092,9 +1092,9 @@ namespace form
 				}
 				g.SetColor(Graphics.GetColorOfRGB(30, 70, 170));
 				// Draws three lines starting at KaiwaPage * 4.
-				for (int num35 = 0; num35 < 3; num35++)
+				for (int line = 0; line < 3; line++)
 				{
-					this.apdat_.frmGame_.DrawString(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + num35], 29, 110 + 16 * num35);
+					this.apdat_.frmGame_.DrawString(g, GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + line], 29, 110 + 16 * line);
 				}
 				// Clip limited to y 66 to 88, so only the top 22 px of the client character shows
 				// above the box.
@@ -1107,14 +1107,14 @@ namespace form
 				g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 				this.apdat_.frmGame_.DrawString(g, StringUtil.Replace(MyFormBase.LT("<0>週"), JString.ValueOf(GameForm.ZyuchuSimekiri[GameForm.List[GameForm.StatusX]])), 101, 172, 1);
 				this.apdat_.frmGame_.DrawString(g, MyFormBase.YEN("万", GameForm.ZyuchuHousyu[GameForm.List[GameForm.StatusX]]), 101, 189, 1);
-				int num36 = 0;
-				// Lists only the required parameters that are greater than zero. num36 counts the
+				int drawnRows = 0;
+				// Lists only the required parameters that are greater than zero. drawnRows counts the
 				// rows drawn so far, so skipped parameters leave no gap. Rows are 17 px apart.
-				for (int num37 = 0; num37 < 4; num37++)
+				for (int para = 0; para < 4; para++)
 				{
-					if (GameForm.ZyuchuPara[GameForm.List[GameForm.StatusX]][num37] > 0)
+					if (GameForm.ZyuchuPara[GameForm.List[GameForm.StatusX]][para] > 0)
 					{
-						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 110, 179 + 17 * num36 - 16 - 6, 132 + 18 * num37, 111, 18, 18);
+						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 110, 179 + 17 * drawnRows - 16 - 6, 132 + 18 * para, 111, 18, 18);
 						// Switches to a size-10 font for the category label, then restores the
 						// saved size before the digit sprites and later text, which expect the
 						// normal size.
@@ -1123,23 +1123,23 @@ namespace form
 						font.SetSize(10, true);
 						g.SetFont(font);
 						g.SetColor(60, 100, 200);
-						g.DrawString(MyFormBase.LT(MyFormBase.category[num37]), 135f, 179 + 17 * num36 - 18);
+						g.DrawString(MyFormBase.LT(MyFormBase.category[para]), 135f, 179 + 17 * drawnRows - 18);
 						font.SetSize(size, true);
 						g.SetFont(font);
 						// Requirement value drawn as sprite digits, each digit d taken from x d *
 						// 10 of the strip at y 139. Ones go at x 200, tens at 191, hundreds at
 						// 182, and the >= 10 and >= 100 tests drop leading zeros. Example: 125
 						// puts 1, 2, 5 at 182, 191, 200. Only the last three digits can appear.
-						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 200, 183 + 17 * num36 - 16 - 6, GameForm.ZyuchuPara[GameForm.List[GameForm.StatusX]][num37] % 10 * 10, 139, 10, 11);
-						if (GameForm.ZyuchuPara[GameForm.List[GameForm.StatusX]][num37] >= 10)
+						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 200, 183 + 17 * drawnRows - 16 - 6, GameForm.ZyuchuPara[GameForm.List[GameForm.StatusX]][para] % 10 * 10, 139, 10, 11);
+						if (GameForm.ZyuchuPara[GameForm.List[GameForm.StatusX]][para] >= 10)
 						{
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 191, 183 + 17 * num36 - 16 - 6, GameForm.ZyuchuPara[GameForm.List[GameForm.StatusX]][num37] / 10 % 10 * 10, 139, 10, 11);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 191, 183 + 17 * drawnRows - 16 - 6, GameForm.ZyuchuPara[GameForm.List[GameForm.StatusX]][para] / 10 % 10 * 10, 139, 10, 11);
 						}
-						if (GameForm.ZyuchuPara[GameForm.List[GameForm.StatusX]][num37] >= 100)
+						if (GameForm.ZyuchuPara[GameForm.List[GameForm.StatusX]][para] >= 100)
 						{
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 182, 183 + 17 * num36 - 16 - 6, GameForm.ZyuchuPara[GameForm.List[GameForm.StatusX]][num37] / 100 % 10 * 10, 139, 10, 11);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 182, 183 + 17 * drawnRows - 16 - 6, GameForm.ZyuchuPara[GameForm.List[GameForm.StatusX]][para] / 100 % 10 * 10, 139, 10, 11);
 						}
-						num36++;
+						drawnRows++;
 					}
 				}
 				g.SetColor(Graphics.GetColorOfRGB(159, 189, 255));
@@ -1158,7 +1158,7 @@ namespace form
 				this.DrawWindow(g, 220, 151, 1, StringUtil.Replace(MyFormBase.LT("<0>さん"), GameForm.SyainName[GameForm.SyainIndex]));
 				// Speech bubble id shown above the character at the end. -1 means no bubble, and
 				// each phase below may set it.
-				int num38 = -1;
+				int bubble = -1;
 				this.DrawBox(g, 17, 85, 222, 172);
 				g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
 				if (GameForm.FormPageNow <= 2 || GameForm.FormPageNow == 4)
@@ -1176,12 +1176,12 @@ namespace form
 					}
 					else
 					{
-						text = StringUtil.Replace(MyFormBase.LT("<0>使用中"), GameForm.ItemName[GameForm.ItemIndex]);
+						itemTitle = StringUtil.Replace(MyFormBase.LT("<0>使用中"), GameForm.ItemName[GameForm.ItemIndex]);
 						if (GameForm.ChosenMode >= 0 && GameForm.ChosenMode <= 3)
 						{
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 120 - GameForm.font.StringWidth(text) / 2 - 22 + 6, 67, 132 + 18 * GameForm.ChosenMode, 111, 18, 18);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 120 - GameForm.font.StringWidth(itemTitle) / 2 - 22 + 6, 67, 132 + 18 * GameForm.ChosenMode, 111, 18, 18);
 						}
-						this.apdat_.frmGame_.DrawString(g, text, 126, 82, -1);
+						this.apdat_.frmGame_.DrawString(g, itemTitle, 126, 82, -1);
 					}
 				}
 				else if (GameForm.FormPageNow == 3)
@@ -1203,26 +1203,26 @@ namespace form
 				}
 				// Desk scene anchor at (42, 118). The desk is raised 7 px in office 0 and 9 px in
 				// offices 1 and 2. Any other office value leaves it at 0.
-				num4 = 42;
-				num5 = 118;
-				int num40 = 0;
+				x = 42;
+				y = 118;
+				int deskLift = 0;
 				if (GameForm.KaishaOffice == 0)
 				{
-					num40 = 7;
+					deskLift = 7;
 				}
 				else if (GameForm.KaishaOffice == 1)
 				{
-					num40 = 9;
+					deskLift = 9;
 				}
 				else if (GameForm.KaishaOffice == 2)
 				{
-					num40 = 9;
+					deskLift = 9;
 				}
 				// Desk, chair and character are drawn only while the animation runs (FormTime >
 				// 0). Before that the portrait panel is shown instead.
 				if (GameForm.FormTime > 0)
 				{
-					this.apdat_.frmGame_.DrawImage(g, GameForm.imgBihin_[2], num4, num5 - num40, GameForm.DeskImgData[GameForm.KaishaDesk][1], GameForm.DeskImgData[GameForm.KaishaDesk][0], GameForm.DeskImgData[GameForm.KaishaDesk][3], GameForm.DeskImgData[GameForm.KaishaDesk][2]);
+					this.apdat_.frmGame_.DrawImage(g, GameForm.imgBihin_[2], x, y - deskLift, GameForm.DeskImgData[GameForm.KaishaDesk][1], GameForm.DeskImgData[GameForm.KaishaDesk][0], GameForm.DeskImgData[GameForm.KaishaDesk][3], GameForm.DeskImgData[GameForm.KaishaDesk][2]);
 				}
 				// Three-stage sequence started by setting ChosenBomb to 1 on failure. The counter
 				// advances every frame, showing the first 50 px image for 1 to 2, the second for 3
@@ -1232,15 +1232,15 @@ namespace form
 				{
 					if (GameForm.ChosenBomb / 3 == 0)
 					{
-						this.apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, num4 - 2, num5 - 22, 0, 0, 50, 50);
+						this.apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, x - 2, y - 22, 0, 0, 50, 50);
 					}
 					if (GameForm.ChosenBomb / 3 == 1)
 					{
-						this.apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, num4 - 2, num5 - 22, 50, 0, 50, 50);
+						this.apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, x - 2, y - 22, 50, 0, 50, 50);
 					}
 					if (GameForm.ChosenBomb / 3 == 2)
 					{
-						this.apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, num4 - 2, num5 - 22, 100, 0, 50, 50);
+						this.apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, x - 2, y - 22, 100, 0, 50, 50);
 					}
 					GameForm.ChosenBomb++;
 				}
@@ -1251,7 +1251,7 @@ namespace form
 				{
 					if (GameForm.FormTime > 0 && GameForm.FormTime <= 26)
 					{
-						num38 = 22;
+						bubble = 22;
 					}
 					if (GameForm.FormTime > 0 && GameForm.FormTime <= 52)
 					{
@@ -1259,7 +1259,7 @@ namespace form
 						{
 							this.apdat_.frmGame_.SoundPlay(1, 7);
 						}
-						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, num4 + 18, num5 - 27, 108 + GameForm.FormTime / 2 % 4 * 33, 175, 33, 65);
+						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, x + 18, y - 27, 108 + GameForm.FormTime / 2 % 4 * 33, 175, 33, 65);
 					}
 				}
 				// The chair is drawn in two parts with the character between them, so the
@@ -1268,14 +1268,14 @@ namespace form
 				// KikakuUpTime > 0), and otherwise holds pose 25.
 				if (GameForm.FormTime > 0)
 				{
-					this.apdat_.frmGame_.DrawImage(g, GameForm.imgBihin_[1], num4 + GameForm.ChairImgData[GameForm.KaishaChair][12], num5 + GameForm.ChairImgData[GameForm.KaishaChair][13], 0, GameForm.ChairImgData[GameForm.KaishaChair][0], GameForm.ChairImgData[GameForm.KaishaChair][1], GameForm.ChairImgData[GameForm.KaishaChair][2]);
-					int num41 = 0;
+					this.apdat_.frmGame_.DrawImage(g, GameForm.imgBihin_[1], x + GameForm.ChairImgData[GameForm.KaishaChair][12], y + GameForm.ChairImgData[GameForm.KaishaChair][13], 0, GameForm.ChairImgData[GameForm.KaishaChair][0], GameForm.ChairImgData[GameForm.KaishaChair][1], GameForm.ChairImgData[GameForm.KaishaChair][2]);
+					int poseOffset = 0;
 					if ((GameForm.FormPageNow <= 2 && GameForm.FormTime <= 52) || (GameForm.FormPageNow == 3 && GameForm.KikakuUpTime > 0))
 					{
-						num41 = GameForm.FormTime / 2 % 2;
+						poseOffset = GameForm.FormTime / 2 % 2;
 					}
-					this.apdat_.frmGame_.DrawHuman(g, num4 + 24, num5 + 2, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 25 + num41);
-					this.apdat_.frmGame_.DrawImage(g, GameForm.imgBihin_[1], num4 + GameForm.ChairImgData[GameForm.KaishaChair][12] + GameForm.ChairImgData[GameForm.KaishaChair][6], num5 + GameForm.ChairImgData[GameForm.KaishaChair][13] + GameForm.ChairImgData[GameForm.KaishaChair][7], GameForm.ChairImgData[GameForm.KaishaChair][1] + GameForm.ChairImgData[GameForm.KaishaChair][3] * 2, GameForm.ChairImgData[GameForm.KaishaChair][0], GameForm.ChairImgData[GameForm.KaishaChair][4], GameForm.ChairImgData[GameForm.KaishaChair][5]);
+					this.apdat_.frmGame_.DrawHuman(g, x + 24, y + 2, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 25 + poseOffset);
+					this.apdat_.frmGame_.DrawImage(g, GameForm.imgBihin_[1], x + GameForm.ChairImgData[GameForm.KaishaChair][12] + GameForm.ChairImgData[GameForm.KaishaChair][6], y + GameForm.ChairImgData[GameForm.KaishaChair][13] + GameForm.ChairImgData[GameForm.KaishaChair][7], GameForm.ChairImgData[GameForm.KaishaChair][1] + GameForm.ChairImgData[GameForm.KaishaChair][3] * 2, GameForm.ChairImgData[GameForm.KaishaChair][0], GameForm.ChairImgData[GameForm.KaishaChair][4], GameForm.ChairImgData[GameForm.KaishaChair][5]);
 				}
 				// Pre-start panel on pages 0 and 1: challenge cost, the staff member in an idle
 				// two-pose animation, and a job-type icon from a 4-column sheet of 42 by 30 cells.
@@ -1309,24 +1309,24 @@ namespace form
 				if (GameForm.FormPageNow == 3)
 				{
 					g.SetClip(0f, 87f, 240f, 83f);
-					for (int num42 = 0; num42 < GameForm.GaichuUpY.Length; num42++)
+					for (int icon = 0; icon < GameForm.GaichuUpY.Length; icon++)
 					{
-						if (GameForm.GaichuUpMode[num42] == 1)
+						if (GameForm.GaichuUpMode[icon] == 1)
 						{
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 56, 116 + GameForm.GaichuUpY[num42], 132 + 18 * GameForm.GaichuUpPara[num42], 111, 18, 18);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 56, 116 + GameForm.GaichuUpY[icon], 132 + 18 * GameForm.GaichuUpPara[icon], 111, 18, 18);
 						}
-						else if (GameForm.GaichuUpMode[num42] == 2)
+						else if (GameForm.GaichuUpMode[icon] == 2)
 						{
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 110 + GameForm.GaichuUpPara[num42] * 26, 116 + GameForm.GaichuUpY[num42], 132 + 18 * GameForm.GaichuUpPara[num42], 111, 18, 18);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 110 + GameForm.GaichuUpPara[icon] * 26, 116 + GameForm.GaichuUpY[icon], 132 + 18 * GameForm.GaichuUpPara[icon], 111, 18, 18);
 						}
 					}
-					int num43 = 0;
+					int hop = 0;
 					// Bounce offsets for an 8-frame hop of up to 3 px. Once GaichuParaTime[i] is
 					// non-zero, each frame reads offset table[time - 1] and then advances time.
 					// The parameter's displayed gain GaichuParaPlus is incremented when time
 					// reaches 4, mid-hop. Past 8 the timer returns to 0. Each trigger therefore
 					// adds exactly 1, and the gain only moves while this page is being drawn.
-					int[] array5 = new int[]
+					int[] hopTable = new int[]
 					{
 						0,
 						1,
@@ -1337,33 +1337,33 @@ namespace form
 						1,
 						0
 					};
-					for (int num44 = 0; num44 < 4; num44++)
+					for (int para = 0; para < 4; para++)
 					{
-						num43 = 0;
-						if (GameForm.GaichuParaTime[num44] > 0)
+						hop = 0;
+						if (GameForm.GaichuParaTime[para] > 0)
 						{
-							num43 = array5[GameForm.GaichuParaTime[num44] - 1];
-							GameForm.GaichuParaTime[num44]++;
-							if (GameForm.GaichuParaTime[num44] == 4)
+							hop = hopTable[GameForm.GaichuParaTime[para] - 1];
+							GameForm.GaichuParaTime[para]++;
+							if (GameForm.GaichuParaTime[para] == 4)
 							{
-								GameForm.GaichuParaPlus[num44]++;
+								GameForm.GaichuParaPlus[para]++;
 							}
-							if (GameForm.GaichuParaTime[num44] > array5.Length)
+							if (GameForm.GaichuParaTime[para] > hopTable.Length)
 							{
-								GameForm.GaichuParaTime[num44] = 0;
+								GameForm.GaichuParaTime[para] = 0;
 							}
 						}
-						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 110 + num44 * 26, 124 + num43, 132 + 18 * num44, 111, 18, 18);
+						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 110 + para * 26, 124 + hop, 132 + 18 * para, 111, 18, 18);
 						// The gain is drawn as sprite digits under each icon: ones at 119 + 27 *
 						// i, tens 9 px left, hundreds 18 px left, with leading zeros dropped.
-						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 119 + 27 * num44, 144, GameForm.GaichuParaPlus[num44] % 10 * 10, 139, 10, 11);
-						if (GameForm.GaichuParaPlus[num44] >= 10)
+						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 119 + 27 * para, 144, GameForm.GaichuParaPlus[para] % 10 * 10, 139, 10, 11);
+						if (GameForm.GaichuParaPlus[para] >= 10)
 						{
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 119 + 27 * num44 - 9, 144, GameForm.GaichuParaPlus[num44] / 10 % 10 * 10, 139, 10, 11);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 119 + 27 * para - 9, 144, GameForm.GaichuParaPlus[para] / 10 % 10 * 10, 139, 10, 11);
 						}
-						if (GameForm.GaichuParaPlus[num44] >= 100)
+						if (GameForm.GaichuParaPlus[para] >= 100)
 						{
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 119 + 27 * num44 - 18, 144, GameForm.GaichuParaPlus[num44] / 100 % 10 * 10, 139, 10, 11);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 119 + 27 * para - 18, 144, GameForm.GaichuParaPlus[para] / 100 % 10 * 10, 139, 10, 11);
 						}
 					}
 					g.SetClip(0f, 0f, 240f, 240f);
@@ -1387,26 +1387,26 @@ namespace form
 				// digits from the strip 11 px lower.
 				if (GameForm.FormPageNow == 4)
 				{
-					num38 = GameForm.GaichuFuki;
+					bubble = GameForm.GaichuFuki;
 					g.SetClip(0f, 87f, 240f, 83f);
-					int num45 = 0;
+					int digitStrip = 0;
 					if (GameForm.KikakuUpPara == 4)
 					{
-						num45 = 1;
+						digitStrip = 1;
 					}
-					for (int num46 = 0; num46 < GameForm.GaichuUpY.Length; num46++)
+					for (int icon = 0; icon < GameForm.GaichuUpY.Length; icon++)
 					{
-						if (GameForm.GaichuUpMode[num46] == 1)
+						if (GameForm.GaichuUpMode[icon] == 1)
 						{
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 96, 116 + GameForm.GaichuUpY[num46], 132 + 18 * GameForm.GaichuUpPara[num46], 111, 18, 18);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 96, 116 + GameForm.GaichuUpY[icon], 132 + 18 * GameForm.GaichuUpPara[icon], 111, 18, 18);
 						}
-						else if (GameForm.GaichuUpMode[num46] == 2)
+						else if (GameForm.GaichuUpMode[icon] == 2)
 						{
-							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 150, 116 + GameForm.GaichuUpY[num46], 132 + 18 * GameForm.GaichuUpPara[num46], 111, 18, 18);
+							this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 150, 116 + GameForm.GaichuUpY[icon], 132 + 18 * GameForm.GaichuUpPara[icon], 111, 18, 18);
 						}
 					}
-					int num47 = 0;
-					int[] array6 = new int[]
+					int hop = 0;
+					int[] hopTable = new int[]
 					{
 						0,
 						1,
@@ -1417,26 +1417,26 @@ namespace form
 						1,
 						0
 					};
-					num47 = 0;
+					hop = 0;
 					if (GameForm.GaichuParaTime[GameForm.KikakuUpPara] > 0)
 					{
-						num47 = array6[GameForm.GaichuParaTime[GameForm.KikakuUpPara] - 1];
+						hop = hopTable[GameForm.GaichuParaTime[GameForm.KikakuUpPara] - 1];
 						GameForm.GaichuParaTime[GameForm.KikakuUpPara]++;
 						if (GameForm.GaichuParaTime[GameForm.KikakuUpPara] == 4)
 						{
 							GameForm.GaichuParaPlus[GameForm.KikakuUpPara]++;
 						}
-						if (GameForm.GaichuParaTime[GameForm.KikakuUpPara] > array6.Length)
+						if (GameForm.GaichuParaTime[GameForm.KikakuUpPara] > hopTable.Length)
 						{
 							GameForm.GaichuParaTime[GameForm.KikakuUpPara] = 0;
 						}
 					}
-					this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 150, 124 + num47, 132 + 18 * GameForm.KikakuUpPara, 111, 18, 18);
-					this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 159, 144, GameForm.GaichuParaPlus[GameForm.KikakuUpPara] % 10 * 10, 139 + num45 * 11, 10, 11);
+					this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 150, 124 + hop, 132 + 18 * GameForm.KikakuUpPara, 111, 18, 18);
+					this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 159, 144, GameForm.GaichuParaPlus[GameForm.KikakuUpPara] % 10 * 10, 139 + digitStrip * 11, 10, 11);
 					// This view draws at most two digits, ones at x 159 and tens at x 150.
 					if (GameForm.GaichuParaPlus[GameForm.KikakuUpPara] >= 10)
 					{
-						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 150, 144, GameForm.GaichuParaPlus[GameForm.KikakuUpPara] / 10 % 10 * 10, 139 + num45 * 11, 10, 11);
+						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 150, 144, GameForm.GaichuParaPlus[GameForm.KikakuUpPara] / 10 % 10 * 10, 139 + digitStrip * 11, 10, 11);
 					}
 					g.SetClip(0f, 0f, 240f, 240f);
 					// The closing comment is red when GaichuColorRed is 1, and is drawn only once
@@ -1462,15 +1462,15 @@ namespace form
 				{
 					g.SetColor(Graphics.GetColorOfRGB(241, 248, 240));
 					this.apdat_.frmGame_.FillRect(g, 122, 98, 88, 64);
-					for (int num48 = 0; num48 < 4; num48++)
+					for (int para = 0; para < 4; para++)
 					{
-						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 124, 98 + 16 * (1 + num48) - 14, 54 + 15 * num48, 95, 14, 14);
-						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 141, 98 + 16 * (1 + num48) - 14 + 3, 168, 50 + 10 * num48, 46, 10);
+						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 124, 98 + 16 * (1 + para) - 14, 54 + 15 * para, 95, 14, 14);
+						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 141, 98 + 16 * (1 + para) - 14 + 3, 168, 50 + 10 * para, 46, 10);
 					}
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-					for (int num49 = 0; num49 < 4; num49++)
+					for (int para = 0; para < 4; para++)
 					{
-						this.apdat_.frmGame_.DrawString(g, this.apdat_.frmGame_.ParaData(GameForm.SyainIndex, num49) + string.Empty, 208, 98 + 16 * (1 + num49), 1);
+						this.apdat_.frmGame_.DrawString(g, this.apdat_.frmGame_.ParaData(GameForm.SyainIndex, para) + string.Empty, 208, 98 + 16 * (1 + para), 1);
 					}
 					g.SetColor(Graphics.GetColorOfRGB(159, 189, 255));
 					this.apdat_.frmGame_.FillRect(g, 88 + GameForm.StatusX * 64 - 25, 177, 50, 14);
@@ -1511,11 +1511,11 @@ namespace form
 					g.DrawRect(138f, 120f, 60f, 20f);
 					// The data amount sits between two arrow tap regions, each with a wider margin
 					// on its outer side. Moving the anchor here has no effect on the bubble at the
-					// end, because num38 stays -1 on this page while FormTime is 0.
-					num4 = 166;
-					num5 = 136;
-					surface.GameView.AddTouch(g, 23, num4 - 38 - GameForm.KeyAnimeT / 6 % 2, num5 + 2 - 12, 10, 13, 16, new kairo.unity.surface.TouchOption().Margin(50, 15, 50, 25));
-					surface.GameView.AddTouch(g, 1, num4 + 38 + GameForm.KeyAnimeT / 6 % 2, num5 + 2 - 12, 10, 13, 18, new kairo.unity.surface.TouchOption().Margin(15, 50, 50, 25));
+					// end, because bubble stays -1 on this page while FormTime is 0.
+					x = 166;
+					y = 136;
+					surface.GameView.AddTouch(g, 23, x - 38 - GameForm.KeyAnimeT / 6 % 2, y + 2 - 12, 10, 13, 16, new kairo.unity.surface.TouchOption().Margin(50, 15, 50, 25));
+					surface.GameView.AddTouch(g, 1, x + 38 + GameForm.KeyAnimeT / 6 % 2, y + 2 - 12, 10, 13, 18, new kairo.unity.surface.TouchOption().Margin(15, 50, 50, 25));
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 					// Up to three digits at x 166, 174 and 182. The hundreds digit shows when
 					// ChosenData / 100 % 100 is non-zero and the tens digit when ChosenData / 10 %
@@ -1523,13 +1523,13 @@ namespace form
 					// 4 0, and 7 shows only 7.
 					if (GameForm.ChosenData / 100 % 100 > 0)
 					{
-						this.apdat_.frmGame_.DrawString(g, GameForm.ChosenData / 100 % 10 + string.Empty, num4, num5);
+						this.apdat_.frmGame_.DrawString(g, GameForm.ChosenData / 100 % 10 + string.Empty, x, y);
 					}
 					if (GameForm.ChosenData / 10 % 100 > 0)
 					{
-						this.apdat_.frmGame_.DrawString(g, GameForm.ChosenData / 10 % 10 + string.Empty, num4 + 8, num5);
+						this.apdat_.frmGame_.DrawString(g, GameForm.ChosenData / 10 % 10 + string.Empty, x + 8, y);
 					}
-					this.apdat_.frmGame_.DrawString(g, GameForm.ChosenData / 1 % 10 + string.Empty, num4 + 16, num5);
+					this.apdat_.frmGame_.DrawString(g, GameForm.ChosenData / 1 % 10 + string.Empty, x + 16, y);
 					g.SetColor(Graphics.GetColorOfRGB(159, 189, 255));
 					this.apdat_.frmGame_.FillRect(g, 70, 177, 100, 14);
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
@@ -1541,23 +1541,23 @@ namespace form
 					// Running phase. The bar fills at 2% per frame from FormTime 1 and is capped
 					// at 100%. Its fill is 50 * percent / 100 px, so FormTime 26 gives 50% and 25
 					// px, and FormTime 51 fills it.
-					int num50 = 0;
-					int num51 = 0;
-					num51 = GameForm.FormTime - 1;
-					num50 = num51 * 2;
-					if (num50 < 0)
+					int percent = 0;
+					int elapsed = 0;
+					elapsed = GameForm.FormTime - 1;
+					percent = elapsed * 2;
+					if (percent < 0)
 					{
-						num50 = 0;
+						percent = 0;
 					}
-					if (num50 > 100)
+					if (percent > 100)
 					{
-						num50 = 100;
+						percent = 100;
 					}
-					int num52 = 52;
+					int barWidth = 52;
 					if (GameForm.FormPageNow <= 2)
 					{
-						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 138, 114, 134, 148, num52, 8);
-						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 139, 114, 135, 156, (num52 - 2) * num50 / 100, 8);
+						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 138, 114, 134, 148, barWidth, 8);
+						this.apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 139, 114, 135, 156, (barWidth - 2) * percent / 100, 8);
 					}
 					// On pages 0 and 1, the "in progress" text shows until FormTime 72 (51 + 21).
 					// At exactly 72 the result sound plays once, and a failure sets ChosenBomb to
@@ -1598,7 +1598,7 @@ namespace form
 						{
 							if (GameForm.ChosenSuccessOK == 1)
 							{
-								num38 = 21;
+								bubble = 21;
 							}
 							GameForm.FormUnload = 1;
 						}
@@ -1625,9 +1625,9 @@ namespace form
 				}
 				// The bubble sits above the seated character at (74, 112) from the desk anchor
 				// (42, 118), drawn last so it covers the scene.
-				if (num38 >= 0)
+				if (bubble >= 0)
 				{
-					GameForm.DrawFukidashi(g, num4 + 24 + 10 - 2, num5 - 1 - 21 + 16, num38, 0, 0);
+					GameForm.DrawFukidashi(g, x + 24 + 10 - 2, y - 1 - 21 + 16, bubble, 0, 0);
 				}
 			}
 			// Trade-show booth choice. StatusY selects one of five options, row 0 meaning no
@@ -1645,7 +1645,7 @@ namespace form
 				// Cursor bar at 93 + 16 * StatusY, the same row pitch used for the option text and
 				// the tap regions.
 				this.apdat_.frmGame_.FillRect(g, 27, 106 + 16 * GameForm.StatusY - 13, 184, 14);
-				string[] array7 = new string[]
+				string[] boothNames = new string[]
 				{
 					"出展しない",
 					"ゲストなし",
@@ -1656,15 +1656,15 @@ namespace form
 				// Row 0 draws no cost. Rows 1 to 4 show DexHiyou[row] with its right edge at x
 				// 210. Each row registers the base code OR its index, with a null option when
 				// FormY * row is at least 5.
-				for (int num53 = 0; num53 < 5; num53++)
+				for (int row = 0; row < 5; row++)
 				{
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-					this.apdat_.frmGame_.DrawString(g, MyFormBase.LT(array7[num53]), 31, 106 + 16 * num53);
-					if (num53 > 0)
+					this.apdat_.frmGame_.DrawString(g, MyFormBase.LT(boothNames[row]), 31, 106 + 16 * row);
+					if (row > 0)
 					{
-						this.apdat_.frmGame_.DrawString(g, MyFormBase.YEN("万", GameForm.DexHiyou[num53]), 210, 106 + 16 * num53, 1);
+						this.apdat_.frmGame_.DrawString(g, MyFormBase.YEN("万", GameForm.DexHiyou[row]), 210, 106 + 16 * row, 1);
 					}
-					surface.GameView.AddTouch(g, 10, 27, 106 + 16 * num53 - 13, 184, 14, 917504 | num53, (GameForm.FormY * num53 >= 5) ? null : kairo.unity.surface.TouchOption.Create(16));
+					surface.GameView.AddTouch(g, 10, 27, 106 + 16 * row - 13, 184, 14, 917504 | row, (GameForm.FormY * row >= 5) ? null : kairo.unity.surface.TouchOption.Create(16));
 				}
 				// Booth preview for the chosen option. Every option from 1 up adds the base image
 				// at x 170. Option 2 adds two characters (face 40, body 23), option 3 two side
