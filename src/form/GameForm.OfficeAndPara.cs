@@ -292,24 +292,24 @@ namespace form
 			rs.CloseRecordStore();
 			JarInflater jarInflater = null;
 			byte[] buffer = null;
-			InputStream istr_j3;
+			InputStream istr;
 			try
 			{
 				jarInflater = new JarInflater(bt_jar);
-				istr_j3 = null;
+				istr = null;
 				try
 				{
 					// The entry name comes from TEXT_LIST, indexed relative to DDTEXT.
-					istr_j3 = jarInflater.GetInputStream(TEXT_LIST[tDD - DDTEXT]);
-					buffer = StreamUtil.Read(istr_j3);
+					istr = jarInflater.GetInputStream(TEXT_LIST[tDD - DDTEXT]);
+					buffer = StreamUtil.Read(istr);
 				}
 				finally
 				{
-					if (istr_j3 != null)
+					if (istr != null)
 					{
-						istr_j3.Close();
+						istr.Close();
 					}
-					istr_j3 = null;
+					istr = null;
 				}
 			}
 			catch (System.Exception ex)
@@ -317,34 +317,34 @@ namespace form
 				Log.Info(ex);
 			}
 			MyConfig.loadCount3_ = 2;
-			string line = JString.New(buffer);
+			string text = JString.New(buffer);
 			MyConfig.loadCount3_ = 3;
 			// Only lines ending in CRLF are processed, so a final line with no line break is never
 			// parsed.
-			while (line.IndexOf("\r\n", target) != -1)
+			while (text.IndexOf("\r\n", target) != -1)
 			{
-				string tex;
+				string row;
 				string[] tArray = new string[32];
-				tex = StringEx.SubstringJ(line, target, line.IndexOf("\r\n", target));
+				row = StringEx.SubstringJ(text, target, text.IndexOf("\r\n", target));
 				// Drops everything from // onward, so a line can carry a trailing comment.
-				if (tex.IndexOf("//") >= 0)
+				if (row.IndexOf("//") >= 0)
 				{
-					tex = StringEx.SubstringJ(tex, 0, tex.IndexOf("//"));
+					row = StringEx.SubstringJ(row, 0, row.IndexOf("//"));
 				}
 				// Moves past the two-character CRLF to the start of the next line.
-				target = line.IndexOf("\r\n", target) + 2;
+				target = text.IndexOf("\r\n", target) + 2;
 				// Turns call syntax into comma-separated fields: "(" becomes a comma, while ")"
 				// and the double quote become tabs that the tab loop removes. For example,
 				// AddFuki(10,20,30) becomes AddFuki,10,20,30, and full-width spaces are removed as
 				// well.
-				tex = tex.Replace('(', ',');
-				tex = tex.Replace(')', '\t');
-				tex = tex.Replace('"', '\t');
+				row = row.Replace('(', ',');
+				row = row.Replace(')', '\t');
+				row = row.Replace('"', '\t');
 				while (true)
 				{
-					if (tex.IndexOf("　") >= 0)
+					if (row.IndexOf("　") >= 0)
 					{
-						tex = StringEx.SubstringJ(tex, 0, tex.IndexOf("　")) + StringEx.SubstringJ(tex, tex.IndexOf("　") + 1, StringEx.Length(tex));
+						row = StringEx.SubstringJ(row, 0, row.IndexOf("　")) + StringEx.SubstringJ(row, row.IndexOf("　") + 1, StringEx.Length(row));
 					}
 					else
 					{
@@ -353,9 +353,9 @@ namespace form
 				}
 				while (true)
 				{
-					if (tex.IndexOf("\t") >= 0)
+					if (row.IndexOf("\t") >= 0)
 					{
-						tex = StringEx.SubstringJ(tex, 0, tex.IndexOf("\t")) + StringEx.SubstringJ(tex, tex.IndexOf("\t") + 1, StringEx.Length(tex));
+						row = StringEx.SubstringJ(row, 0, row.IndexOf("\t")) + StringEx.SubstringJ(row, row.IndexOf("\t") + 1, StringEx.Length(row));
 					}
 					else
 					{
@@ -363,7 +363,7 @@ namespace form
 					}
 				}
 				// Lines that are empty after comment stripping and cleanup are skipped.
-				if (StringEx.Length(tex) > 0)
+				if (StringEx.Length(row) > 0)
 				{
 					int target2;
 					int counter = 0;
@@ -372,15 +372,15 @@ namespace form
 					// a text field can hold commas without breaking the split.
 					while (true)
 					{
-						if (tex.IndexOf(",", target2) >= 0)
+						if (row.IndexOf(",", target2) >= 0)
 						{
-							string text2 = StringEx.SubstringJ(tex, target2, tex.IndexOf(",", target2));
-							tArray[counter++] = text2.Replace("&sbquo;", ",");
-							target2 = tex.IndexOf(",", target2) + 1;
+							string field = StringEx.SubstringJ(row, target2, row.IndexOf(",", target2));
+							tArray[counter++] = field.Replace("&sbquo;", ",");
+							target2 = row.IndexOf(",", target2) + 1;
 						}
 						else
 						{
-							string text3 = StringEx.SubstringJ(tex, target2, StringEx.Length(tex));
+							string text3 = StringEx.SubstringJ(row, target2, StringEx.Length(row));
 							tArray[counter++] = text3.Replace("&sbquo;", ",");
 							break;
 						}

@@ -24,9 +24,9 @@ namespace form
 		/// </summary>
 		public void DrawForms30To44(Graphics g)
 		{
-			// profit, fanGrowth and totalSyukka each hold one screen's computed total (profit, fan growth
-			// percent, total shipments). x and y are a reusable x/y anchor that each block
-			// sets again before use, so no value carries from one screen to another.
+			// profit, fanGrowth (in percent) and totalSyukka each hold one screen's computed total.
+			// x and y are a reusable anchor that each block sets again before use, so no value
+			// carries from one screen to another.
 			int profit;
 			int fanGrowth;
 			int totalSyukka;
