@@ -382,27 +382,27 @@ namespace form
 				// GameCrossTen 32 or more), and 4 whenever KaishaOffice >= 2, whatever
 				// KaishaDendou is. Example: KaishaOffice 2 with KaishaDendou 0 still gives rows
 				// 0–3.
-				int num = 2;
+				int rows = 2;
 				if (GameForm.KaishaDendou > 0)
 				{
-					num = 3;
+					rows = 3;
 				}
 				if (GameForm.KaishaOffice >= 2)
 				{
-					num = 4;
+					rows = 4;
 				}
 				if (GameForm.KeyFlag == 1)
 				{
 					GameForm.StatusY--;
 					if (GameForm.StatusY < 0)
 					{
-						GameForm.StatusY = num - 1;
+						GameForm.StatusY = rows - 1;
 					}
 				}
 				if (GameForm.KeyFlag == 3)
 				{
 					GameForm.StatusY++;
-					if (GameForm.StatusY > num - 1)
+					if (GameForm.StatusY > rows - 1)
 					{
 						GameForm.StatusY = 0;
 					}
@@ -552,16 +552,16 @@ namespace form
 					}
 					else if (GameForm.StatusY == 3)
 					{
-						// Row 3: num2 becomes 1 if any filled slot from 1 up holds a Syain whose
+						// Row 3: hasEngineer becomes 1 if any filled slot from 1 up holds a Syain whose
 						// SyainJobType is 6. The busy check is tested first, so a running project
 						// is reported even when no such Syain exists.
-						int num2 = 0;
+						int hasEngineer = 0;
 						int i = 1;
 						while (i < GameForm.KaishaZisyaMax)
 						{
 							if (GameForm.ZisyaSyain[i] >= 0 && GameForm.SyainJobType[GameForm.ZisyaSyain[i]] == 6)
 							{
-								num2 = 1;
+								hasEngineer = 1;
 							}
 							i++;
 						}
@@ -569,7 +569,7 @@ namespace form
 						{
 							apdat_.frmGame_.AddKaiwa(MyFormBase.LT("現在他のプロジェクトが進行しています。"), 0);
 						}
-						else if (num2 == 0)
+						else if (hasEngineer == 0)
 						{
 							apdat_.frmGame_.AddKaiwa(MyFormBase.LT("自社ハードを開発するには、|現役ハードエンジニアが最低一人必要です。"), 0);
 						}
@@ -952,18 +952,18 @@ namespace form
 						// times the same factor, all scaled by (100 + HousinHiyou)%. Example:
 						// Kaihatuhi 100, ZyanruHiyou 50, Keisu 200 (factor 2), NaiyoHiyou 30,
 						// NinkiNow 4: 100 + 100 + 100 = 300, and HousinHiyou 20 makes 360.
-						int num = 0;
-						num += GameForm.HardKaihatuhi[GameForm.KikakuHard];
-						num += GameForm.ZyanruHiyou[GameForm.KikakuZyanru] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100;
-						num += (GameForm.NaiyoHiyou[GameForm.KikakuNaiyo] + GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo] * 5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100;
-						num = num * (100 + GameForm.HousinHiyou[GameForm.KikakuHousin]) / 100;
+						int cost = 0;
+						cost += GameForm.HardKaihatuhi[GameForm.KikakuHard];
+						cost += GameForm.ZyanruHiyou[GameForm.KikakuZyanru] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100;
+						cost += (GameForm.NaiyoHiyou[GameForm.KikakuNaiyo] + GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo] * 5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100;
+						cost = cost * (100 + GameForm.HousinHiyou[GameForm.KikakuHousin]) / 100;
 						// A form 45 plan still on KikakuSeries -1 is refused before Shikin is
 						// checked, and the dialogue returns to form 45.
 						if (GameForm.ModeForm == 45 && GameForm.KikakuSeries == -1)
 						{
 							apdat_.frmGame_.AddKaiwa(MyFormBase.LT("何の続編を作るか決めて下さい。"), GameForm.ModeForm);
 						}
-						else if (GameForm.Shikin < num)
+						else if (GameForm.Shikin < cost)
 						{
 							// Caption 52 is a plain form 15 message that closes back to
 							// ModeFormBack; every branch here uses it when Shikin is below a cost.
@@ -977,8 +977,8 @@ namespace form
 							// keys of form 51 and form 19 page 5 can add it back. HoukouPointNow
 							// becomes HoukouPointMax minus the points already in HoukouPoint, so
 							// an earlier allocation carries over into form 51.
-							GameForm.KikakuHiyou = num;
-							GameForm.Shikin -= num;
+							GameForm.KikakuHiyou = cost;
+							GameForm.Shikin -= cost;
 							GameForm.HoukouPointNow = GameForm.HoukouPointMax;
 							for (int i = 0; i < GameForm.HoukouPoint.Length; i++)
 							{
@@ -1058,18 +1058,18 @@ namespace form
 									// sets FormTime to the offer's AnkenGetData plus Rndm(5). The
 									// dialogue ends on form 52, which adds that FormTime to
 									// KaishaData, so the value must survive until then.
-									int num = apdat_.frmGame_.Rndm(3);
+									int pick = apdat_.frmGame_.Rndm(3);
 									GameForm.FormTime = 0;
 									string text = string.Empty;
-									if (num == 0)
+									if (pick == 0)
 									{
 										text = MyFormBase.LT("ごくろうであった。|次からも頑張ってくれ。");
 									}
-									else if (num == 1)
+									else if (pick == 1)
 									{
 										text = MyFormBase.LT("ありがとうございました。|またよろしくお願いします!!");
 									}
-									else if (num == 2)
+									else if (pick == 2)
 									{
 										text = StringUtil.Replace(MyFormBase.LT("おお、さすが<0>ですね。出来栄えに満足しています。今後もよろしく。"), GameForm.KaishaName);
 									}
@@ -1310,40 +1310,40 @@ namespace form
 									{
 										GameForm.GameDexNinki += 100;
 									}
-									// num2 is piecewise linear in KaishaFanMax: 10→30 over 0–300,
+									// fanTimeido is piecewise linear in KaishaFanMax: 10→30 over 0–300,
 									// 30→50 over 300–1000, 50→70 to 2000, 70→100 to 3000, 100→130
 									// to 5000, then +50 per further 5000. Example: 1500 fans give
 									// 50 + 500 × 20 / 1000 = 60.
-									int num2 = 20;
+									int fanTimeido = 20;
 									if (GameForm.KaishaFanMax < 300)
 									{
-										num2 = 10 + GameForm.KaishaFanMax * 20 / 300;
+										fanTimeido = 10 + GameForm.KaishaFanMax * 20 / 300;
 									}
 									else if (GameForm.KaishaFanMax < 1000)
 									{
-										num2 = 30 + (GameForm.KaishaFanMax - 300) * 20 / 700;
+										fanTimeido = 30 + (GameForm.KaishaFanMax - 300) * 20 / 700;
 									}
 									else if (GameForm.KaishaFanMax < 2000)
 									{
-										num2 = 50 + (GameForm.KaishaFanMax - 1000) * 20 / 1000;
+										fanTimeido = 50 + (GameForm.KaishaFanMax - 1000) * 20 / 1000;
 									}
 									else if (GameForm.KaishaFanMax < 3000)
 									{
-										num2 = 70 + (GameForm.KaishaFanMax - 2000) * 30 / 1000;
+										fanTimeido = 70 + (GameForm.KaishaFanMax - 2000) * 30 / 1000;
 									}
 									else if (GameForm.KaishaFanMax < 5000)
 									{
-										num2 = 100 + (GameForm.KaishaFanMax - 3000) * 30 / 2000;
+										fanTimeido = 100 + (GameForm.KaishaFanMax - 3000) * 30 / 2000;
 									}
 									else
 									{
-										num2 = 130 + (GameForm.KaishaFanMax - 5000) * 50 / 5000;
+										fanTimeido = 130 + (GameForm.KaishaFanMax - 5000) * 50 / 5000;
 									}
 									// GameDexTimeido adds 10 × DexIndex and per-slot
 									// TaisyoZyusyoMax bonuses. Slots 0 and 1 give 10 each up to 5
 									// (60 beyond), slot 3 gives 15 each up to 5 (80 beyond), and
 									// slot 4 gives 15 each up to 3 (80 beyond). Slot 2 isn't read.
-									GameForm.GameDexTimeido = num2 + GameForm.DexIndex * 10;
+									GameForm.GameDexTimeido = fanTimeido + GameForm.DexIndex * 10;
 									if (GameForm.TaisyoZyusyoMax[0] <= 5)
 									{
 										GameForm.GameDexTimeido += GameForm.TaisyoZyusyoMax[0] * 10;
@@ -1435,21 +1435,21 @@ namespace form
 									// are walked as [i % 5][i / 5] (i 7 gives [2][1]). Each change
 									// is trimmed so GameZinko plus the change stays at most 999,
 									// and the changes are summed.
-									int num3 = 0;
+									int zinkoTotal = 0;
 									for (int i = 0; i < 10; i++)
 									{
 										if (GameForm.GameZinko[i % 5][i / 5] + GameForm.ZinkoHenka[i % 5][i / 5] > 999)
 										{
 											GameForm.ZinkoHenka[i % 5][i / 5] = 999 - GameForm.GameZinko[i % 5][i / 5];
 										}
-										num3 += GameForm.ZinkoHenka[i % 5][i / 5];
+										zinkoTotal += GameForm.ZinkoHenka[i % 5][i / 5];
 									}
 									// FormX is saved in FormPageX[16] so form 49 can restore the
 									// grid column. A zero total returns to form 16, after a
 									// one-time HelpTalk[14] dialogue. Otherwise form 49 plays the
 									// change and returns to form 16 through ZinkoBackForm.
 									GameForm.FormPageX[16] = GameForm.FormX;
-									if (num3 == 0)
+									if (zinkoTotal == 0)
 									{
 										if (GameForm.HelpTalk[14] == 0)
 										{
@@ -1566,70 +1566,70 @@ namespace form
 									// 0, 1M, 2M, 4M, 5M), 700 per KaishaFanMax, and the level
 									// terms below. Example: CPU 2, media 3 and 1000 fans give 2M +
 									// 4M + 4M + 0.7M = 10.7M before the level terms.
-									int num5 = 0;
-									long num6 = 2000000L;
+									int term = 0;
+									long total = 2000000L;
 									if (Config.PRINT)
 									{
-										apdat_.frmGame_.Print("基礎 " + num6);
+										apdat_.frmGame_.Print("基礎 " + total);
 									}
 									if (GameForm.KikakuCPU == 0)
 									{
-										num5 = 0;
+										term = 0;
 									}
 									else if (GameForm.KikakuCPU == 1)
 									{
-										num5 = 1500000;
+										term = 1500000;
 									}
 									else if (GameForm.KikakuCPU == 2)
 									{
-										num5 = 4000000;
+										term = 4000000;
 									}
 									else if (GameForm.KikakuCPU == 3)
 									{
-										num5 = 5000000;
+										term = 5000000;
 									}
-									num6 += num5;
+									total += term;
 									if (Config.PRINT)
 									{
-										apdat_.frmGame_.Print("CPU分 " + num5);
+										apdat_.frmGame_.Print("CPU分 " + term);
 									}
 									if (GameForm.KikakuMedia == 0)
 									{
-										num5 = 0;
+										term = 0;
 									}
 									else if (GameForm.KikakuMedia == 1)
 									{
-										num5 = 1000000;
+										term = 1000000;
 									}
 									else if (GameForm.KikakuMedia == 2)
 									{
-										num5 = 2000000;
+										term = 2000000;
 									}
 									else if (GameForm.KikakuMedia == 3)
 									{
-										num5 = 4000000;
+										term = 4000000;
 									}
 									else if (GameForm.KikakuMedia == 4)
 									{
-										num5 = 5000000;
+										term = 5000000;
 									}
-									num6 += num5;
+									total += term;
 									if (Config.PRINT)
 									{
-										apdat_.frmGame_.Print("メディア分 " + num5);
+										apdat_.frmGame_.Print("メディア分 " + term);
 									}
-									num5 = GameForm.KaishaFanMax * 700;
-									num6 += num5;
+									term = GameForm.KaishaFanMax * 700;
+									total += term;
 									if (Config.PRINT)
 									{
-										apdat_.frmGame_.Print("自社ファン分 " + num5);
+										apdat_.frmGame_.Print("自社ファン分 " + term);
 									}
-									int num7 = 0;
+									int sum = 0;
 									for (int i = 0; i < GameForm.ZyanruMax; i++)
 									{
 										if (GameForm.ZyanruEnabled[i] >= 2)
 										{
-											num7 += GameForm.ZyanruLevel[i];
+											sum += GameForm.ZyanruLevel[i];
 										}
 									}
 									// The Zyanru term sums ZyanruLevel over entries enabled at 2
@@ -1637,48 +1637,48 @@ namespace form
 									// multiplies by 100. Example: ZyanruMax 20 and sum 500 give
 									// 500 × 30000 / 1000 = 15000, so 1,500,000; at 50 each it
 									// reaches 3,000,000. The Naiyo term below works the same way.
-									num5 = num7 * 30000 / (GameForm.ZyanruMax * 50);
-									num5 *= 100;
-									num6 += num5;
+									term = sum * 30000 / (GameForm.ZyanruMax * 50);
+									term *= 100;
+									total += term;
 									if (Config.PRINT)
 									{
-										apdat_.frmGame_.Print("ジャンルレベル " + num5);
+										apdat_.frmGame_.Print("ジャンルレベル " + term);
 									}
-									num7 = 0;
+									sum = 0;
 									for (int i = 0; i < GameForm.NaiyoMax; i++)
 									{
 										if (GameForm.NaiyoEnabled[i] >= 2)
 										{
-											num7 += GameForm.NaiyoLevel[i];
+											sum += GameForm.NaiyoLevel[i];
 										}
 									}
-									num5 = num7 * 30000 / (GameForm.NaiyoMax * 50);
-									num5 *= 100;
-									num6 += num5;
+									term = sum * 30000 / (GameForm.NaiyoMax * 50);
+									term *= 100;
+									total += term;
 									if (Config.PRINT)
 									{
-										apdat_.frmGame_.Print("内容レベル " + num5);
+										apdat_.frmGame_.Print("内容レベル " + term);
 									}
 									// The Syain term sums all 8 SyainJobLevel values of filled
 									// slots 1–8. 320 is 8 × 8 × 5, so every level at 5 gives 30000
 									// × 100 = 3,000,000. Example: a sum of 160 gives 1,500,000.
-									num7 = 0;
+									sum = 0;
 									for (int i = 1; i < 9; i++)
 									{
 										if (GameForm.ZisyaSyain[i] >= 0)
 										{
 											for (int j = 0; j < 8; j++)
 											{
-												num7 += GameForm.SyainJobLevel[GameForm.ZisyaSyain[i]][j];
+												sum += GameForm.SyainJobLevel[GameForm.ZisyaSyain[i]][j];
 											}
 										}
 									}
-									num5 = num7 * 30000 / 320;
-									num5 *= 100;
-									num6 += num5;
+									term = sum * 30000 / 320;
+									term *= 100;
+									total += term;
 									if (Config.PRINT)
 									{
-										apdat_.frmGame_.Print("社員レベル " + num5);
+										apdat_.frmGame_.Print("社員レベル " + term);
 									}
 									// KikakuKeitai scales the total. Keitai 0 keeps it. Keitai 1
 									// cuts it to 60% while KaishaHardMax is 2 or less, leaves it
@@ -1686,18 +1686,18 @@ namespace form
 									// (80 + 2n)% otherwise.
 									if (GameForm.KikakuKeitai == 0)
 									{
-										num6 = num6 * 100L / 100L;
+										total = total * 100L / 100L;
 									}
 									else if (GameForm.KikakuKeitai == 1)
 									{
 										if (GameForm.KaishaHardMax <= 2)
 										{
-											num6 = num6 * 60L / 100L;
+											total = total * 60L / 100L;
 										}
 										else
 										{
-											num7 = GameForm.KaishaHardMax;
-											if (num7 > 6)
+											sum = GameForm.KaishaHardMax;
+											if (sum > 6)
 											{
 												// The month is (TimeDay / 4) mod 12 + 1, because
 												// TimeDay / 48 × 12 removes whole years of 48 units.
@@ -1705,11 +1705,11 @@ namespace form
 												// with n 8 the month-12 rule scales by 112%.
 												if (GameForm.TimeDay / 4 - GameForm.TimeDay / 48 * 12 + 1 == 12)
 												{
-													num6 = num6 * (80 + num7 * 4) / 100L;
+													total = total * (80 + sum * 4) / 100L;
 												}
 												else
 												{
-													num6 = num6 * (80 + num7 * 2) / 100L;
+													total = total * (80 + sum * 2) / 100L;
 												}
 											}
 										}
@@ -1717,7 +1717,7 @@ namespace form
 									// The long total is cast to int. MyHardBonus is total / 15000,
 									// and MyHardNinki and MyHardLong start 200 above it. Example:
 									// 12,000,000 gives bonus 800, and Ninki and Long 1000.
-									GameForm.MyHardMaxSyukka = (int)num6;
+									GameForm.MyHardMaxSyukka = (int)total;
 									if (Config.PRINT)
 									{
 										apdat_.frmGame_.Print("最大出荷数 " + GameForm.MyHardMaxSyukka / 10000 + "万台");
@@ -1901,7 +1901,7 @@ namespace form
 							// With KaikoMode 1, action 5 then completes the page 2 choice that
 							// found every slot filled.
 							apdat_.frmGame_.CallSyain(1, GameForm.SyainIndex, 0);
-							string[] array = new string[]
+							string[] farewells = new string[]
 							{
 								"…そうですか…残念ですが、明日から職探しをします。/さようなら。",
 								"いままで一生懸命働いてきたのに…/次の会社ではヒット作を作って見せます!!",
@@ -1909,7 +1909,7 @@ namespace form
 								"今までありがとうございました。とても楽しい職場でしたので、他の方々にもよろしくお伝えください。",
 								"大変お世話になりました…/残念ではありますが、私の役割が終わったのだと思います。/今後は１ファンとして発売されるゲームを遊んでいきたいと思います。"
 							};
-							apdat_.frmGame_.AddKaiwa(MyFormBase.LT(array[apdat_.frmGame_.Rndm(5)]), 0, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex]);
+							apdat_.frmGame_.AddKaiwa(MyFormBase.LT(farewells[apdat_.frmGame_.Rndm(5)]), 0, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex]);
 							if (GameForm.KaikoMode == 1)
 							{
 								GameForm.KaiwaNextAction = 5;
@@ -1921,18 +1921,18 @@ namespace form
 							// for HardIndex is at most Shikin, otherwise action 4. The dialogue
 							// returns to form 21, and HelpTalk[13] is marked.
 							GameForm.HelpTalk[13] = 1;
-							int num = 0;
+							int refused = 0;
 							string text = StringUtil.Replace(MyFormBase.LT("こんにちは、|この度は『<0>』のライセンス申請ありがとうございます。"), GameForm.HardName[GameForm.HardIndex]);
 							if (GameForm.HardLiceShikin[GameForm.HardIndex] > GameForm.Shikin)
 							{
 								text += MyFormBase.LT("/せっかくお越し頂いたのですが、当社では資本に余裕のあるゲーム会社だけ集める戦略ですので、もう少し成長させてから改めてお越しください。");
-								num = 1;
+								refused = 1;
 							}
 							else
 							{
 								text += MyFormBase.LT("/ふむふむ。資本力についても問題ないようですね。");
 							}
-							if (num == 0)
+							if (refused == 0)
 							{
 								text += MyFormBase.LT("/さっそくライセンスの許可と開発機材をお渡ししますので、/当社ハードの普及に貢献できるようなゲームソフトの開発をよろしくお願いします。|頑張ってくださいね!!");
 								GameForm.KaiwaNextAction = 1;
@@ -2070,7 +2070,7 @@ namespace form
 							apdat_.frmGame_.Calcu(-GameForm.BosyuHiyou[GameForm.BosyuIndex], 5);
 							GameForm.BosyuKetteiIndex = GameForm.BosyuIndex;
 							GameForm.BosyuKetteiDay = GameForm.BosyuDay[GameForm.BosyuKetteiIndex];
-							string[] array2 = new string[]
+							string[] bosyuTexts = new string[]
 							{
 								"さっそく私や社員の知り合いを当たってみます!!/良い人が見つかったらお知らせしますので、少々お待ち下さい。",
 								"本日からゲーム雑誌へ求人広告を掲載いたしました。/しばらくすると多数の応募があると思うので、楽しみにお待ち下さい。",
@@ -2079,7 +2079,7 @@ namespace form
 								"帝都ホテル鳳凰の間を会場にして、大々的に会社社説明会を行います。/いままでの作品なども入念に説明して、会社の魅力を説明してきます。/厳選された人材を紹介できると思いますので、期待してお待ちください。",
 								"これから飛行機に乗ってハリウッド中の協力を仰いで優秀な人材を探してきます!!/結果をまとめたら連絡しますので、それまでお待ち下さい。"
 							};
-							apdat_.frmGame_.AddKaiwa(MyFormBase.LT(array2[GameForm.BosyuKetteiIndex]), 0);
+							apdat_.frmGame_.AddKaiwa(MyFormBase.LT(bosyuTexts[GameForm.BosyuKetteiIndex]), 0);
 						}
 					}
 					else if (GameForm.FormPageNow == 7)
@@ -2111,10 +2111,10 @@ namespace form
 							// or 1, KikakuPara[5] gains (ZyanruNinkiNow + NaiyoNinkiNow) / 10, but
 							// only if the result stays under half that max, capped at 100.
 							// Example: Ninki 30 + 50 adds 8.
-							int num = GameForm.SendenKikakuTimeiUp[GameForm.SendenIndex];
+							int gain = GameForm.SendenKikakuTimeiUp[GameForm.SendenIndex];
 							if (GameForm.KikakuPara[6] < GameForm.SendenKikakuTimeiMax[GameForm.SendenIndex])
 							{
-								GameForm.KikakuPara[6] += num;
+								GameForm.KikakuPara[6] += gain;
 							}
 							if (GameForm.KikakuPara[6] > 100)
 							{
@@ -2122,10 +2122,10 @@ namespace form
 							}
 							if (GameForm.KikakuMode <= 1)
 							{
-								num = (GameForm.ZyanruNinkiNow[GameForm.KikakuZyanru] + GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo]) / 10;
-								if (GameForm.KikakuPara[5] + num < GameForm.SendenKikakuTimeiMax[GameForm.SendenIndex] / 2)
+								gain = (GameForm.ZyanruNinkiNow[GameForm.KikakuZyanru] + GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo]) / 10;
+								if (GameForm.KikakuPara[5] + gain < GameForm.SendenKikakuTimeiMax[GameForm.SendenIndex] / 2)
 								{
-									GameForm.KikakuPara[5] += num;
+									GameForm.KikakuPara[5] += gain;
 								}
 							}
 							if (GameForm.KikakuPara[5] > 100)
@@ -2562,15 +2562,15 @@ namespace form
 					{
 						if (GameForm.FormY == 0 || GameForm.FormY == 1)
 						{
-							int num = 0;
+							int staffCount = 0;
 							for (int i = 0; i < GameForm.KaishaZisyaMax; i++)
 							{
 								if (GameForm.ZisyaSyain[i] >= 0)
 								{
-									num++;
+									staffCount++;
 								}
 							}
-							if (num <= 2)
+							if (staffCount <= 2)
 							{
 								GameForm.ModeFormBack = GameForm.ModeForm;
 								GameForm.ModeForm = 15;
@@ -2886,52 +2886,52 @@ namespace form
 										"回目"
 									}));
 								}
-								int num = 0;
+								int point = 0;
 								if (GameForm.KikakuItemTimeP[GameForm.ItemPoint[GameForm.ItemIndex]] == 1)
 								{
-									num = GameForm.KikakuPara[4] / 2 + apdat_.frmGame_.Rndm(5);
+									point = GameForm.KikakuPara[4] / 2 + apdat_.frmGame_.Rndm(5);
 								}
 								else if (GameForm.KikakuItemTimeP[GameForm.ItemPoint[GameForm.ItemIndex]] == 2)
 								{
-									num = GameForm.KikakuPara[4] / 4 + apdat_.frmGame_.Rndm(3);
+									point = GameForm.KikakuPara[4] / 4 + apdat_.frmGame_.Rndm(3);
 								}
 								else if (GameForm.KikakuItemTimeP[GameForm.ItemPoint[GameForm.ItemIndex]] == 3)
 								{
-									num = 2 + apdat_.frmGame_.Rndm(3);
+									point = 2 + apdat_.frmGame_.Rndm(3);
 								}
-								if (GameForm.KikakuPara[4] < num)
+								if (GameForm.KikakuPara[4] < point)
 								{
-									num = GameForm.KikakuPara[4];
+									point = GameForm.KikakuPara[4];
 								}
-								GameForm.ChosenPoint = num;
+								GameForm.ChosenPoint = point;
 							}
 							else if (GameForm.ItemPoint[GameForm.ItemIndex] == 5)
 							{
-								int num = 0;
+								int flames = 0;
 								if (GameForm.KikakuItemTimeP[GameForm.ItemPoint[GameForm.ItemIndex]] == 1)
 								{
-									num = 2;
+									flames = 2;
 								}
 								else if (GameForm.KikakuItemTimeP[GameForm.ItemPoint[GameForm.ItemIndex]] == 2)
 								{
-									num = 1 + apdat_.frmGame_.Rndm(2);
+									flames = 1 + apdat_.frmGame_.Rndm(2);
 								}
 								else
 								{
-									num = apdat_.frmGame_.Rndm(2);
+									flames = apdat_.frmGame_.Rndm(2);
 								}
 								GameForm.ChosenPoint = 0;
-								for (int i = 0; i < num; i++)
+								for (int i = 0; i < flames; i++)
 								{
 									GameForm.ListMax = 0;
-									int num2 = 1;
-									while (num2 < GameForm.KaishaZisyaMax)
+									int slot = 1;
+									while (slot < GameForm.KaishaZisyaMax)
 									{
-										if (GameForm.ZisyaSyain[num2] > 0 && GameForm.ZisyaYoyakuHonou[num2] == 0)
+										if (GameForm.ZisyaSyain[slot] > 0 && GameForm.ZisyaYoyakuHonou[slot] == 0)
 										{
-											GameForm.List[GameForm.ListMax++] = num2;
+											GameForm.List[GameForm.ListMax++] = slot;
 										}
-										num2++;
+										slot++;
 									}
 									if (GameForm.ListMax > 0)
 									{
@@ -3110,13 +3110,13 @@ namespace form
 						}
 						else
 						{
-							int num = 0;
-							int[] array3 = new int[32];
+							int humanCount = 0;
+							int[] humans = new int[32];
 							for (int i = 0; i < GameForm.HumanMax; i++)
 							{
 								if (GameForm.HumanEnabled[i] > 0 && GameForm.HumanFukiTime[i] == 0 && GameForm.HumanSyurui[i] == 0 && GameForm.HumanStop[i] == 1 && GameForm.HumanNowPoint[i] >= 0 && GameForm.HumanNowPoint[i] <= 8 && GameForm.SyainPoint[GameForm.ZisyaSyain[GameForm.HumanZisya[i]]] > 0)
 								{
-									array3[num++] = i;
+									humans[humanCount++] = i;
 								}
 							}
 							for (int i = 0; i < 5; i++)
@@ -3141,10 +3141,10 @@ namespace form
 							{
 								GameForm.KumiKakoZyanruNaiyo[GameForm.ZyanruPoint[GameForm.KikakuZyanru]][GameForm.NaiyoPoint[GameForm.KikakuNaiyo]]++;
 								GameForm.KumiKakoZyanruNaiyo[GameForm.ZyanruPoint[GameForm.KikakuZyanru]][GameForm.NaiyoPoint[GameForm.KikakuNaiyo]] %= 99;
-								if (num > 0)
+								if (humanCount > 0)
 								{
-									int num3 = array3[apdat_.frmGame_.Rndm(num)];
-									apdat_.frmGame_.CallFuki(num3, 16, 40, 0, 1);
+									int human = humans[apdat_.frmGame_.Rndm(humanCount)];
+									apdat_.frmGame_.CallFuki(human, 16, 40, 0, 1);
 								}
 								GameForm.KaishaProjectMax++;
 								GameForm.Shikin += GameForm.KikakuHiyou;
@@ -3205,20 +3205,20 @@ namespace form
 								}
 								else
 								{
-									int num4 = apdat_.frmGame_.Rndm(4);
-									if (num4 == 0)
+									int pick = apdat_.frmGame_.Rndm(4);
+									if (pick == 0)
 									{
 										text = StringUtil.Replace(MyFormBase.LT("かしこまりました。|わたしが温めていたすばらしい<0>向けのゲームを作ります!!"), GameForm.ZyanruName[GameForm.KikakuZyanru]);
 									}
-									else if (num4 == 1)
+									else if (pick == 1)
 									{
 										text = StringUtil.Replace(MyFormBase.LT("<0>のゲームですね。今までにない新しいものになるよう頑張ります!!"), GameForm.NaiyoName[GameForm.KikakuNaiyo]);
 									}
-									else if (num4 == 2)
+									else if (pick == 2)
 									{
 										text = StringUtil.Replace(MyFormBase.LT("了解しました。|<0>といえば私の得意ｼﾞｬﾝﾙですので、お任せ下さい。"), GameForm.ZyanruName[GameForm.KikakuZyanru]);
 									}
-									else if (num4 == 3)
+									else if (pick == 3)
 									{
 										text = StringUtil.Replace(MyFormBase.LT("なるほど、|<0>のゲームですね…。|はい、きっと面白いものを考えてみせます!!"), GameForm.ZyanruName[GameForm.KikakuZyanru]);
 									}
@@ -3243,17 +3243,17 @@ namespace form
 								}
 								else if (GameForm.SyainSyurui[GameForm.SyainIndex] == 0)
 								{
-									int num4 = apdat_.frmGame_.Rndm(3);
-									if (num4 == 0)
+									int pick = apdat_.frmGame_.Rndm(3);
+									if (pick == 0)
 									{
-										string text2 = GameForm.KaishaName + "\t" + GameForm.NaiyoName[GameForm.KikakuNaiyo];
-										text = StringUtil.Replace(MyFormBase.LT("あら、ついにこの日が来ましたか!!<0>発展のために『<1>』の絵を頑張ります。"), text2);
+										string names = GameForm.KaishaName + "\t" + GameForm.NaiyoName[GameForm.KikakuNaiyo];
+										text = StringUtil.Replace(MyFormBase.LT("あら、ついにこの日が来ましたか!!<0>発展のために『<1>』の絵を頑張ります。"), names);
 									}
-									else if (num4 == 1)
+									else if (pick == 1)
 									{
 										text = StringUtil.Replace(MyFormBase.LT("『<0>』のゲームですね、これは面白そうだ!!/気合いを入れて描きますのでお楽しみに。"), GameForm.NaiyoName[GameForm.KikakuNaiyo]);
 									}
-									else if (num4 == 2)
+									else if (pick == 2)
 									{
 										text = StringUtil.Replace(MyFormBase.LT("ゲーム内容は『<0>』ですか…売れるかわかりませんけど、仕事なので描きます。"), GameForm.NaiyoName[GameForm.KikakuNaiyo]);
 									}
@@ -3700,15 +3700,15 @@ namespace form
 						GameForm.EventActionMode = 0;
 						GameForm.EventYesNo = -1;
 						GameForm.EventHyouzyou = 0;
-						int num5 = 0;
+						int changed = 0;
 						for (int i = 0; i < 10; i++)
 						{
 							if (GameForm.ZinkoHenka[i % 5][i / 5] != 0)
 							{
-								num5 = 1;
+								changed = 1;
 							}
 						}
-						if (num5 == 1)
+						if (changed == 1)
 						{
 							GameForm.FormTime = 0;
 							GameForm.ZinkoBackForm = GameForm.ModeForm;
@@ -4212,9 +4212,9 @@ namespace form
 						GameForm.DeskSaki = 1 - GameForm.StatusX + GameForm.StatusY * 2;
 						if (GameForm.DeskMoto != GameForm.DeskSaki)
 						{
-							int num = GameForm.DeskSyain[GameForm.List[GameForm.DeskMoto]];
+							int syain = GameForm.DeskSyain[GameForm.List[GameForm.DeskMoto]];
 							GameForm.DeskSyain[GameForm.List[GameForm.DeskMoto]] = GameForm.DeskSyain[GameForm.List[GameForm.DeskSaki]];
-							GameForm.DeskSyain[GameForm.List[GameForm.DeskSaki]] = num;
+							GameForm.DeskSyain[GameForm.List[GameForm.DeskSaki]] = syain;
 							if (GameForm.DeskSyain[GameForm.List[GameForm.DeskMoto]] >= 0)
 							{
 								GameForm.SyainMyDesk[GameForm.DeskSyain[GameForm.List[GameForm.DeskMoto]]] = GameForm.List[GameForm.DeskMoto];
@@ -4261,21 +4261,21 @@ namespace form
 					GameForm.NewsNextMode = 0;
 					GameForm.KaiwaPage = 0;
 					GameForm.KeyTime = -999;
-					int num5 = 0;
-					int num6 = 0;
+					int changed = 0;
+					int zinkoTotal = 0;
 					for (int i = 0; i < 10; i++)
 					{
 						if (GameForm.ZinkoHenka[i % 5][i / 5] != 0)
 						{
-							num6 += GameForm.ZinkoHenka[i % 5][i / 5];
-							num5 = 1;
+							zinkoTotal += GameForm.ZinkoHenka[i % 5][i / 5];
+							changed = 1;
 						}
 					}
-					if (num5 == 1)
+					if (changed == 1)
 					{
 						if (GameForm.HenkaMode == 0)
 						{
-							if (num6 < 0)
+							if (zinkoTotal < 0)
 							{
 								apdat_.frmGame_.SoundPlay(1, 2);
 								GameForm.EventGraphic = 1;
@@ -4290,7 +4290,7 @@ namespace form
 						}
 						else if (GameForm.HenkaMode == 1)
 						{
-							if (num6 < 0)
+							if (zinkoTotal < 0)
 							{
 								apdat_.frmGame_.SoundPlay(1, 2);
 								GameForm.EventGraphic = 1;
@@ -4353,12 +4353,12 @@ namespace form
 					GameForm.ItemIndex = GameForm.List[GameForm.StatusX];
 					if (GameForm.FormPageNow == 0)
 					{
-						int num7 = 0;
+						int busy = 0;
 						if (GameForm.KikakuSigotoNow > 0)
 						{
-							num7++;
+							busy++;
 						}
-						if (GameForm.ItemDevMode[GameForm.ItemIndex] == 1 && num7 == 0)
+						if (GameForm.ItemDevMode[GameForm.ItemIndex] == 1 && busy == 0)
 						{
 							apdat_.frmGame_.AddKaiwa(MyFormBase.LT("開発中のゲームがありません。"), 40);
 						}
@@ -4366,52 +4366,52 @@ namespace form
 						{
 							if ((GameForm.ItemPoint[GameForm.ItemIndex] >= 0 && GameForm.ItemPoint[GameForm.ItemIndex] <= 5) || GameForm.ItemPoint[GameForm.ItemIndex] == 7)
 							{
-								int num9 = 0;
+								int reason = 0;
 								if (GameForm.ItemPoint[GameForm.ItemIndex] <= 5 && GameForm.KaishaData < apdat_.frmGame_.CallItemData(GameForm.ItemIndex))
 								{
-									num9 = 1;
+									reason = 1;
 								}
 								if (GameForm.KikakuMode == 5)
 								{
 									if (GameForm.ItemPoint[GameForm.ItemIndex] <= 3 && GameForm.KikakuPara[GameForm.ItemPoint[GameForm.ItemIndex]] >= GameForm.ZyuchuPara[GameForm.KikakuZyuchu][GameForm.ItemPoint[GameForm.ItemIndex]])
 									{
-										num9 = 2;
+										reason = 2;
 									}
 									if (GameForm.ItemPoint[GameForm.ItemIndex] == 4)
 									{
-										num9 = 2;
+										reason = 2;
 									}
 								}
 								else if (GameForm.KikakuMode == 7 || GameForm.KikakuMode == 8)
 								{
 									if (GameForm.ItemPoint[GameForm.ItemIndex] <= 3 && GameForm.KikakuPara[GameForm.ItemPoint[GameForm.ItemIndex]] >= GameForm.KikakuNewHardPara[GameForm.ItemPoint[GameForm.ItemIndex]])
 									{
-										num9 = 2;
+										reason = 2;
 									}
 									if (GameForm.ItemPoint[GameForm.ItemIndex] == 4)
 									{
-										num9 = 2;
+										reason = 2;
 									}
 								}
-								if (num9 == 1)
+								if (reason == 1)
 								{
 									apdat_.frmGame_.AddKaiwa(MyFormBase.LT("研究データが足りません…"), GameForm.ModeForm);
 								}
-								else if (num9 == 2)
+								else if (reason == 2)
 								{
 									apdat_.frmGame_.AddKaiwa(MyFormBase.LT("現在使用しても効果はありません。"), GameForm.ModeForm);
 								}
 								else
 								{
 									GameForm.KoyoListMax = 0;
-									int num10 = 1;
-									while (num10 < GameForm.KaishaZisyaMax)
+									int slot = 1;
+									while (slot < GameForm.KaishaZisyaMax)
 									{
-										if (GameForm.ZisyaSyain[num10] >= 0)
+										if (GameForm.ZisyaSyain[slot] >= 0)
 										{
-											GameForm.KoyoList[GameForm.KoyoListMax++] = GameForm.ZisyaSyain[num10];
+											GameForm.KoyoList[GameForm.KoyoListMax++] = GameForm.ZisyaSyain[slot];
 										}
-										num10++;
+										slot++;
 									}
 									GameForm.FormStatusX[40] = GameForm.StatusX;
 									GameForm.FormPageY[40] = GameForm.FormY;
@@ -4670,31 +4670,31 @@ namespace form
 							{
 								GameForm.ChosenSuccessOK = 0;
 							}
-							int num = 0;
+							int skill = 0;
 							if (GameForm.ChosenMode == 0)
 							{
-								num = apdat_.frmGame_.ParaData(GameForm.SyainIndex, 0) * 66 / 100 + apdat_.frmGame_.ParaData(GameForm.SyainIndex, 1) * 33 / 100;
+								skill = apdat_.frmGame_.ParaData(GameForm.SyainIndex, 0) * 66 / 100 + apdat_.frmGame_.ParaData(GameForm.SyainIndex, 1) * 33 / 100;
 							}
 							else if (GameForm.ChosenMode == 1)
 							{
-								num = apdat_.frmGame_.ParaData(GameForm.SyainIndex, 0) * 33 / 100 + apdat_.frmGame_.ParaData(GameForm.SyainIndex, 1) * 66 / 100;
+								skill = apdat_.frmGame_.ParaData(GameForm.SyainIndex, 0) * 33 / 100 + apdat_.frmGame_.ParaData(GameForm.SyainIndex, 1) * 66 / 100;
 							}
 							else if (GameForm.ChosenMode == 2)
 							{
-								num = apdat_.frmGame_.ParaData(GameForm.SyainIndex, 2) * 80 / 100 + apdat_.frmGame_.ParaData(GameForm.SyainIndex, 0) * 20 / 100;
+								skill = apdat_.frmGame_.ParaData(GameForm.SyainIndex, 2) * 80 / 100 + apdat_.frmGame_.ParaData(GameForm.SyainIndex, 0) * 20 / 100;
 							}
 							else if (GameForm.ChosenMode == 3)
 							{
-								num = apdat_.frmGame_.ParaData(GameForm.SyainIndex, 3) * 80 / 100 + apdat_.frmGame_.ParaData(GameForm.SyainIndex, 1) * 20 / 100;
+								skill = apdat_.frmGame_.ParaData(GameForm.SyainIndex, 3) * 80 / 100 + apdat_.frmGame_.ParaData(GameForm.SyainIndex, 1) * 20 / 100;
 							}
 							GameForm.ChosenPoint = 0;
-							if (num >= 100)
+							if (skill >= 100)
 							{
 								GameForm.ChosenPoint += 20;
 							}
 							else
 							{
-								GameForm.ChosenPoint += num / 5;
+								GameForm.ChosenPoint += skill / 5;
 							}
 							GameForm.ChosenPoint += GameForm.KikakuPara[GameForm.ChosenMode] / 10;
 							if (GameForm.ChosenData >= 40)
@@ -4781,8 +4781,8 @@ namespace form
 								string text = StringUtil.Replace(MyFormBase.LT("<0>アップの挑戦は|失敗に終わりました。|"), GameForm.ParaName[GameForm.ChosenMode]);
 								if (GameForm.ChosenPoint > 0)
 								{
-									string text2 = GameForm.ParaName[GameForm.ChosenMode] + "\t" + GameForm.ChosenPoint;
-									GameForm.GaichuComment = StringUtil.Replace(MyFormBase.LT("<0>が <1>減りました…"), text2);
+									string values = GameForm.ParaName[GameForm.ChosenMode] + "\t" + GameForm.ChosenPoint;
+									GameForm.GaichuComment = StringUtil.Replace(MyFormBase.LT("<0>が <1>減りました…"), values);
 								}
 								apdat_.frmGame_.AddKaiwa(text, 0, 0, 16, 3);
 								GameForm.EventGraphic = 1 - GameForm.ChosenSuccessOK;
@@ -4796,8 +4796,8 @@ namespace form
 								string text = StringUtil.Replace(MyFormBase.LT("<0>アップの挑戦は|失敗に終わりました。|"), GameForm.ParaName[GameForm.ChosenMode]);
 								if (GameForm.ChosenPoint > 0)
 								{
-									string text2 = GameForm.ParaName[GameForm.ChosenMode] + "\t" + GameForm.ChosenPoint;
-									GameForm.GaichuComment = StringUtil.Replace(MyFormBase.LT("<0>が <1>減りました…"), text2);
+									string values = GameForm.ParaName[GameForm.ChosenMode] + "\t" + GameForm.ChosenPoint;
+									GameForm.GaichuComment = StringUtil.Replace(MyFormBase.LT("<0>が <1>減りました…"), values);
 								}
 								apdat_.frmGame_.AddKaiwa(text, 0, 0, 16, 3);
 								GameForm.EventGraphic = 1 - GameForm.ChosenSuccessOK;
@@ -4840,8 +4840,8 @@ namespace form
 								else
 								{
 									GameForm.GaichuFuki = 40;
-									string text2 = GameForm.ParaName[GameForm.ChosenMode] + "\t" + GameForm.ChosenPoint;
-									GameForm.GaichuComment = StringUtil.Replace(MyFormBase.LT("<0>が <1>ｱｯﾌﾟしました!!"), text2);
+									string values = GameForm.ParaName[GameForm.ChosenMode] + "\t" + GameForm.ChosenPoint;
+									GameForm.GaichuComment = StringUtil.Replace(MyFormBase.LT("<0>が <1>ｱｯﾌﾟしました!!"), values);
 								}
 							}
 							else if (GameForm.ChosenPoint == 0)
@@ -4962,13 +4962,13 @@ namespace form
 										}
 									}
 								}
-								string[] array4 = new string[]
+								string[] apologies = new string[]
 								{
 									"わたしは悪くありません。|わたしの腕が悪いんです…||ごめんなさい。",
 									"もうちょっとだったのですが…|力不足だったようです。ご迷惑をおかけしてごめんなさい…",
 									"す、すみませんでした!!|この後頑張って挽回したいと思います。"
 								};
-								text = MyFormBase.LT(array4[apdat_.frmGame_.Rndm(3)]);
+								text = MyFormBase.LT(apologies[apdat_.frmGame_.Rndm(3)]);
 							}
 							apdat_.frmGame_.AddKaiwa(text, 0, 1, 14, 4, GameForm.SyainName[GameForm.SyainIndex], GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex]);
 						}
@@ -5135,7 +5135,7 @@ namespace form
 							GameForm.LevelSuperUp = 0;
 							apdat_.frmGame_.Calcu(-GameForm.EduHiyou[GameForm.EduIndex], 6);
 							GameForm.ModeFormZenkai = -1;
-							int num4 = apdat_.frmGame_.Rndm(100);
+							int roll = apdat_.frmGame_.Rndm(100);
 							GameForm.EventCall[18]++;
 							if (GameForm.EduNewNaiyo.Equals(string.Empty) && GameForm.EduPoint[GameForm.EduIndex] != 8 && (apdat_.frmGame_.Rndm(GameForm.EduSuperRnd[GameForm.EduIndex]) == 0 || GameForm.EventCall[18] == 3) && GameForm.SyainSuperMax[GameForm.SyainIndex] > 0)
 							{
@@ -5148,30 +5148,30 @@ namespace form
 							}
 							for (int i = 0; i < 4; i++)
 							{
-								int num12 = 0;
+								int plus = 0;
 								if (GameForm.EduPoint[GameForm.EduIndex] == 8)
 								{
-									if (num4 <= 30)
+									if (roll <= 30)
 									{
-										num12 = -GameForm.EduPlus[GameForm.EduIndex][i] * 3;
+										plus = -GameForm.EduPlus[GameForm.EduIndex][i] * 3;
 									}
 								}
 								else if (GameForm.LevelSuperUp == 0)
 								{
 									if (GameForm.SyainEduPara[GameForm.SyainIndex][i] < GameForm.EduPMax[GameForm.EduIndex][i])
 									{
-										num12 = GameForm.EduPlus[GameForm.EduIndex][i];
+										plus = GameForm.EduPlus[GameForm.EduIndex][i];
 									}
 								}
 								else
 								{
-									num12 = GameForm.EduPlus[GameForm.EduIndex][i] * 3;
+									plus = GameForm.EduPlus[GameForm.EduIndex][i] * 3;
 								}
-								if (num12 + GameForm.SyainEduPara[GameForm.SyainIndex][i] > 999)
+								if (plus + GameForm.SyainEduPara[GameForm.SyainIndex][i] > 999)
 								{
-									num12 = 999 - GameForm.SyainEduPara[GameForm.SyainIndex][i];
+									plus = 999 - GameForm.SyainEduPara[GameForm.SyainIndex][i];
 								}
-								GameForm.LevelUpData[i] = apdat_.frmGame_.ParaData(GameForm.SyainIndex, i, GameForm.SyainJobType[GameForm.SyainIndex], 0, num12) - apdat_.frmGame_.ParaData(GameForm.SyainIndex, i, GameForm.SyainJobType[GameForm.SyainIndex]);
+								GameForm.LevelUpData[i] = apdat_.frmGame_.ParaData(GameForm.SyainIndex, i, GameForm.SyainJobType[GameForm.SyainIndex], 0, plus) - apdat_.frmGame_.ParaData(GameForm.SyainIndex, i, GameForm.SyainJobType[GameForm.SyainIndex]);
 							}
 							GameForm.FormPageNow = 1;
 							GameForm.FormTime = 0;
@@ -5392,7 +5392,7 @@ namespace form
 							}
 							else
 							{
-								string text2 = string.Concat(new object[]
+								string values = string.Concat(new object[]
 								{
 									GameForm.GameMax + 1,
 									"\t",
@@ -5400,12 +5400,12 @@ namespace form
 									"\t",
 									GameForm.ZyanruName[GameForm.KikakuZyanru]
 								});
-								text = StringUtil.Replace(MyFormBase.LT("<0>作目は『<1>』で『<2>』の開発ですね。企画は誰にやってもらいましょう。"), text2);
+								text = StringUtil.Replace(MyFormBase.LT("<0>作目は『<1>』で『<2>』の開発ですね。企画は誰にやってもらいましょう。"), values);
 							}
 						}
 						else
 						{
-							string text2 = string.Concat(new object[]
+							string values = string.Concat(new object[]
 							{
 								GameForm.GameTitle[GameForm.KikakuSeries],
 								"\t",
@@ -5413,7 +5413,7 @@ namespace form
 								"\t",
 								GameForm.ZyanruName[GameForm.KikakuZyanru]
 							});
-							text = StringUtil.Replace(MyFormBase.LT("ついに<0>の続編として、『<1>』で『<2>』の開発ですね!!/今回の続編で殿堂入りしない場合は、このシリーズが作れなくなってしまうので、慎重に開発しましょう。/企画は誰にやってもらいましょうか。"), text2);
+							text = StringUtil.Replace(MyFormBase.LT("ついに<0>の続編として、『<1>』で『<2>』の開発ですね!!/今回の続編で殿堂入りしない場合は、このシリーズが作れなくなってしまうので、慎重に開発しましょう。/企画は誰にやってもらいましょうか。"), values);
 						}
 						apdat_.frmGame_.AddKaiwa(text, 0);
 						GameForm.KaiwaNextAction = 2;
@@ -5475,12 +5475,12 @@ namespace form
 				{
 					if (GameForm.StatusY <= 2)
 					{
-						int num = 0;
+						int engineers = 0;
 						for (int i = 1; i < GameForm.KaishaZisyaMax; i++)
 						{
 							if (GameForm.ZisyaSyain[i] >= 0 && GameForm.SyainJobType[GameForm.ZisyaSyain[i]] == 6)
 							{
-								num++;
+								engineers++;
 							}
 						}
 						GameForm.FormPageNow = 8 + GameForm.StatusY;
@@ -5490,7 +5490,7 @@ namespace form
 							GameForm.StatusY = 0;
 							for (int i = 0; i < GameForm.CPUMax; i++)
 							{
-								if (i <= 2 || (i == 3 && num >= 4))
+								if (i <= 2 || (i == 3 && engineers >= 4))
 								{
 									if (GameForm.KikakuCPU == i)
 									{
@@ -5505,7 +5505,7 @@ namespace form
 							GameForm.StatusY = 0;
 							for (int i = 0; i < GameForm.MediaMax; i++)
 							{
-								if (i <= 3 || (i == 4 && num >= 6))
+								if (i <= 3 || (i == 4 && engineers >= 6))
 								{
 									if (GameForm.KikakuMedia == i)
 									{
@@ -5876,11 +5876,11 @@ namespace form
 						}
 						if (GameForm.DebugStatusY == 7)
 						{
-							int num4 = 7;
+							int zougakuCount = 7;
 							if (GameForm.KeyFlag == 2)
 							{
 								GameForm.DebugZougakuX++;
-								if (GameForm.DebugZougakuX > num4 - 1)
+								if (GameForm.DebugZougakuX > zougakuCount - 1)
 								{
 									GameForm.DebugZougakuX = 0;
 								}
@@ -5890,17 +5890,17 @@ namespace form
 								GameForm.DebugZougakuX--;
 								if (GameForm.DebugZougakuX < 0)
 								{
-									GameForm.DebugZougakuX = num4 - 1;
+									GameForm.DebugZougakuX = zougakuCount - 1;
 								}
 							}
 						}
 						if (GameForm.DebugStatusY == 9)
 						{
-							int num13 = 17;
+							int eventCount = 17;
 							if (GameForm.KeyFlag == 2)
 							{
 								GameForm.DebugEventX++;
-								if (GameForm.DebugEventX > num13 - 1)
+								if (GameForm.DebugEventX > eventCount - 1)
 								{
 									GameForm.DebugEventX = 0;
 								}
@@ -5910,7 +5910,7 @@ namespace form
 								GameForm.DebugEventX--;
 								if (GameForm.DebugEventX < 0)
 								{
-									GameForm.DebugEventX = num13 - 1;
+									GameForm.DebugEventX = eventCount - 1;
 								}
 							}
 						}
@@ -6046,12 +6046,12 @@ namespace form
 							}
 							if (GameForm.DebugStatusY == 9)
 							{
-								int num15 = 0;
+								int game = 0;
 								for (int i = 0; i < GameForm.GameEnabled.Length; i++)
 								{
 									if (GameForm.GameEnabled[i] == 2)
 									{
-										num15 = i;
+										game = i;
 										break;
 									}
 								}
@@ -6080,18 +6080,18 @@ namespace form
 								}
 								else if (GameForm.DebugEventX == 3)
 								{
-									int num16 = -1;
+									int human = -1;
 									for (int i = 1; i < GameForm.KaishaZisyaMax; i++)
 									{
 										if (GameForm.ZisyaSyain[i] > 0)
 										{
-											num16 = GameForm.SyainHuman[GameForm.ZisyaSyain[i]];
+											human = GameForm.SyainHuman[GameForm.ZisyaSyain[i]];
 											break;
 										}
 									}
-									if (num16 >= 0)
+									if (human >= 0)
 									{
-										apdat_.frmGame_.AddEvent(5, num16, 0);
+										apdat_.frmGame_.AddEvent(5, human, 0);
 									}
 									GameForm.ModeForm = 0;
 								}
@@ -6123,12 +6123,12 @@ namespace form
 								}
 								else if (GameForm.DebugEventX == 9 || GameForm.DebugEventX == 10)
 								{
-									apdat_.frmGame_.AddEvent(18, GameForm.DebugEventX - 9, num15);
+									apdat_.frmGame_.AddEvent(18, GameForm.DebugEventX - 9, game);
 									GameForm.ModeForm = 0;
 								}
 								else if (GameForm.DebugEventX == 11)
 								{
-									apdat_.frmGame_.AddEvent(19, 3, num15);
+									apdat_.frmGame_.AddEvent(19, 3, game);
 									GameForm.ModeForm = 0;
 								}
 								else if (GameForm.DebugEventX == 12)
