@@ -112,42 +112,42 @@ namespace form
 		{
 			int s = HumanSyain[h];
 			int index;
-			int num;
+			int amount;
 			int mode = 1;
 			int r = Rndm(8);
 			if (KikakuMode == 1)
 			{
-				num = 1 + ParaData(s, 0) / 20;
-				if (num > KikakuPara[4])
+				amount = 1 + ParaData(s, 0) / 20;
+				if (amount > KikakuPara[4])
 				{
-					num = KikakuPara[4];
+					amount = KikakuPara[4];
 				}
-				if (num <= 0)
+				if (amount <= 0)
 				{
 					return;
 				}
 				index = 5;
-				KikakuPara[4] -= num;
+				KikakuPara[4] -= amount;
 				ParaTime[4][0] = 1;
-				WorkData(num);
+				WorkData(amount);
 			}
 			else if (r == 0)
 			{
-				num = 1 + Rndm(2);
+				amount = 1 + Rndm(2);
 				// The stamina drink's "more research data for a while" (EventCall[25]) doubles the next 5 such balls.
 				if (EventCall[25] > 0)
 				{
 					EventCall[25]--;
-					num *= 2;
+					amount *= 2;
 				}
 				index = 6;
-				WorkData(num);
+				WorkData(amount);
 			}
 			else if (r == 1 && KikakuMode == 0)
 			{
-				num = 1 + Rndm(2);
+				amount = 1 + Rndm(2);
 				index = 4;
-				KikakuPara[4] = System.Math.Min(999, KikakuPara[4] + num);
+				KikakuPara[4] = System.Math.Min(999, KikakuPara[4] + amount);
 				ParaTime[4][0] = 1;
 			}
 			else
@@ -167,23 +167,23 @@ namespace form
 				}
 				index = paras[Rndm(open)];
 				// A tenth of the member's stat, 80-120%; a reserved flame (ZisyaYoyakuHonou) triples it.
-				num = ParaData(s, index) * (80 + Rndm(41)) / 1000;
-				if (num < 1)
+				amount = ParaData(s, index) * (80 + Rndm(41)) / 1000;
+				if (amount < 1)
 				{
-					num = 1;
+					amount = 1;
 				}
 				if (HumanZisya[h] >= 0 && ZisyaYoyakuHonou[HumanZisya[h]] == 1)
 				{
 					ZisyaYoyakuHonou[HumanZisya[h]] = 0;
-					num *= 3;
+					amount *= 3;
 					mode = 2;
 				}
-				num = System.Math.Min(System.Math.Min(num, 99), WorkOpen(index));
-				KikakuPara[index] += num;
+				amount = System.Math.Min(System.Math.Min(amount, 99), WorkOpen(index));
+				KikakuPara[index] += amount;
 				ParaTime[index][0] = 1;
 			}
 			HumanBallIndex[h] = index;
-			HumanBallNumber[h] = num;
+			HumanBallNumber[h] = amount;
 			HumanBallMode[h] = mode;
 			HumanBallTime[h] = 1;
 		}
@@ -204,9 +204,9 @@ namespace form
 		}
 
 		// Research data, at most 999 as form 52 keeps it.
-		private void WorkData(int num)
+		private void WorkData(int amount)
 		{
-			KaishaData = System.Math.Min(999, KaishaData + num);
+			KaishaData = System.Math.Min(999, KaishaData + amount);
 			ParaTime[6][0] = 1;
 		}
 

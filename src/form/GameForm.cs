@@ -32,8 +32,8 @@ public partial class GameForm : MyFormBase
 
 		pushIntro_ = false;
 
-		bool flag = !kairo.unity.native.KairoPlugin.CheckNotification();
-		if (flag) {
+		bool notificationsOff = !kairo.unity.native.KairoPlugin.CheckNotification();
+		if (notificationsOff) {
 			if(apdat_.sysSave_.ints[2]==0) {
 				pushIntro_ = true;
 			}
@@ -164,16 +164,16 @@ public partial class GameForm : MyFormBase
 		int frameCnt = 1;
 		errFunc_ = 1;
 		errLine_ = 0;
-		bool flag = touchSkip_;
+		bool skip = touchSkip_;
 		touchSkip_ = false;
-		if (flag != false) {
+		if (skip != false) {
 			frameCnt = 20;
 		}
 		for (int frameCount = 0; frameCount < frameCnt; frameCount++) {
 			if (frameCount != 0 && Active() == false) {
 				continue;
 			}
-			_update(frameCount, flag);
+			_update(frameCount, skip);
 		}
 		errFunc_ = -1;
 

@@ -996,29 +996,28 @@ namespace form
             { // マップスクロールモードじゃない
                 GameForm.KeyTime++;
 
-                int flag = 0;
-                int flag2 = 0;
+                int run = 0;
 
-                if ((((GameForm.KeyTime)) == (((1)))))
+                if (GameForm.KeyTime == 1)
                 {
-                    flag2 = 1;
+                    run = 1;
                 }
 
-                if ((((GameForm.KeyTime)) >= (((10))))
-                && (((GameForm.KeyFlag)) != (((5))))
-                && (((GameForm.KeyFlag)) != (((6))))
-                && (((GameForm.KeyFlag)) != (((7)))))
+                if (GameForm.KeyTime >= 10
+                && GameForm.KeyFlag != 5
+                && GameForm.KeyFlag != 6
+                && GameForm.KeyFlag != 7)
                 {
-                    flag2 = 1;
+                    run = 1;
                 }
 
-                if ((((flag2)) == (((1)))))
+                if (run == 1)
                 {
                     GameForm.KeyRunOK++;
                     SubKeyEvent();
                 }
 
-                if (((GameForm.KeyPress) <= (((0)))) && (((GameForm.KeyRunOK)) > (((0)))))
+                if (GameForm.KeyPress <= 0 && GameForm.KeyRunOK > 0)
                 {
 
                     GameForm.KeyFlag = 0;

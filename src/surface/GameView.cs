@@ -189,10 +189,10 @@ namespace surface {
 			case 12:
 				// A scroll bar: options are the list length and the rows shown; the top row follows the touch.
 				if (a.option != null && a.option.values != null && a.option.values.Length >= 2 && a.h > 0) {
-					int num = a.option.values[0];
+					int count = a.option.values[0];
 					int shown = a.option.values[1];
-					int row = (y - a.y) * num / a.h - shown / 2;
-					target.SetTouchValue(a.value, System.Math.Max(0, System.Math.Min(row, num - shown)));
+					int row = (y - a.y) * count / a.h - shown / 2;
+					target.SetTouchValue(a.value, System.Math.Max(0, System.Math.Min(row, count - shown)));
 				}
 				break;
 			case 14:
