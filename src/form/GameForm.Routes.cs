@@ -3,8 +3,8 @@ public partial class GameForm : MyFormBase
 {
     public void NextPoint(int t)
     {
-        int num = HumanGoalPoint[t];
-        if (HumanNowPoint[t] == num)
+        int goal = HumanGoalPoint[t];
+        if (HumanNowPoint[t] == goal)
         {
             if (this.Distan(HumanX[t], HumanY[t], HumanPX[t], HumanPY[t]) <= HumanWidthDistan)
             {
@@ -27,11 +27,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 1)
             {
-                if (num == 10)
+                if (goal == 10)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 3 || num == 100)
+                else if (goal == 3 || goal == 100)
                 {
                     HumanNowPoint[t] = 54;
                 }
@@ -42,15 +42,15 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 2)
             {
-                if (num == 10)
+                if (goal == 10)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 0)
+                else if (goal == 0)
                 {
                     HumanNowPoint[t] = 60;
                 }
-                else if (num == 2 || num == 4 || num == 100)
+                else if (goal == 2 || goal == 4 || goal == 100)
                 {
                     HumanNowPoint[t] = 52;
                 }
@@ -61,13 +61,13 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 3)
             {
-                if (num == 100)
+                if (goal == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 0:
                         case 1:
@@ -82,11 +82,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 4)
             {
-                if (num == 100)
+                if (goal == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
-                else if (num == 3)
+                else if (goal == 3)
                 {
                     HumanNowPoint[t] = 57;
                 }
@@ -97,11 +97,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 10)
             {
-                if (num == 1 || num == 2)
+                if (goal == 1 || goal == 2)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 3 || num == 100)
+                else if (goal == 3 || goal == 100)
                 {
                     HumanNowPoint[t] = 54;
                 }
@@ -112,15 +112,15 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 50)
             {
-                if (num == 3 || num == 4)
+                if (goal == 3 || goal == 4)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 1 || num == 10)
+                else if (goal == 1 || goal == 10)
                 {
                     HumanNowPoint[t] = 55;
                 }
-                else if (num == 100)
+                else if (goal == 100)
                 {
                     if (HumanSyurui[t] == 0)
                     {
@@ -135,11 +135,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 51)
             {
-                if (num == 4)
+                if (goal == 4)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 3 || num == 100)
+                else if (goal == 3 || goal == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
@@ -150,15 +150,15 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 52)
             {
-                if (num == 2)
+                if (goal == 2)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 0)
+                else if (goal == 0)
                 {
                     HumanNowPoint[t] = 60;
                 }
-                else if (num == 3 || num == 4 || num == 100)
+                else if (goal == 3 || goal == 4 || goal == 100)
                 {
                     HumanNowPoint[t] = 51;
                 }
@@ -169,15 +169,15 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 53)
             {
-                if (num == 2 || num == 10)
+                if (goal == 2 || goal == 10)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 1 || num == 3)
+                else if (goal == 1 || goal == 3)
                 {
                     HumanNowPoint[t] = 56;
                 }
-                else if (num == 0)
+                else if (goal == 0)
                 {
                     HumanNowPoint[t] = 60;
                 }
@@ -188,15 +188,15 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 54)
             {
-                if (num == 1 || num == 10)
+                if (goal == 1 || goal == 10)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 0 || num == 2)
+                else if (goal == 0 || goal == 2)
                 {
                     HumanNowPoint[t] = 56;
                 }
-                else if (num == 4)
+                else if (goal == 4)
                 {
                     HumanNowPoint[t] = 53;
                 }
@@ -207,15 +207,15 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 55)
             {
-                if (num == 3)
+                if (goal == 3)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 4)
+                else if (goal == 4)
                 {
                     HumanNowPoint[t] = 57;
                 }
-                else if (num == 100)
+                else if (goal == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
@@ -226,11 +226,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 56)
             {
-                if (num == 1 || num == 2 || num == 10)
+                if (goal == 1 || goal == 2 || goal == 10)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 3)
+                else if (goal == 3)
                 {
                     HumanNowPoint[t] = 54;
                 }
@@ -241,15 +241,15 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 57)
             {
-                if (num == 3 || num == 4)
+                if (goal == 3 || goal == 4)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 100)
+                else if (goal == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
-                else if (num == 1)
+                else if (goal == 1)
                 {
                     HumanNowPoint[t] = 55;
                 }
@@ -260,9 +260,9 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 60)
             {
-                if (num == 0)
+                if (goal == 0)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
@@ -271,9 +271,9 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 66)
             {
-                if (num == 100)
+                if (goal == 100)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
@@ -286,7 +286,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 100)
             {
-                switch (num)
+                switch (goal)
                 {
                     case 5:
                     case 6:
@@ -306,9 +306,9 @@ public partial class GameForm : MyFormBase
         {
             if (HumanNowPoint[t] == 0)
             {
-                if (num == 0)
+                if (goal == 0)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
@@ -317,11 +317,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 1)
             {
-                if (num == 10)
+                if (goal == 10)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num >= 3 && num <= 6)
+                else if (goal >= 3 && goal <= 6)
                 {
                     HumanNowPoint[t] = 53;
                 }
@@ -332,11 +332,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 2)
             {
-                if (num == 33)
+                if (goal == 33)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 1 || num == 0 || num == 10 || num == 3 || num == 5)
+                else if (goal == 1 || goal == 0 || goal == 10 || goal == 3 || goal == 5)
                 {
                     HumanNowPoint[t] = 54;
                 }
@@ -347,11 +347,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 3)
             {
-                if (num == 5 || num == 6)
+                if (goal == 5 || goal == 6)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 0 || num == 1 || num == 10)
+                else if (goal == 0 || goal == 1 || goal == 10)
                 {
                     HumanNowPoint[t] = 57;
                 }
@@ -362,11 +362,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 4)
             {
-                if (num == 5 || num == 6)
+                if (goal == 5 || goal == 6)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 0 || num == 1 || num == 3 || num == 10)
+                else if (goal == 0 || goal == 1 || goal == 3 || goal == 10)
                 {
                     HumanNowPoint[t] = 60;
                 }
@@ -377,11 +377,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 5)
             {
-                if (num == 3 || num == 4)
+                if (goal == 3 || goal == 4)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 0 || num == 1 || num == 10)
+                else if (goal == 0 || goal == 1 || goal == 10)
                 {
                     HumanNowPoint[t] = 57;
                 }
@@ -392,13 +392,13 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 6)
             {
-                if (num == 3 || num == 4)
+                if (goal == 3 || goal == 4)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 15:
                         case 100:
@@ -406,7 +406,7 @@ public partial class GameForm : MyFormBase
                             HumanNowPoint[t] = 58;
                             break;
                         default:
-                            if (num == 5 || num == 0 || num == 10 || num == 1)
+                            if (goal == 5 || goal == 0 || goal == 10 || goal == 1)
                             {
                                 HumanNowPoint[t] = 60;
                             }
@@ -423,11 +423,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 10)
             {
-                if (num == 1)
+                if (goal == 1)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 3 || num == 4 || num == 5 || num == 6)
+                else if (goal == 3 || goal == 4 || goal == 5 || goal == 6)
                 {
                     HumanNowPoint[t] = 53;
                 }
@@ -438,13 +438,13 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 11 || HumanNowPoint[t] == 12)
             {
-                if (num == 4)
+                if (goal == 4)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 3:
                         case 5:
@@ -463,13 +463,13 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 50)
             {
-                if (num == 2)
+                if (goal == 2)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 0:
                         case 10:
@@ -477,7 +477,7 @@ public partial class GameForm : MyFormBase
                             HumanNowPoint[t] = 54;
                             break;
                         default:
-                            if (num == 100)
+                            if (goal == 100)
                             {
                                 if (HumanSyurui[t] == 0)
                                 {
@@ -485,7 +485,7 @@ public partial class GameForm : MyFormBase
                                 }
                                 HumanNowPoint[t] = 100;
                             }
-                            else if (num == 15)
+                            else if (goal == 15)
                             {
                                 HumanNowPoint[t] = 66;
                             }
@@ -499,20 +499,20 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 51)
             {
-                switch (num)
+                switch (goal)
                 {
                     case 4:
                     case 6:
                     case 11:
                     case 12:
-                        HumanNowPoint[t] = num;
+                        HumanNowPoint[t] = goal;
                         break;
                     default:
-                        if (num == 3 || num == 5)
+                        if (goal == 3 || goal == 5)
                         {
                             HumanNowPoint[t] = 60;
                         }
-                        else if (num == 2 || num == 1 || num == 0 || num == 10 || num == 15 || num == 100)
+                        else if (goal == 2 || goal == 1 || goal == 0 || goal == 10 || goal == 15 || goal == 100)
                         {
                             HumanNowPoint[t] = 58;
                         }
@@ -525,11 +525,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 52)
             {
-                if (num == 3 || num == 5)
+                if (goal == 3 || goal == 5)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 4 || num == 6 || num == 11 || num == 12 || num == 100)
+                else if (goal == 4 || goal == 6 || goal == 11 || goal == 12 || goal == 100)
                 {
                     HumanNowPoint[t] = 60;
                 }
@@ -540,11 +540,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 53)
             {
-                if (num == 1 || num == 10)
+                if (goal == 1 || goal == 10)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 3 || num == 4 || num == 5 || num == 6)
+                else if (goal == 3 || goal == 4 || goal == 5 || goal == 6)
                 {
                     HumanNowPoint[t] = 57;
                 }
@@ -555,19 +555,19 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 54)
             {
-                if (num == 1 || num == 2 || num == 10)
+                if (goal == 1 || goal == 2 || goal == 10)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 0)
+                else if (goal == 0)
                 {
                     HumanNowPoint[t] = 55;
                 }
-                else if (num == 3 || num == 5)
+                else if (goal == 3 || goal == 5)
                 {
                     HumanNowPoint[t] = 53;
                 }
-                else if (num == 15 || num == 100)
+                else if (goal == 15 || goal == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
@@ -578,9 +578,9 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 55)
             {
-                if (num == 0)
+                if (goal == 0)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
@@ -589,15 +589,15 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 56)
             {
-                if (num == 4 || num == 6)
+                if (goal == 4 || goal == 6)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 3 || num == 5)
+                else if (goal == 3 || goal == 5)
                 {
                     HumanNowPoint[t] = 60;
                 }
-                else if (num == 15 || num == 100)
+                else if (goal == 15 || goal == 100)
                 {
                     HumanNowPoint[t] = 58;
                 }
@@ -608,13 +608,13 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 57)
             {
-                if (num == 3 || num == 5)
+                if (goal == 3 || goal == 5)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 4:
                         case 6:
@@ -632,29 +632,29 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 58)
             {
-                if (num == 11 || num == 12)
+                if (goal == 11 || goal == 12)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 0 || num == 1 || num == 10)
+                else if (goal == 0 || goal == 1 || goal == 10)
                 {
                     HumanNowPoint[t] = 61;
                 }
-                else if (num == 100)
+                else if (goal == 100)
                 {
                     HumanNowPoint[t] = 100;
                 }
-                else if (num == 15)
+                else if (goal == 15)
                 {
                     HumanNowPoint[t] = 66;
                 }
-                else if (num == 2 || num == 15 || num == 100)
+                else if (goal == 2 || goal == 15 || goal == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 3:
                         case 5:
@@ -669,7 +669,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 59)
             {
-                if (num == 1 || num == 2 || num == 0 || num == 10)
+                if (goal == 1 || goal == 2 || goal == 0 || goal == 10)
                 {
                     HumanNowPoint[t] = 61;
                 }
@@ -680,11 +680,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 60)
             {
-                if (num >= 3 && num <= 6)
+                if (goal >= 3 && goal <= 6)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 0 || num == 1 || num == 10)
+                else if (goal == 0 || goal == 1 || goal == 10)
                 {
                     HumanNowPoint[t] = 57;
                 }
@@ -695,17 +695,17 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 61)
             {
-                if (num == 2)
+                if (goal == 2)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 15 || num == 100)
+                else if (goal == 15 || goal == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 4:
                         case 6:
@@ -721,9 +721,9 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 66)
             {
-                if (num == 15 || num == 100)
+                if (goal == 15 || goal == 100)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
@@ -732,7 +732,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 100)
             {
-                switch (num)
+                switch (goal)
                 {
                     case 7:
                     case 8:
@@ -740,7 +740,7 @@ public partial class GameForm : MyFormBase
                     case 101:
                         break;
                     default:
-                        if (num == 15)
+                        if (goal == 15)
                         {
                             if (HumanSyurui[t] == 0)
                             {
@@ -748,7 +748,7 @@ public partial class GameForm : MyFormBase
                             }
                             HumanNowPoint[t] = 66;
                         }
-                        else if (num == 3 || num == 4 || num == 5 || num == 6 || num == 11)
+                        else if (goal == 3 || goal == 4 || goal == 5 || goal == 6 || goal == 11)
                         {
                             if (HumanSyurui[t] == 0)
                             {
@@ -772,9 +772,9 @@ public partial class GameForm : MyFormBase
         {
             if (HumanNowPoint[t] == 0)
             {
-                if (num == 0)
+                if (goal == 0)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
@@ -783,7 +783,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 1)
             {
-                if (num == 50 || num == 2 || num == 4 || num == 15 || num == 100)
+                if (goal == 50 || goal == 2 || goal == 4 || goal == 15 || goal == 100)
                 {
                     HumanNowPoint[t] = 50;
                 }
@@ -794,7 +794,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 2)
             {
-                if (num == 51 || num == 4 || num == 6 || num == 8 || num == 11 || num == 12 || num == 15 || num == 100)
+                if (goal == 51 || goal == 4 || goal == 6 || goal == 8 || goal == 11 || goal == 12 || goal == 15 || goal == 100)
                 {
                     HumanNowPoint[t] = 51;
                 }
@@ -805,27 +805,27 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 3)
             {
-                if (num == 5 || num == 6)
+                if (goal == 5 || goal == 6)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 0)
+                else if (goal == 0)
                 {
                     HumanNowPoint[t] = 58;
                 }
-                else if (num == 4 || num == 2 || num == 11 || num == 12)
+                else if (goal == 4 || goal == 2 || goal == 11 || goal == 12)
                 {
                     HumanNowPoint[t] = 60;
                 }
-                else if (num == 7 || num == 8)
+                else if (goal == 7 || goal == 8)
                 {
                     HumanNowPoint[t] = 64;
                 }
-                else if (num == 1 || num == 10)
+                else if (goal == 1 || goal == 10)
                 {
                     HumanNowPoint[t] = 63;
                 }
-                else if (num == 15 || num == 100)
+                else if (goal == 15 || goal == 100)
                 {
                     HumanNowPoint[t] = 52;
                 }
@@ -836,17 +836,17 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 4)
             {
-                if (num == 5 || num == 6)
+                if (goal == 5 || goal == 6)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 1 || num == 2)
+                else if (goal == 1 || goal == 2)
                 {
                     HumanNowPoint[t] = 62;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 8:
                         case 11:
@@ -854,7 +854,7 @@ public partial class GameForm : MyFormBase
                             HumanNowPoint[t] = 61;
                             break;
                         default:
-                            if (num == 15 || num == 100)
+                            if (goal == 15 || goal == 100)
                             {
                                 HumanNowPoint[t] = 52;
                             }
@@ -868,29 +868,29 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 5)
             {
-                if (num == 3 || num == 4)
+                if (goal == 3 || goal == 4)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 1 || num == 10)
+                else if (goal == 1 || goal == 10)
                 {
                     HumanNowPoint[t] = 63;
                 }
-                else if (num == 2)
+                else if (goal == 2)
                 {
                     HumanNowPoint[t] = 62;
                 }
-                else if (num == 33)
+                else if (goal == 33)
                 {
                     HumanNowPoint[t] = 64;
                 }
-                else if (num == 31)
+                else if (goal == 31)
                 {
                     HumanNowPoint[t] = 58;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 6:
                         case 11:
@@ -898,11 +898,11 @@ public partial class GameForm : MyFormBase
                             HumanNowPoint[t] = 60;
                             break;
                         default:
-                            if (num == 7 || num == 8)
+                            if (goal == 7 || goal == 8)
                             {
                                 HumanNowPoint[t] = 64;
                             }
-                            else if (num == 2 || num == 15 || num == 100)
+                            else if (goal == 2 || goal == 15 || goal == 100)
                             {
                                 HumanNowPoint[t] = 52;
                             }
@@ -916,17 +916,17 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 6)
             {
-                if (num == 3 || num == 4)
+                if (goal == 3 || goal == 4)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 5)
+                else if (goal == 5)
                 {
                     HumanNowPoint[t] = 60;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 8:
                         case 11:
@@ -934,11 +934,11 @@ public partial class GameForm : MyFormBase
                             HumanNowPoint[t] = 61;
                             break;
                         default:
-                            if (num == 2 || num == 15 || num == 100)
+                            if (goal == 2 || goal == 15 || goal == 100)
                             {
                                 HumanNowPoint[t] = 52;
                             }
-                            else if (num == 10)
+                            else if (goal == 10)
                             {
                                 HumanNowPoint[t] = 63;
                             }
@@ -952,7 +952,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 7)
             {
-                if (num == 54 || num == 2 || num == 4 || num == 6 || num == 8 || num == 11 || num == 12 || num == 15 || num == 100)
+                if (goal == 54 || goal == 2 || goal == 4 || goal == 6 || goal == 8 || goal == 11 || goal == 12 || goal == 15 || goal == 100)
                 {
                     HumanNowPoint[t] = 54;
                 }
@@ -963,7 +963,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 8)
             {
-                if (num == 53 || num == 2 || num == 4 || num == 6 || num == 11 || num == 12 || num == 15 || num == 100)
+                if (goal == 53 || goal == 2 || goal == 4 || goal == 6 || goal == 11 || goal == 12 || goal == 15 || goal == 100)
                 {
                     HumanNowPoint[t] = 53;
                 }
@@ -974,11 +974,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 10)
             {
-                if (num == 1 || num == 2)
+                if (goal == 1 || goal == 2)
                 {
                     HumanNowPoint[t] = 57;
                 }
-                else if (num == 0)
+                else if (goal == 0)
                 {
                     HumanNowPoint[t] = 58;
                 }
@@ -997,11 +997,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 50)
             {
-                if (num == 1 || num == 2)
+                if (goal == 1 || goal == 2)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 4 || num == 11 || num == 12 || num == 15 || num == 100)
+                else if (goal == 4 || goal == 11 || goal == 12 || goal == 15 || goal == 100)
                 {
                     HumanNowPoint[t] = 51;
                 }
@@ -1012,13 +1012,13 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 51)
             {
-                if (num == 2)
+                if (goal == 2)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 4:
                         case 11:
@@ -1026,7 +1026,7 @@ public partial class GameForm : MyFormBase
                             HumanNowPoint[t] = 62;
                             break;
                         default:
-                            if (num == 1 || (30 <= num && num <= 49))
+                            if (goal == 1 || (30 <= goal && goal <= 49))
                             {
                                 HumanNowPoint[t] = 50;
                             }
@@ -1040,31 +1040,31 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 52)
             {
-                if (num == 3 || num == 4 || num == 5 || num == 6)
+                if (goal == 3 || goal == 4 || goal == 5 || goal == 6)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 0 || (30 <= num && num <= 49))
+                else if (goal == 0 || (30 <= goal && goal <= 49))
                 {
                     HumanNowPoint[t] = 56;
                 }
-                else if (7 <= num && num <= 8)
+                else if (7 <= goal && goal <= 8)
                 {
                     HumanNowPoint[t] = 53;
                 }
-                else if (num == 10)
+                else if (goal == 10)
                 {
                     HumanNowPoint[t] = 60;
                 }
-                else if (num == 11 || num == 12)
+                else if (goal == 11 || goal == 12)
                 {
                     HumanNowPoint[t] = 61;
                 }
-                else if (num == 15)
+                else if (goal == 15)
                 {
                     HumanNowPoint[t] = 66;
                 }
-                else if (num == 100)
+                else if (goal == 100)
                 {
                     if (HumanSyurui[t] == 0)
                     {
@@ -1079,13 +1079,13 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 53)
             {
-                if (num == 8)
+                if (goal == 8)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 6:
                         case 10:
@@ -1094,7 +1094,7 @@ public partial class GameForm : MyFormBase
                             HumanNowPoint[t] = 61;
                             break;
                         default:
-                            if (num == 15 || num == 100 || (1 <= num && num <= 5))
+                            if (goal == 15 || goal == 100 || (1 <= goal && goal <= 5))
                             {
                                 HumanNowPoint[t] = 52;
                             }
@@ -1108,11 +1108,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 54)
             {
-                if (num == 7 || num == 8)
+                if (goal == 7 || goal == 8)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 2 || num == 4 || num == 6 || num == 8 || num == 11 || num == 12 || num == 15 || num == 100)
+                else if (goal == 2 || goal == 4 || goal == 6 || goal == 8 || goal == 11 || goal == 12 || goal == 15 || goal == 100)
                 {
                     HumanNowPoint[t] = 53;
                 }
@@ -1123,15 +1123,15 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 55)
             {
-                if (num == 7)
+                if (goal == 7)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 3 || num == 5)
+                else if (goal == 3 || goal == 5)
                 {
                     HumanNowPoint[t] = 64;
                 }
-                else if (num == 8 || num == 11 || num == 12 || num == 15 || num == 100)
+                else if (goal == 8 || goal == 11 || goal == 12 || goal == 15 || goal == 100)
                 {
                     HumanNowPoint[t] = 54;
                 }
@@ -1142,16 +1142,16 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 56)
             {
-                switch (num)
+                switch (goal)
                 {
                     case 3:
                     case 5:
                     case 6:
                     case 10:
-                        HumanNowPoint[t] = num;
+                        HumanNowPoint[t] = goal;
                         break;
                     default:
-                        switch (num)
+                        switch (goal)
                         {
                             case 4:
                             case 11:
@@ -1159,15 +1159,15 @@ public partial class GameForm : MyFormBase
                                 HumanNowPoint[t] = 60;
                                 break;
                             default:
-                                if (num == 0)
+                                if (goal == 0)
                                 {
                                     HumanNowPoint[t] = 58;
                                 }
-                                else if (num == 1 || num == 2)
+                                else if (goal == 1 || goal == 2)
                                 {
                                     HumanNowPoint[t] = 57;
                                 }
-                                else if (num == 7 || num == 8)
+                                else if (goal == 7 || goal == 8)
                                 {
                                     HumanNowPoint[t] = 55;
                                 }
@@ -1182,13 +1182,13 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 57)
             {
-                if (num == 1 || num == 10)
+                if (goal == 1 || goal == 10)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 3:
                         case 6:
@@ -1197,11 +1197,11 @@ public partial class GameForm : MyFormBase
                             HumanNowPoint[t] = 63;
                             break;
                         default:
-                            if (num == 0)
+                            if (goal == 0)
                             {
                                 HumanNowPoint[t] = 58;
                             }
-                            else if (num == 2)
+                            else if (goal == 2)
                             {
                                 HumanNowPoint[t] = 50;
                             }
@@ -1215,21 +1215,21 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 58)
             {
-                if (num == 3 || num == 10)
+                if (goal == 3 || goal == 10)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 0)
+                else if (goal == 0)
                 {
                     HumanNowPoint[t] = 59;
                 }
-                else if (num == 1 || num == 2)
+                else if (goal == 1 || goal == 2)
                 {
                     HumanNowPoint[t] = 57;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 4:
                         case 6:
@@ -1245,9 +1245,9 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 59)
             {
-                if (num == 0)
+                if (goal == 0)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
@@ -1256,27 +1256,27 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 60)
             {
-                if (3 <= num && num <= 6)
+                if (3 <= goal && goal <= 6)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 2)
+                else if (goal == 2)
                 {
                     HumanNowPoint[t] = 62;
                 }
-                else if (num == 8 || num == 15 || num == 100)
+                else if (goal == 8 || goal == 15 || goal == 100)
                 {
                     HumanNowPoint[t] = 52;
                 }
-                else if (num == 0)
+                else if (goal == 0)
                 {
                     HumanNowPoint[t] = 58;
                 }
-                else if (num == 10)
+                else if (goal == 10)
                 {
                     HumanNowPoint[t] = 63;
                 }
-                else if (num == 11 || num == 12)
+                else if (goal == 11 || goal == 12)
                 {
                     HumanNowPoint[t] = 61;
                 }
@@ -1287,19 +1287,19 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 61)
             {
-                switch (num)
+                switch (goal)
                 {
                     case 6:
                     case 11:
                     case 12:
-                        HumanNowPoint[t] = num;
+                        HumanNowPoint[t] = goal;
                         break;
                     default:
-                        if (num == 7 || num == 8)
+                        if (goal == 7 || goal == 8)
                         {
                             HumanNowPoint[t] = 53;
                         }
-                        else if (num == 10)
+                        else if (goal == 10)
                         {
                             HumanNowPoint[t] = 60;
                         }
@@ -1312,15 +1312,15 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 62)
             {
-                if (num == 4)
+                if (goal == 4)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 1 || num == 2)
+                else if (goal == 1 || goal == 2)
                 {
                     HumanNowPoint[t] = 51;
                 }
-                else if (num == 11 || num == 12)
+                else if (goal == 11 || goal == 12)
                 {
                     HumanNowPoint[t] = 61;
                 }
@@ -1331,17 +1331,17 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 63)
             {
-                if (num == 3 || num == 10)
+                if (goal == 3 || goal == 10)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 1 || num == 2)
+                else if (goal == 1 || goal == 2)
                 {
                     HumanNowPoint[t] = 57;
                 }
                 else
                 {
-                    switch (num)
+                    switch (goal)
                     {
                         case 4:
                         case 6:
@@ -1357,11 +1357,11 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 64)
             {
-                if (num == 3 || num == 5)
+                if (goal == 3 || goal == 5)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
-                else if (num == 7 || num == 8)
+                else if (goal == 7 || goal == 8)
                 {
                     HumanNowPoint[t] = 55;
                 }
@@ -1372,7 +1372,7 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 65)
             {
-                if (num == 7 || num == 8)
+                if (goal == 7 || goal == 8)
                 {
                     HumanNowPoint[t] = 55;
                 }
@@ -1383,9 +1383,9 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 66)
             {
-                if (num == 15)
+                if (goal == 15)
                 {
-                    HumanNowPoint[t] = num;
+                    HumanNowPoint[t] = goal;
                 }
                 else
                 {
@@ -1394,10 +1394,10 @@ public partial class GameForm : MyFormBase
             }
             else if (HumanNowPoint[t] == 100)
             {
-                if (num == 101)
+                if (goal == 101)
                 {
                 }
-                else if (num == 15 || num == 66)
+                else if (goal == 15 || goal == 66)
                 {
                     if (HumanSyurui[t] == 0)
                     {
