@@ -301,9 +301,9 @@ namespace form{
 						if ((GameForm.ObjecSyurui[GameForm.ObjecUpDown[j]] == 4) && (GameForm.ObjecPoint[GameForm.ObjecUpDown[j]] >= 0))
 						{
 							ballHuman = GameForm.ObjecPoint[GameForm.ObjecUpDown[j]];
-							if (((GameForm.HumanBallMode[ballHuman] == 2) && (GameForm.HumanBallTime[ballHuman] > 0)) && (GameForm.HumanBallTime[ballHuman] <= 0x5f))
+							if (((GameForm.HumanBallMode[ballHuman] == 2) && (GameForm.HumanBallTime[ballHuman] > 0)) && (GameForm.HumanBallTime[ballHuman] <= 95))
 							{
-								this.DrawImage(g, imgMain, ((GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]]) + 6) - 0x11, (GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]]) - 0x24, 0x6c + (((GameForm.HumanBallTime[ballHuman] / 2) % 4) * 0x21), 0xaf, 0x21, 0x41);
+								this.DrawImage(g, imgMain, ((GameForm.ObjecX[GameForm.ObjecUpDown[j]] + GameForm.ObjecZX[GameForm.ObjecUpDown[j]]) + 6) - 17, (GameForm.ObjecY[GameForm.ObjecUpDown[j]] + GameForm.ObjecZY[GameForm.ObjecUpDown[j]]) - 36, 108 + (((GameForm.HumanBallTime[ballHuman] / 2) % 4) * 33), 175, 33, 65);
 								GameForm.DebugDrawMax++;
 							}
 						}
@@ -325,7 +325,7 @@ namespace form{
 							deskHuman = GameForm.ObjecPoint[GameForm.ChairMainObjec[GameForm.ObjecPoint[GameForm.ObjecUpDown[j]]]];
 							if (((GameForm.HumanStop[deskHuman] == 1) && ((((GameForm.HumanNowPoint[deskHuman] == 3) || (GameForm.HumanNowPoint[deskHuman] == 4)) || (GameForm.HumanNowPoint[deskHuman] == 7)) || (GameForm.HumanNowPoint[deskHuman] == 8))) && (((GameForm.HumanDevProcess[deskHuman] / 200) > 0) && (((GameForm.PCImgData[GameForm.KaishaPC][11] > 0) && (GameForm.PCImgData[GameForm.KaishaPC][12] > 0)))))
 							{
-								this.DrawImage(g, imgBihin_[0], (GameForm.ObjecX[GameForm.PCObjec[GameForm.HumanNowPoint[deskHuman]]] + GameForm.ObjecZX[GameForm.PCObjec[GameForm.HumanNowPoint[deskHuman]]]) + GameForm.PCImgData[GameForm.KaishaPC][11], (GameForm.ObjecY[GameForm.PCObjec[GameForm.HumanNowPoint[deskHuman]]] + GameForm.ObjecZY[GameForm.PCObjec[GameForm.HumanNowPoint[deskHuman]]]) + GameForm.PCImgData[GameForm.KaishaPC][12], GameForm.PCImgData[GameForm.KaishaPC][13], GameForm.PCImgData[GameForm.KaishaPC][14] + (((GameForm.HumanDevProcess[deskHuman] / 200) - 1) * GameForm.PCImgData[GameForm.KaishaPC][0x10]), GameForm.PCImgData[GameForm.KaishaPC][15], GameForm.PCImgData[GameForm.KaishaPC][0x10]);
+								this.DrawImage(g, imgBihin_[0], (GameForm.ObjecX[GameForm.PCObjec[GameForm.HumanNowPoint[deskHuman]]] + GameForm.ObjecZX[GameForm.PCObjec[GameForm.HumanNowPoint[deskHuman]]]) + GameForm.PCImgData[GameForm.KaishaPC][11], (GameForm.ObjecY[GameForm.PCObjec[GameForm.HumanNowPoint[deskHuman]]] + GameForm.ObjecZY[GameForm.PCObjec[GameForm.HumanNowPoint[deskHuman]]]) + GameForm.PCImgData[GameForm.KaishaPC][12], GameForm.PCImgData[GameForm.KaishaPC][13], GameForm.PCImgData[GameForm.KaishaPC][14] + (((GameForm.HumanDevProcess[deskHuman] / 200) - 1) * GameForm.PCImgData[GameForm.KaishaPC][16]), GameForm.PCImgData[GameForm.KaishaPC][15], GameForm.PCImgData[GameForm.KaishaPC][16]);
 								GameForm.DebugDrawMax++;
 							}
 							if (GameForm.HumanBallTime[deskHuman] > 0)
@@ -353,7 +353,7 @@ namespace form{
 									}
 									if (ballPlace[GameForm.HumanNowPoint[deskHuman]] == 1)
 									{
-										ballX = GameForm.DeskZahyou[GameForm.KaishaOffice][GameForm.HumanNowPoint[deskHuman]][0] + 0xf;
+										ballX = GameForm.DeskZahyou[GameForm.KaishaOffice][GameForm.HumanNowPoint[deskHuman]][0] + 15;
 										ballY = GameForm.DeskZahyou[GameForm.KaishaOffice][GameForm.HumanNowPoint[deskHuman]][1] - 10;
 									}
 									else
@@ -376,17 +376,17 @@ namespace form{
 										8,
 										12,
 										16,
-										0x12,
+										18,
 										20,
-										0x16,
-										0x17,
-										0x18,
-										0x18,
-										0x17,
-										0x16,
-										0x15,
+										22,
+										23,
+										24,
+										24,
+										23,
+										22,
+										21,
 										20,
-										0x13
+										19
 									};
 								}
 								int numberWidth = font.StringWidth(HumanBallNumber[deskHuman] + string.Empty) / 6 * 7;
@@ -413,29 +413,29 @@ namespace form{
 									{
 										if (GameForm.HumanBallTime[deskHuman] <= 8)
 										{
-											this.DrawImage(g, imgMain, (ballX + 2) + shiftX, (ballY + rise) + 2, 0xcc, 0x6f, 0x12, 0x12);
+											this.DrawImage(g, imgMain, (ballX + 2) + shiftX, (ballY + rise) + 2, 204, 111, 18, 18);
 										}
 										else if (GameForm.HumanBallTime[deskHuman] <= 12)
 										{
-											this.DrawImage(g, imgMain, (ballX + 2) + shiftX, (ballY + rise) + 2, 0xde, 0x6f, 0x12, 0x12);
+											this.DrawImage(g, imgMain, (ballX + 2) + shiftX, (ballY + rise) + 2, 222, 111, 18, 18);
 										}
 										else if (GameForm.HumanBallTime[deskHuman] <= 15)
 										{
-											this.DrawImage(g, bugEff_, ((ballX + 2) - 7) + shiftX, (ballY + rise) - 2, 0, 0, 0x21, 0x1a);
+											this.DrawImage(g, bugEff_, ((ballX + 2) - 7) + shiftX, (ballY + rise) - 2, 0, 0, 33, 26);
 										}
-										else if (GameForm.HumanBallTime[deskHuman] <= 0x12)
+										else if (GameForm.HumanBallTime[deskHuman] <= 18)
 										{
-											this.DrawImage(g, bugEff_, ((ballX + 2) - 7) + shiftX, (ballY + rise) - 2, 0x21, 0, 0x21, 0x1a);
+											this.DrawImage(g, bugEff_, ((ballX + 2) - 7) + shiftX, (ballY + rise) - 2, 33, 0, 33, 26);
 										}
-										else if (GameForm.HumanBallTime[deskHuman] <= 0x15)
+										else if (GameForm.HumanBallTime[deskHuman] <= 21)
 										{
-											this.DrawImage(g, bugEff_, ((ballX + 2) - 7) + shiftX, (ballY + rise) - 2, 0x42, 0, 0x21, 0x1a);
+											this.DrawImage(g, bugEff_, ((ballX + 2) - 7) + shiftX, (ballY + rise) - 2, 66, 0, 33, 26);
 										}
 										GameForm.DebugDrawMax++;
 									}
 									else
 									{
-										this.DrawImage(g, imgMain, (ballX + 2) + shiftX, (ballY + rise) + 2, 0x84 + ((GameForm.HumanBallIndex[deskHuman] % 6) * 0x12), 0x6f + ((GameForm.HumanBallIndex[deskHuman] / 6) * 0x12), 0x12, 0x12);
+										this.DrawImage(g, imgMain, (ballX + 2) + shiftX, (ballY + rise) + 2, 132 + ((GameForm.HumanBallIndex[deskHuman] % 6) * 18), 111 + ((GameForm.HumanBallIndex[deskHuman] / 6) * 18), 18, 18);
 										GameForm.DebugDrawMax++;
 									}
 									followRise = 0;
@@ -456,7 +456,7 @@ namespace form{
 									}
 									if (GameForm.HumanBallNumber[deskHuman] > 1)
 									{
-										this.DrawImage(g, imgMain, ((ballX + 2) + 0x11) + shiftX, (((ballY + followRise) + 2) + 4) + 2, 0x59 + (digitRow * 14), 0x57, 7, 7);
+										this.DrawImage(g, imgMain, ((ballX + 2) + 17) + shiftX, (((ballY + followRise) + 2) + 4) + 2, 89 + (digitRow * 14), 87, 7, 7);
 										GameForm.DebugDrawMax++;
 										followRise = 0;
 										if (HumanBallTime[deskHuman] - 2 < main.Anim.TUp_1.Length)
@@ -474,11 +474,11 @@ namespace form{
 										{
 											followRise = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
 										}
-										this.DrawImage(g, imgMain, ((((ballX + 2) + 2) + 15) + numberWidth) + shiftX, ((ballY + followRise) + 2) + 4, 0xa8 + ((HumanBallNumber[deskHuman] % 10) * 7), 0x5b + (10 * digitRow), 7, 10);
+										this.DrawImage(g, imgMain, ((((ballX + 2) + 2) + 15) + numberWidth) + shiftX, ((ballY + followRise) + 2) + 4, 168 + ((HumanBallNumber[deskHuman] % 10) * 7), 91 + (10 * digitRow), 7, 10);
 										GameForm.DebugDrawMax++;
 										if (GameForm.HumanBallNumber[deskHuman] >= 10)
 										{
-											this.DrawImage(g, imgMain, (((((ballX + 2) + 2) + 15) - 7) + numberWidth) + shiftX, ((ballY + followRise) + 2) + 4, 0xa8 + (((GameForm.HumanBallNumber[deskHuman] / 10) % 10) * 7), 0x5b + (10 * digitRow), 7, 10);
+											this.DrawImage(g, imgMain, (((((ballX + 2) + 2) + 15) - 7) + numberWidth) + shiftX, ((ballY + followRise) + 2) + 4, 168 + (((GameForm.HumanBallNumber[deskHuman] / 10) % 10) * 7), 91 + (10 * digitRow), 7, 10);
 											GameForm.DebugDrawMax++;
 										}
 									}
@@ -493,7 +493,7 @@ namespace form{
 									{
 										rise = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
 									}
-									this.DrawImage(g, imgMain, ((ballX + 2) + shiftX) - 2, (ballY + rise) + 2, 0x84 + ((GameForm.HumanBallIndex[deskHuman] % 6) * 0x12), 0x6f + ((GameForm.HumanBallIndex[deskHuman] / 6) * 0x12), 0x12, 0x12);
+									this.DrawImage(g, imgMain, ((ballX + 2) + shiftX) - 2, (ballY + rise) + 2, 132 + ((GameForm.HumanBallIndex[deskHuman] % 6) * 18), 111 + ((GameForm.HumanBallIndex[deskHuman] / 6) * 18), 18, 18);
 									GameForm.DebugDrawMax++;
 									tailRise = 0;
 									if (HumanBallTime[deskHuman] - 2 < main.Anim.TUp_1.Length)
@@ -511,13 +511,13 @@ namespace form{
 									{
 										tailRise = -main.Anim.TUp_1[main.Anim.TUp_1.Length - 1];
 									}
-									this.DrawImage(g, imgMain, ((ballX + 2) + 0x11) + shiftX, (((ballY + tailRise) + 2) + 4) + 2, 0x59 + (digitRow * 14), 0x55 + 2, 7, 7);
+									this.DrawImage(g, imgMain, ((ballX + 2) + 17) + shiftX, (((ballY + tailRise) + 2) + 4) + 2, 89 + (digitRow * 14), 85 + 2, 7, 7);
 									GameForm.DebugDrawMax++;
-									this.DrawImage(g, imgMain, ((((ballX + 2) + 2) + 15) + numberWidth) + shiftX, ((ballY + tailRise) + 2) + 4, 0xa8 + ((HumanBallNumber[deskHuman] % 10) * 7), 0x5b + (10 * digitRow), 7, 10);
+									this.DrawImage(g, imgMain, ((((ballX + 2) + 2) + 15) + numberWidth) + shiftX, ((ballY + tailRise) + 2) + 4, 168 + ((HumanBallNumber[deskHuman] % 10) * 7), 91 + (10 * digitRow), 7, 10);
 									GameForm.DebugDrawMax++;
 									if (GameForm.HumanBallNumber[deskHuman] >= 10)
 									{
-										this.DrawImage(g, imgMain, (((((ballX + 2) + 2) + 15) - 7) + numberWidth) + shiftX, ((ballY + tailRise) + 2) + 4, 0xa8 + (((GameForm.HumanBallNumber[deskHuman] / 10) % 10) * 7), 0x5b + (10 * digitRow), 7, 10);
+										this.DrawImage(g, imgMain, (((((ballX + 2) + 2) + 15) - 7) + numberWidth) + shiftX, ((ballY + tailRise) + 2) + 4, 168 + (((GameForm.HumanBallNumber[deskHuman] / 10) % 10) * 7), 91 + (10 * digitRow), 7, 10);
 										GameForm.DebugDrawMax++;
 									}
 								}
