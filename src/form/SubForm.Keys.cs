@@ -163,14 +163,14 @@ namespace form
 						// With no staff yet the card shows the president, as in a new game (a stale entry may be no member).
 						GameForm.KoyoList[0] = GameForm.ZisyaSyain[0];
 						GameForm.KoyoListMax = 0;
-						int num = 1;
-						while (num < GameForm.KaishaZisyaMax)
+						int slot = 1;
+						while (slot < GameForm.KaishaZisyaMax)
 						{
-							if (GameForm.ZisyaSyain[num] >= 0)
+							if (GameForm.ZisyaSyain[slot] >= 0)
 							{
-								GameForm.KoyoList[GameForm.KoyoListMax++] = GameForm.ZisyaSyain[num];
+								GameForm.KoyoList[GameForm.KoyoListMax++] = GameForm.ZisyaSyain[slot];
 							}
-							num++;
+							slot++;
 						}
 						GameForm.FormX = 0;
 						GameForm.FormY = 0;
@@ -185,14 +185,14 @@ namespace form
 						// from 1, and form 19 page 0 reads them that way.
 						GameForm.List[0] = 0;
 						GameForm.ListMax = 0;
-						int num = 1;
-						while (num < GameForm.KaishaZisyaMax)
+						int slot = 1;
+						while (slot < GameForm.KaishaZisyaMax)
 						{
-							if (GameForm.ZisyaSyain[num] >= 0)
+							if (GameForm.ZisyaSyain[slot] >= 0)
 							{
-								GameForm.List[GameForm.ListMax++] = num;
+								GameForm.List[GameForm.ListMax++] = slot;
 							}
-							num++;
+							slot++;
 						}
 						GameForm.StatusX = 0;
 						GameForm.StatusY = 0;
@@ -219,14 +219,14 @@ namespace form
 							GameForm.ListMax = 0;
 							// Bosyu indexes are walked from 0, unlike the slot loops above that
 							// skip slot 0.
-							int num = 0;
-							while (num < GameForm.BosyuMax)
+							int bosyu = 0;
+							while (bosyu < GameForm.BosyuMax)
 							{
-								if (GameForm.BosyuEnabled[num] == 1)
+								if (GameForm.BosyuEnabled[bosyu] == 1)
 								{
-									GameForm.List[GameForm.ListMax++] = num;
+									GameForm.List[GameForm.ListMax++] = bosyu;
 								}
-								num++;
+								bosyu++;
 							}
 							GameForm.FormPageNow = 6;
 							GameForm.ModeForm = 16;
@@ -245,14 +245,14 @@ namespace form
 						GameForm.KaikoMode = 0;
 						GameForm.List[0] = 0;
 						GameForm.ListMax = 0;
-						int num = 1;
-						while (num < GameForm.KaishaZisyaMax)
+						int slot = 1;
+						while (slot < GameForm.KaishaZisyaMax)
 						{
-							if (GameForm.ZisyaSyain[num] >= 0)
+							if (GameForm.ZisyaSyain[slot] >= 0)
 							{
-								GameForm.List[GameForm.ListMax++] = num;
+								GameForm.List[GameForm.ListMax++] = slot;
 							}
-							num++;
+							slot++;
 						}
 						GameForm.ModeForm = 19;
 					}
@@ -901,9 +901,9 @@ namespace form
 								{
 									if (GameForm.GameDay[GameForm.List[j]] < GameForm.GameDay[GameForm.List[j - 1]])
 									{
-										int num = GameForm.List[j - 1];
+										int swap = GameForm.List[j - 1];
 										GameForm.List[j - 1] = GameForm.List[j];
-										GameForm.List[j] = num;
+										GameForm.List[j] = swap;
 									}
 									else
 									{
@@ -1222,24 +1222,24 @@ namespace form
 										}
 										GameForm.BestListMax++;
 									}
-									// array holds positions into the KaishaBest arrays,
+									// bestOrder holds positions into the KaishaBest arrays,
 									// insertion-sorted by KaishaBestHonsu from highest down.
-									// array[0] is therefore the best entry, or position 0 when
+									// bestOrder[0] is therefore the best entry, or position 0 when
 									// nothing is recorded.
-									int[] array = new int[10];
+									int[] bestOrder = new int[10];
 									for (int i = 0; i < GameForm.BestListMax; i++)
 									{
-										array[i] = i;
+										bestOrder[i] = i;
 									}
 									for (int i = 0; i < GameForm.BestListMax; i++)
 									{
 										for (int j = i; j > 0; j--)
 										{
-											if (GameForm.KaishaBestHonsu[array[j]] > GameForm.KaishaBestHonsu[array[j - 1]])
+											if (GameForm.KaishaBestHonsu[bestOrder[j]] > GameForm.KaishaBestHonsu[bestOrder[j - 1]])
 											{
-												int num = array[j - 1];
-												array[j - 1] = array[j];
-												array[j] = num;
+												int swap = bestOrder[j - 1];
+												bestOrder[j - 1] = bestOrder[j];
+												bestOrder[j] = swap;
 											}
 											else
 											{
@@ -1256,9 +1256,9 @@ namespace form
 										GameForm.HumanDexX[i] = (-50 + apdat_.frmGame_.Rndm(2) * 340 + apdat_.frmGame_.Rndm(40)) * 10;
 										GameForm.HumanDexY[i] = (176 + apdat_.frmGame_.Rndm(23)) * 10;
 										GameForm.HumanDexSpot[i] = -1;
-										int num = 1 + apdat_.frmGame_.Rndm(50);
-										GameForm.HumanDexFaceG[i] = GameForm.SyainFaceG[GameForm.SyainPointIndex[num]];
-										GameForm.HumanDexBodyG[i] = GameForm.SyainBodyG[GameForm.SyainPointIndex[num]];
+										int pick = 1 + apdat_.frmGame_.Rndm(50);
+										GameForm.HumanDexFaceG[i] = GameForm.SyainFaceG[GameForm.SyainPointIndex[pick]];
+										GameForm.HumanDexBodyG[i] = GameForm.SyainBodyG[GameForm.SyainPointIndex[pick]];
 									}
 									GameForm.MainMode = 4;
 									// GameDexNinki = 2 × KaishaNinki + 10 × DexIndex, plus
@@ -1275,26 +1275,26 @@ namespace form
 									{
 										GameForm.GameDexNinki += GameForm.KaishaDendou / 5;
 									}
-									// Tier bounds on array[0]'s KaishaBestHonsu are inclusive. Up
+									// Tier bounds on bestOrder[0]'s KaishaBestHonsu are inclusive. Up
 									// to 500000 adds nothing, up to 1000000 adds 30, up to 3000000
 									// adds 40, up to 8000000 adds 100, up to 15000000 adds 150,
 									// and above that adds 200.
-									if (GameForm.KaishaBestHonsu[array[0]] <= 500000)
+									if (GameForm.KaishaBestHonsu[bestOrder[0]] <= 500000)
 									{
 									}
-									else if (GameForm.KaishaBestHonsu[array[0]] <= 1000000)
+									else if (GameForm.KaishaBestHonsu[bestOrder[0]] <= 1000000)
 									{
 										GameForm.GameDexNinki += 30;
 									}
-									else if (GameForm.KaishaBestHonsu[array[0]] <= 3000000)
+									else if (GameForm.KaishaBestHonsu[bestOrder[0]] <= 3000000)
 									{
 										GameForm.GameDexNinki += 40;
 									}
-									else if (GameForm.KaishaBestHonsu[array[0]] <= 8000000)
+									else if (GameForm.KaishaBestHonsu[bestOrder[0]] <= 8000000)
 									{
 										GameForm.GameDexNinki += 100;
 									}
-									else if (GameForm.KaishaBestHonsu[array[0]] <= 15000000)
+									else if (GameForm.KaishaBestHonsu[bestOrder[0]] <= 15000000)
 									{
 										GameForm.GameDexNinki += 150;
 									}
@@ -2345,14 +2345,14 @@ namespace form
 						// Row 1 lists filled slot numbers for form 11, row 2 hands over to
 						// CommonCode(4), and row 3 opens form 50 on tab 0.
 						GameForm.ListMax = 0;
-						int num = 1;
-						while (num < GameForm.KaishaZisyaMax)
+						int slot = 1;
+						while (slot < GameForm.KaishaZisyaMax)
 						{
-							if (GameForm.ZisyaSyain[num] >= 0)
+							if (GameForm.ZisyaSyain[slot] >= 0)
 							{
-								GameForm.List[GameForm.ListMax++] = num;
+								GameForm.List[GameForm.ListMax++] = slot;
 							}
-							num++;
+							slot++;
 						}
 						GameForm.FormX = 0;
 						GameForm.FormY = 0;
@@ -2641,14 +2641,14 @@ namespace form
 						GameForm.StatusY = 0;
 						GameForm.FormPageNow = 8;
 						GameForm.ListMax = 0;
-						int num = 1;
-						while (num < GameForm.KaishaZisyaMax)
+						int slot = 1;
+						while (slot < GameForm.KaishaZisyaMax)
 						{
-							if (GameForm.ZisyaSyain[num] >= 0)
+							if (GameForm.ZisyaSyain[slot] >= 0)
 							{
-								GameForm.List[GameForm.ListMax++] = num;
+								GameForm.List[GameForm.ListMax++] = slot;
 							}
-							num++;
+							slot++;
 						}
 						apdat_.frmGame_.AddKaiwa(MyFormBase.LT("現在の自社で雇用している社員を表示します。"), GameForm.ModeForm);
 					}
@@ -3920,11 +3920,11 @@ namespace form
 							}
 						}
 						GameForm.ListMax = 0;
-						int num = 1;
-						while (num < GameForm.KaishaZisyaMax)
+						int slot = 1;
+						while (slot < GameForm.KaishaZisyaMax)
 						{
-							GameForm.List[GameForm.ListMax++] = num;
-							num++;
+							GameForm.List[GameForm.ListMax++] = slot;
+							slot++;
 						}
 						GameForm.FormY = 0;
 						GameForm.StatusX = 0;
@@ -5324,14 +5324,14 @@ namespace form
 							for (int i = 0; i < GameForm.KaishaZisyaMax / 2; i++)
 							{
 								GameForm.ListMax = 0;
-								int num = 1;
-								while (num < GameForm.KaishaZisyaMax)
+								int slot = 1;
+								while (slot < GameForm.KaishaZisyaMax)
 								{
-									if (GameForm.ZisyaSyain[num] > 0 && GameForm.ZisyaYoyakuHonou[num] == 0)
+									if (GameForm.ZisyaSyain[slot] > 0 && GameForm.ZisyaYoyakuHonou[slot] == 0)
 									{
-										GameForm.List[GameForm.ListMax++] = num;
+										GameForm.List[GameForm.ListMax++] = slot;
 									}
-									num++;
+									slot++;
 								}
 								if (GameForm.ListMax > 0)
 								{
@@ -6199,9 +6199,9 @@ namespace form
 									{
 										if (GameForm.GameDay[GameForm.List[j]] < GameForm.GameDay[GameForm.List[j - 1]])
 										{
-											int num = GameForm.List[j - 1];
+											int swap = GameForm.List[j - 1];
 											GameForm.List[j - 1] = GameForm.List[j];
-											GameForm.List[j] = num;
+											GameForm.List[j] = swap;
 										}
 										else
 										{
