@@ -1201,7 +1201,7 @@ public partial class SubForm : MyFormBase
                 }
                 // A total of 32 or more adds a banner. 36 or more pairs it with a different emblem
                 // than 32 to 35.
-                if (GameForm.GameCrossTen[GameForm.GameIndex] >= 32)
+                if (GameForm.GameCrossTen[GameForm.GameIndex] >= GameForm.CrossDendo)
                 {
                     apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 162, 75, 67, 161, 54, 14);
                     if (GameForm.GameCrossTen[GameForm.GameIndex] >= 36)
@@ -1257,7 +1257,7 @@ public partial class SubForm : MyFormBase
 
                 // Same award thresholds as the review screen (32 and 36), drawn over the hardware
                 // picture.
-                if (GameForm.GameCrossTen[GameForm.GameIndex] >= 32)
+                if (GameForm.GameCrossTen[GameForm.GameIndex] >= GameForm.CrossDendo)
                 {
                     apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 41, 96, 67, 161, 54, 14);
                     if (GameForm.GameCrossTen[GameForm.GameIndex] >= 36)

@@ -881,7 +881,7 @@ namespace form
 						GameForm.ListMax = 0;
 						for (int i = 0; i < GameForm.GameEnabled.Length; i++)
 						{
-							if (GameForm.GameEnabled[i] >= 1 && GameForm.GameCrossTen[i] >= 32 && GameForm.GameSeriesEnd[i] == 0)
+							if (GameForm.GameEnabled[i] >= 1 && GameForm.GameCrossTen[i] >= GameForm.CrossDendo && GameForm.GameSeriesEnd[i] == 0)
 							{
 								GameForm.List[GameForm.ListMax++] = i;
 							}
@@ -3498,7 +3498,7 @@ namespace form
 					{
 						GameForm.KaishaHoukouData[i] += GameForm.HoukouPoint[i];
 					}
-					if (GameForm.GameCrossTen[GameForm.GameIndex] >= 32)
+					if (GameForm.GameCrossTen[GameForm.GameIndex] >= GameForm.CrossDendo)
 					{
 						apdat_.frmGame_.SoundPlay(1, 1);
 						GameForm.KaishaDendou++;
